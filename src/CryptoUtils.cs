@@ -70,7 +70,7 @@ internal sealed class CryptoUtils
             licenseValue = 0;
         else
         {
-            licenseValue = Convert.ToInt32(HardwareLicense.pj(RowLookup.FindRowById(3)[1].ToString(), ResourceStrings.GetString(-1686513597), true));
+            licenseValue = Convert.ToInt32(HardwareLicense.DecryptString(RowLookup.FindRowById(3)[1].ToString(), ResourceStrings.GetString(-1686513597), true));
         }
 
         return ComputeMd5Hash(checked(firstValue + secondValue + thirdValue + licenseValue).ToString() + ResourceStrings.GetString(-1686513588));

@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using TorleTra.Controls;
+using BlueActivity.Controls;
 
 /// <summary>
 /// Panel that paints its own background. It fills with either one colour or a gradient, through

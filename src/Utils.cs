@@ -54,9 +54,9 @@ internal sealed class RecordWriter
 [StandardModule, DebuggerNonUserCode, HideModuleName]
 internal sealed class SettingsAccess
 {
-  internal static RichLabel.My.MySettings GetSettings()
+  internal static iotp.My.MySettings GetSettings()
   {
-      return RichLabel.My.MySettings.Default;
+      return iotp.My.MySettings.Default;
   }
 }
 

@@ -311,10 +311,10 @@ namespace iotp
 			GetAlphaGradientPanel1().TabIndex = 1;
 			GetColorWithAlpha1().SetAlpha(255);
 			GetColorWithAlpha1().SetColor(global::System.Drawing.SystemColors.InactiveCaptionText);
-			GetColorWithAlpha1().SetParentPanel(GetAlphaGradientPanel1());
+			GetColorWithAlpha1().SetParent(GetAlphaGradientPanel1());
 			GetColorWithAlpha2().SetAlpha(255);
 			GetColorWithAlpha2().SetColor(global::System.Drawing.SystemColors.GradientInactiveCaption);
-			GetColorWithAlpha2().SetParentPanel(GetAlphaGradientPanel1());
+			GetColorWithAlpha2().SetParent(GetAlphaGradientPanel1());
 			AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 13f);
 			AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
 			BackColor = global::System.Drawing.SystemColors.InactiveCaption;

@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using BlueActivity.Controls;
 using InteractiveStudios.QlmControls;
+using QlmLicenseLib;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -329,7 +330,7 @@ namespace iotp
 			// The computer ID is the MD5 of the machine key, the reversed product GUID, the GUID
 			// itself and a resource string, so changing any part of it or its order gives a
 			// different ID and existing activations stop matching.
-			GetActivationControl().QlmComputerID = CryptoUtils.ComputeMd5Hash(HardwareLicense.MachineKey + Strings.StrReverse(GetActivationControl().QlmGUID) + GetActivationControl().QlmGUID + ResourceStrings.GetString(-1686517699));
+			GetActivationControl().QlmComputerID = CryptoUtils.ComputeMd5Hash(HardwareLicense.HardwareId + Strings.StrReverse(GetActivationControl().QlmGUID) + GetActivationControl().QlmGUID + ResourceStrings.GetString(-1686517699));
 		}
 
 		[DebuggerNonUserCode]
@@ -407,12 +408,12 @@ namespace iotp
 			GetGradientPanel().SetRounded(true);
 			GetGradientPanel().Size = new Size(556, 385);
 			GetGradientPanel().TabIndex = 2;
-			GetAccentColorOne().Alpha = 255;
-			GetAccentColorOne().Color = Color.FromArgb(225, 238, 255);
-			GetAccentColorOne().Parent = GetGradientPanel();
-			GetAccentColorTwo().Alpha = 255;
-			GetAccentColorTwo().Color = Color.FromArgb(225, 238, 255);
-			GetAccentColorTwo().Parent = GetGradientPanel();
+			GetAccentColorOne().SetAlpha(255);
+			GetAccentColorOne().SetColor(Color.FromArgb(225, 238, 255));
+			GetAccentColorOne().SetParent(GetGradientPanel());
+			GetAccentColorTwo().SetAlpha(255);
+			GetAccentColorTwo().SetColor(Color.FromArgb(225, 238, 255));
+			GetAccentColorTwo().SetParent(GetGradientPanel());
 			GetBuyButton().Location = new Point(130, 357);
 			GetBuyButton().Name = "btnBuy";
 			GetBuyButton().Size = new Size(96, 23);
@@ -644,11 +645,11 @@ namespace iotp
 			// close path.
 			if (licenseChecker.ValidateKey(qlmComputerID, ref code))
 			{
-				MyProjectHelper.GetForms().GetMainForm().GetStartTimerButton().Enabled = true;
+				MyProjectHelper.GetForms().GetMainForm().GetNewButton().Enabled = true;
 			}
 			else
 			{
-				MyProjectHelper.GetForms().GetMainForm().GetStartTimerButton().Enabled = false;
+				MyProjectHelper.GetForms().GetMainForm().GetNewButton().Enabled = false;
 			}
 		}
 
@@ -663,7 +664,7 @@ namespace iotp
 			{
 				// A new WebBrowser is created for each click and only used to open a new window.
 				WebBrowser webBrowser = new WebBrowser();
-				webBrowser.Navigate(HardwareLicense.BuildUrl(RowLookup.FindRowById(7)[1].ToString(), ResourceStrings.GetString(-1686509513), true), newWindow: true);
+				webBrowser.Navigate(HardwareLicense.DecryptString(RowLookup.FindRowById(7)[1].ToString(), ResourceStrings.GetString(-1686509513), true), newWindow: true);
 			}
 			else if (Operators.CompareString(text, "Try Again!", TextCompare: false) == 0)
 			{
@@ -672,7 +673,7 @@ namespace iotp
 			}
 			else
 			{
-				MyProjectHelper.GetForms().GetMainForm().GetBuyNowButton().PerformClick();
+				MyProjectHelper.GetForms().GetMainForm().GetMenuItem41().PerformClick();
 			}
 		}
 

@@ -282,13 +282,13 @@ namespace iotp
             // ColorWithAlpha1
             // 
             GetTopColor().SetAlpha(255);
-            GetTopColor().SetBaseColor(SystemColors.InactiveCaptionText);
+            GetTopColor().SetColor(SystemColors.InactiveCaptionText);
             GetTopColor().SetParent(GetGradientPanel());
             // 
             // ColorWithAlpha2
             // 
             GetBottomColor().SetAlpha(255);
-            GetBottomColor().SetBaseColor(SystemColors.GradientInactiveCaption);
+            GetBottomColor().SetColor(SystemColors.GradientInactiveCaption);
             GetBottomColor().SetParent(GetGradientPanel());
             // 
             // Find
@@ -901,7 +901,7 @@ namespace iotp
         {
             // Clears the main form's reference to this dialog so it no longer points at a closed
             // form.
-            MyProjectHelper.GetForms().GetMainForm().fnd = null;
+            MyProjectHelper.GetForms().GetMainForm().CurrentSearch = null;
         }
 
         // Adds the previously used find and replace strings to the combos and moves the caret to the start.

@@ -9,7 +9,8 @@ using System.Threading;
 
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using BrameNex.QlmControls;
+using InteractiveStudios.QlmControls;
+using QlmLicenseLib;
 
 namespace iotp {
     public partial class Main : Form {
@@ -144,7 +145,7 @@ namespace iotp {
                         return;
                     }
                 }
-                by = GetKeyModeCombo().SelectedIndex == 0;
+                by = GetComboBox10().SelectedIndex == 0;
                 // With mode 0 the key is tried as Base64 first and falls back to hex only if
                 // Base64 parsing throws. Other modes try hex first and use Base64 only when the
                 // hex parse returns null.
@@ -210,7 +211,7 @@ namespace iotp {
         void ForwardMenuClick(object e, EventArgs @as)
         {
             // This forwards to another menu item's click handler so both entries share one action.
-            GetForwardMenuItem().PerformClick();
+            GetMenuItem2().PerformClick();
         }
         void DeleteSelectionClick(object e, EventArgs @as)
         {
@@ -474,7 +475,7 @@ namespace iotp {
                     // This uses the same anchor as SelectKeyClick, but the length stops three
                     // characters before the last marker instead of one.
                     ActiveTextBox.SelectionLength = checked(Strings.InStrRev(ActiveTextBox.Text, ResourceStrings.GetString(-1686509449), -1, CompareMethod.Binary) - ActiveTextBox.SelectionStart - 3);
-                    by = GetKeyModeCombo().SelectedIndex == 0;
+                    by = GetComboBox10().SelectedIndex == 0;
                     // Index 0 of the key mode combo turns the selected hex key into Base64; any
                     // other index turns Base64 into hex. Both results are re-split by
                     // InsertSeparators.
@@ -499,7 +500,7 @@ namespace iotp {
 
             // This runs whether or not the conversion succeeded, so the status label always shows
             // the current key mode.
-            GetStatusLabel13().Text = GetKeyModeCombo().Text;
+            GetStatusLabel13().Text = GetComboBox10().Text;
         }
         void ShowTutorialClick(object e, EventArgs @as)
         { // tutorial

@@ -188,7 +188,7 @@ namespace iotp
 			}
 			// The drop-down button is replaced with a fresh instance before InitializeComponent,
 			// which then configures that instance rather than creating its own.
-			SetDropdownButton(new ToolStripDropDownButton());
+			SetDropDownButton43(new ToolStripDropDownButton());
 			CurrentSearch = null;
 			// Text, key and path fields start as empty strings rather than null, so later
 			// comparisons and concatenations on them need no null checks before a file or key is

@@ -268,10 +268,10 @@ namespace iotp
             GetGradientPanel().TabIndex = 9;
             GetTopColor().SetAlpha(255);
             GetTopColor().SetColor(System.Drawing.SystemColors.InactiveCaptionText);
-            GetTopColor().SetColorParent(GetGradientPanel());
+            GetTopColor().SetParent(GetGradientPanel());
             GetBottomColor().SetAlpha(255);
             GetBottomColor().SetColor(System.Drawing.SystemColors.GradientInactiveCaption);
-            GetBottomColor().SetColorParent(GetGradientPanel());
+            GetBottomColor().SetParent(GetGradientPanel());
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.InactiveCaption;

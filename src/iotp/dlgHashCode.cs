@@ -142,14 +142,14 @@ namespace iotp
 			this.GetGradientPanel().TabIndex = 23;
 
 			// ColorWithAlpha1
-			this.GetColorStart().AlphaPercent = 255;
-			this.GetColorStart().Color = SystemColors.InactiveCaptionText;
-			this.GetColorStart().Parent = this.GetGradientPanel();
+			this.GetColorStart().SetAlpha(255);
+			this.GetColorStart().SetColor(SystemColors.InactiveCaptionText);
+			this.GetColorStart().SetParent(this.GetGradientPanel());
 
 			// ColorWithAlpha2
-			this.GetColorEnd().AlphaPercent = 255;
-			this.GetColorEnd().Color = SystemColors.GradientInactiveCaption;
-			this.GetColorEnd().Parent = this.GetGradientPanel();
+			this.GetColorEnd().SetAlpha(255);
+			this.GetColorEnd().SetColor(SystemColors.GradientInactiveCaption);
+			this.GetColorEnd().SetParent(this.GetGradientPanel());
 
 			// dlgHashCode
 			this.AutoScaleDimensions = new SizeF(6f, 13f);

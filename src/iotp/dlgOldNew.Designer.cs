@@ -148,15 +148,15 @@ namespace iotp
             // 
             // ColorWithAlpha1
             // 
-            _ColorWithAlpha1.alpha = 255;
-            _ColorWithAlpha1.Color = System.Drawing.SystemColors.InactiveCaptionText;
-            _ColorWithAlpha1.Holder = _AlphaGradientPanel1;
+            _ColorWithAlpha1.SetAlpha(255);
+            _ColorWithAlpha1.SetColor(System.Drawing.SystemColors.InactiveCaptionText);
+            _ColorWithAlpha1.SetParent(_AlphaGradientPanel1);
             // 
             // ColorWithAlpha2
             // 
-            _ColorWithAlpha2.alpha = 255;
-            _ColorWithAlpha2.Color = System.Drawing.SystemColors.GradientInactiveCaption;
-            _ColorWithAlpha2.Holder = _AlphaGradientPanel1;
+            _ColorWithAlpha2.SetAlpha(255);
+            _ColorWithAlpha2.SetColor(System.Drawing.SystemColors.GradientInactiveCaption);
+            _ColorWithAlpha2.SetParent(_AlphaGradientPanel1);
             // 
             // OldNew
             // 

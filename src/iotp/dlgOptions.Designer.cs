@@ -312,10 +312,10 @@ namespace iotp
             _AlphaGradientPanel1.TabIndex = 3;
             _ColorWithAlpha1.SetAlpha(255);
             _ColorWithAlpha1.SetColor(SystemColors.InactiveCaptionText);
-            _ColorWithAlpha1.SetOwnerControl(_AlphaGradientPanel1);
+            _ColorWithAlpha1.SetParent(_AlphaGradientPanel1);
             _ColorWithAlpha2.SetAlpha(255);
             _ColorWithAlpha2.SetColor(SystemColors.GradientInactiveCaption);
-            _ColorWithAlpha2.SetOwnerControl(_AlphaGradientPanel1);
+            _ColorWithAlpha2.SetParent(_AlphaGradientPanel1);
             _lblnote.Image = ImageResources.GetImage16();
             _lblnote.ImageAlign = ContentAlignment.TopLeft;
             _lblnote.Location = new Point(10, 300);

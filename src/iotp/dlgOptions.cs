@@ -140,7 +140,7 @@ namespace iotp
             {
                 var withBlock = sEditForm;
                 withBlock.CodeLabel().Text = "Your Name:";
-                withBlock.PasswordButton().Visible = false;
+                withBlock.CautionLabel().Visible = false;
                 withBlock.Height = 192;
                 withBlock.NameTextBox().Text = NameComboBox().Text;
                 withBlock.CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetHeaderText());
@@ -191,7 +191,7 @@ namespace iotp
                 ConfigWriter.SetFooterText("N/A");
                 Utilities.PadSet.Clear();
                 Utilities.PadSet.Reset();
-                AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.DatabaseKey.Substring(0, 16));
+                AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.os.Substring(0, 16));
             }
         }
 

@@ -141,13 +141,13 @@ namespace iotp
             // ColorWithAlpha1
             // 
             this._ColorWithAlpha1.SetAlpha(255);
-            this._ColorWithAlpha1.SetBaseColor(SystemColors.InactiveCaptionText);
+            this._ColorWithAlpha1.SetColor(SystemColors.InactiveCaptionText);
             this._ColorWithAlpha1.SetParent(this._AlphaGradientPanel1);
             // 
             // ColorWithAlpha2
             // 
             this._ColorWithAlpha2.SetAlpha(255);
-            this._ColorWithAlpha2.SetBaseColor(SystemColors.GradientInactiveCaption);
+            this._ColorWithAlpha2.SetColor(SystemColors.GradientInactiveCaption);
             this._ColorWithAlpha2.SetParent(this._AlphaGradientPanel1);
             // 
             // dlgPassword

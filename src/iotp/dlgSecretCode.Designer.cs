@@ -41,7 +41,7 @@ namespace iotp
         private Button _btnCancel;
 
         [AccessedThroughProperty("AlphaGradientPanel1")]
-        private AlphaGradientPanel _AlphaGradientPanel1;
+        private GradientPanel _AlphaGradientPanel1;
 
         [AccessedThroughProperty("ColorWithAlpha1")]
         private ColorWithAlpha _ColorWithAlpha1;
@@ -85,7 +85,7 @@ namespace iotp
             SetCautionLabel(new Label());
             SetOkButton(new Button());
             SetCancelButton(new Button());
-            SetMainPanel(new AlphaGradientPanel());
+            SetMainPanel(new GradientPanel());
             SetTopColor(new ColorWithAlpha());
             SetBottomColor(new ColorWithAlpha());
             MainPanel().SuspendLayout();
@@ -149,7 +149,7 @@ namespace iotp
             MainPanel().Controls.Add(NameTextBox());
             MainPanel().Controls.Add(CodeTextBox());
             MainPanel().SetCornerRadius(10);
-            MainPanel().SetCornerMask(FadeMode.All);
+            MainPanel().SetCornerMask(BorderStyle2.All);
             MainPanel().SetUseGradient(true);
             MainPanel().SetGradientMode(LinearGradientMode.Vertical);
             MainPanel().SetGradientSigma(1f);
@@ -159,7 +159,7 @@ namespace iotp
             MainPanel().SetBackgroundImage(null);
             MainPanel().SetImageOpacity(75);
             MainPanel().SetImagePadding(new Padding(5));
-            MainPanel().SetImageAlignment(BorderStyleKind.Center);
+            MainPanel().SetImageAlignment(DockPosition.Center);
             MainPanel().SetImageSize(new Size(48, 48));
             MainPanel().Location = new Point(4, 4);
             MainPanel().Name = "AlphaGradientPanel1";
@@ -299,14 +299,14 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual AlphaGradientPanel MainPanel()
+        internal virtual GradientPanel MainPanel()
         {
             return _AlphaGradientPanel1;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMainPanel(AlphaGradientPanel value)
+        internal virtual void SetMainPanel(GradientPanel value)
         {
             _AlphaGradientPanel1 = value;
         }

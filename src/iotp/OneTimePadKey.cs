@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace iotp
+{
+    public class OneTimePadKey : Form
+    {
+        internal bool IsCreateMode;
+        internal byte[] KeyBytes;
+    }
+}

@@ -1,0 +1,10 @@
+using Xunit;
+
+public class StartupTests
+{
+    [Fact]
+    public void ProgramBuilds()
+    {
+        Assert.NotNull(typeof(iotp.Main));
+    }
+}
