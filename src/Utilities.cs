@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 
 using Microsoft.VisualBasic.CompilerServices;
@@ -22,19 +24,30 @@ internal sealed class Utilities
         throw new NotImplementedException();
     }
 
+    /// <summary>
+    /// Null when the text is not an even number of hex digits.
+    /// </summary>
     internal static byte[] HexStringToBytes(string text)
     {
-        throw new NotImplementedException();
+        if (text.Length % 2 != 0)
+            return null;
+        byte[] bytes = new byte[text.Length / 2];
+        for (int i = 0; i < bytes.Length; i++)
+        {
+            if (!byte.TryParse(text.Substring(i * 2, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out bytes[i]))
+                return null;
+        }
+        return bytes;
     }
 
     internal static string BytesToHexString(byte[] bytes)
     {
-        throw new NotImplementedException();
+        return BitConverter.ToString(bytes).Replace("-", string.Empty);
     }
 
     internal static void ApplyDoubleBuffering(Control control)
     {
-        throw new NotImplementedException();
+        typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, true, null);
     }
 
     [StandardModule]
