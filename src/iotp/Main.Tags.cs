@@ -1,10 +1,48 @@
+using System;
 using System.Windows.Forms;
+
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace iotp
 {
     public partial class Main : Form
     {
-        void WrapSelectionInTag(string kind) { }
-        bool TryReplaceBetweenTags(string text, string begin, string end, bool extract, bool trim) { return false; }
+        /// <summary>
+        /// Sets the begin and end tags of a kind: the plain kind's go to CipherKeyPath and
+        /// CipherKeyTag, any other kind's to FilePath and KeyFileTag.
+        /// </summary>
+        internal void WrapSelectionInTag(string kind)
+        {
+            if (Operators.CompareString(kind, ResourceStrings.GetString(-1686509498), false) == 0)
+            {
+                CipherKeyPath = "<" + kind + ">";
+                CipherKeyTag = ResourceStrings.GetString(-1686509449) + kind + ">";
+            }
+            else
+            {
+                FilePath = "<" + kind + ">";
+                KeyFileTag = ResourceStrings.GetString(-1686509449) + kind + ">";
+            }
+        }
+
+        /// <summary>
+        /// Finds the text between begin and the first end after it. With extract it goes to
+        /// KeyText (trimmed when asked); without, it replaces the editor's text.
+        /// </summary>
+        bool TryReplaceBetweenTags(string text, string begin, string end, bool extract, bool trim)
+        {
+            int start = text.IndexOf(begin, StringComparison.Ordinal);
+            int stop = start < 0 ? -1 : text.IndexOf(end, start + begin.Length, StringComparison.Ordinal);
+            if (stop < 0)
+                return false;
+            string inner = text.Substring(start + begin.Length, stop - start - begin.Length);
+            if (trim)
+                inner = inner.Trim();
+            if (extract) KeyText = inner; else
+            {
+                ActiveTextBox.Text = inner;
+            }
+            return true;
+        }
     }
 }

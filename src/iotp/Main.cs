@@ -150,8 +150,8 @@ namespace iotp
 		private List<string> ExcludedFileNames;
 		internal string FilePath;
 		internal string KeyFileTag;
-		private string CipherKeyPath;
-		private string CipherKeyTag;
+		internal string CipherKeyPath;
+		internal string CipherKeyTag;
 		internal string KeyText;
 		/// <summary>
 		/// Set when the text changes after the last open or save; it drives prompts before closing
