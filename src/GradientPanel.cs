@@ -32,6 +32,14 @@ internal sealed class GradientPanel : Panel
     private float gradientSigma;
     private ColorWithAlphaCollection colorStops;
 
+    public GradientPanel()
+    {
+        colorStops = new ColorWithAlphaCollection();
+        Paint += GradientPanel_Paint;
+        Resize += GradientPanel_Resize;
+        PaddingChanged += GradientPanel_PaddingChanged;
+    }
+
     public bool GetRounded()
     {
         return rounded;
