@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,14 +16,38 @@ internal sealed class Utilities
     internal static DataSet HistorySet = new DataSet();
     internal static DataSet KeySet = new DataSet();
     internal static DataSet SessionSet = new DataSet();
-    internal static string ApplicationDirectory = AppDomain.CurrentDomain.BaseDirectory;
+    internal static string ApplicationDirectory = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
     internal static short SelectedIndex;
     internal static ArrayList controlList = new ArrayList();
     internal static ArrayList savedList = new ArrayList();
 
+    /// <summary>
+    /// On the first start, makes List1.mdb (the settings row and the secret codes) and Keys.mdb
+    /// (the keyed rows that RowLookup reads, URLs kept as HardwareLicense.DecryptString reads
+    /// them back); on every start, fills the data sets from them.
+    /// </summary>
     internal static void LoadDatabases()
     {
-        throw new NotImplementedException();
+        string padPath = ApplicationDirectory + "List1.mdb";
+        string keyPath = ApplicationDirectory + "Keys.mdb";
+        string password = HardwareLicense.os.Substring(0, 16);
+        if (!File.Exists(padPath))
+        {
+            AccessDatabase.CreateDatabase(padPath);
+            AccessDatabase.PrepareConnectionAndCommand(padPath, ResourceStrings.GetString(-1686518113), 19);
+            AccessDatabase.InsertFullRecord(padPath, 19);
+            AccessDatabase.PrepareConnectionAndCommand(padPath, ResourceStrings.GetString(-1686516610), 2);
+        }
+        if (!File.Exists(keyPath))
+        {
+            AccessDatabase.CreateDatabase(keyPath);
+            AccessDatabase.PrepareConnectionAndCommand(keyPath, ResourceStrings.GetString(-1686513713), 1);
+            AccessDatabase.InsertNamedRecord(2, HardwareLicense.DecryptString("https://www.example.com/buy", ResourceStrings.GetString(-1686509622), false));
+            AccessDatabase.InsertNamedRecord(7, HardwareLicense.DecryptString("https://www.example.com/trial", ResourceStrings.GetString(-1686509513), false));
+        }
+        AccessDatabase.FillDataSetFromTable(ResourceStrings.GetString(-1686518113), padPath, HistorySet, password);
+        AccessDatabase.FillDataSetFromTable(ResourceStrings.GetString(-1686516610), padPath, PadSet, password);
+        AccessDatabase.FillDataSetFromTable(ResourceStrings.GetString(-1686513713), keyPath, KeySet, password);
     }
 
     /// <summary>
@@ -53,30 +79,30 @@ internal sealed class Utilities
     [StandardModule]
     internal sealed class OptionsStore
     {
-        internal static string ev() { throw new NotImplementedException(); }
-        internal static string ew() { throw new NotImplementedException(); }
-        internal static string ex() { throw new NotImplementedException(); }
-        internal static string fa() { throw new NotImplementedException(); }
-        internal static string ey() { throw new NotImplementedException(); }
-        internal static string fb() { throw new NotImplementedException(); }
-        internal static string fc() { throw new NotImplementedException(); }
-        internal static string fd() { throw new NotImplementedException(); }
-        internal static string fe() { throw new NotImplementedException(); }
-        internal static string ff() { throw new NotImplementedException(); }
-        internal static string fg() { throw new NotImplementedException(); }
-        internal static string fh() { throw new NotImplementedException(); }
-        internal static string fi() { throw new NotImplementedException(); }
-        internal static string GetDefaultCode() { throw new NotImplementedException(); }
+        internal static string ev() { return "Microsoft Sans Serif, 8.25pt"; }
+        internal static string ew() { return "Black"; }
+        internal static string ex() { return "Navy"; }
+        internal static string fa() { return CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)); }
+        internal static string ey() { return "N/A"; }
+        internal static string fb() { return "False"; }
+        internal static string fc() { return "False"; }
+        internal static string fd() { return "False"; }
+        internal static string fe() { return "False"; }
+        internal static string ff() { return "False"; }
+        internal static string fg() { return "False"; }
+        internal static string fh() { return "False"; }
+        internal static string fi() { return "False"; }
+        internal static string GetDefaultCode() { return "6E3B90F1C27A4D58"; }
     }
 }
 
 [StandardModule]
 internal sealed class ValueConverter
 {
-    internal static bool ep(string value) { throw new NotImplementedException(); }
-    internal static string es(bool value) { throw new NotImplementedException(); }
-    internal static System.Drawing.Font eq(string value) { throw new NotImplementedException(); }
-    internal static string et(System.Drawing.Font value) { throw new NotImplementedException(); }
-    internal static System.Drawing.Color er(string value) { throw new NotImplementedException(); }
-    internal static string eu(System.Drawing.Color value) { throw new NotImplementedException(); }
+    internal static bool ep(string value) { return Conversions.ToBoolean(value); }
+    internal static string es(bool value) { return value.ToString(); }
+    internal static System.Drawing.Font eq(string value) { return (System.Drawing.Font)TypeDescriptor.GetConverter(typeof(System.Drawing.Font)).ConvertFromInvariantString(value); }
+    internal static string et(System.Drawing.Font value) { return TypeDescriptor.GetConverter(typeof(System.Drawing.Font)).ConvertToInvariantString(value); }
+    internal static System.Drawing.Color er(string value) { return (System.Drawing.Color)TypeDescriptor.GetConverter(typeof(System.Drawing.Color)).ConvertFromInvariantString(value); }
+    internal static string eu(System.Drawing.Color value) { return TypeDescriptor.GetConverter(typeof(System.Drawing.Color)).ConvertToInvariantString(value); }
 }

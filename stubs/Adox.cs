@@ -1,4 +1,5 @@
-// Stand-in for ADOX (COM), which creates Access database files.
+// Stand-in for ADOX (COM), which creates Access database files: Create makes an empty SQLite file
+// at the connection string's Data Source (see OleDb.cs) and, as ADOX does, refuses one that exists.
 namespace ADOX
 {
     public interface _Catalog
@@ -12,6 +13,13 @@ namespace ADOX
 
     public class CatalogClass : Catalog
     {
-        public object Create(string connectionString) { throw new System.NotImplementedException(); }
+        public object Create(string connectionString)
+        {
+            string path = System.Data.OleDb.OleDbConnection.DataSource(connectionString);
+            if (System.IO.File.Exists(path))
+                throw new System.Runtime.InteropServices.COMException("Database already exists.");
+            Mono.Data.Sqlite.SqliteConnection.CreateFile(path);
+            return null;
+        }
     }
 }

@@ -1,0 +1,87 @@
+using System.Data;
+using System.Drawing;
+using System.IO;
+using Xunit;
+
+// The settings and secret-code databases in the program's folder, made and read as the start
+// (ApplicationStartup.OnCreateMainForm) does.
+public class DatabaseTests
+{
+    private static void Start(bool first)
+    {
+        if (first)
+        {
+            File.Delete(Utilities.ApplicationDirectory + "List1.mdb");
+            File.Delete(Utilities.ApplicationDirectory + "Keys.mdb");
+        }
+        Utilities.HistorySet = new DataSet();
+        Utilities.PadSet = new DataSet();
+        Utilities.KeySet = new DataSet();
+        Utilities.LoadDatabases();
+    }
+
+    [Fact]
+    public void FirstStartCreatesAndLoadsTheDefaults()
+    {
+        Start(first: true);
+
+        Assert.True(File.Exists(Utilities.ApplicationDirectory + "List1.mdb"));
+        Assert.Equal(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetHeaderText());
+        Assert.Equal("N/A", ConfigValues.GetFooterText());
+        Assert.False(ConfigValues.IsFlag14Enabled());
+        Assert.Equal(Color.Black, ConfigValues.GetForeColor());
+        Assert.Equal(0, Utilities.PadSet.Tables["List1"].Rows.Count);
+        Assert.Equal("https://www.example.com/buy", HardwareLicense.DecryptString(RowLookup.FindRowById(2)[1].ToString(), ResourceStrings.GetString(-1686509622), true));
+        Assert.Equal("https://www.example.com/trial", HardwareLicense.DecryptString(RowLookup.FindRowById(7)[1].ToString(), ResourceStrings.GetString(-1686509513), true));
+    }
+
+    [Fact]
+    public void SettingsWrittenThroughConfigWriterAreReadAfterARestart()
+    {
+        Start(first: true);
+        Font font = new Font(FontFamily.GenericMonospace, 12f, FontStyle.Bold);
+
+        Assert.True(ConfigWriter.SetFlag14Enabled(true));
+        Assert.True(ConfigWriter.SetFont(font));
+        Assert.True(ConfigWriter.SetAccentColor(Color.FromArgb(10, 20, 30)));
+        Start(first: false);
+
+        Assert.True(ConfigValues.IsFlag14Enabled());
+        Assert.False(ConfigValues.IsFlag13Enabled());
+        Assert.Equal(font, ConfigValues.GetFont());
+        Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), ConfigValues.GetAccentColor().ToArgb());
+    }
+
+    [Fact]
+    public void AnEmptySettingGetsItsDefaultWrittenBack()
+    {
+        Start(first: true);
+        Assert.True(AccessDatabase.UpdateFieldInSettingsDatabase(8, null));
+        Start(first: false);
+        Assert.Equal(System.DBNull.Value, Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)].Rows[0][8]);
+
+        Assert.False(ConfigValues.IsFlag8Enabled());
+        Start(first: false);
+
+        Assert.Equal("False", Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)].Rows[0][8]);
+    }
+
+    [Fact]
+    public void SecretCodesGetTheNextFreeIdAndAreFoundByName()
+    {
+        Start(first: true);
+        foreach (string name in new[] { "Alice", "Bob" })
+        {
+            Assert.True(AccessDatabase.InsertWithNextId(name, "code of " + name));
+            RecordWriter.AddRecord(name, "code of " + name);
+        }
+
+        Assert.Equal(2, ValueStore.FindIdByName("Bob"));
+        Assert.Equal("code of Bob", ValueStore.GetDisplayName("Bob"));
+        Start(first: false);
+
+        Assert.Equal(1, ValueStore.FindIdByName("Alice"));
+        Assert.Equal("code of Alice", ValueStore.GetDisplayName("Alice"));
+        Assert.Equal("code of Bob", ValueStore.GetDisplayName("Bob"));
+    }
+}
