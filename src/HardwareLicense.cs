@@ -10,7 +10,7 @@ internal sealed class HardwareLicense
 {
     internal static string HardwareId { get { return CryptoUtils.ComputeMd5Hash(Environment.MachineName + Environment.ProcessorCount); } }
     internal static string os { get { return CryptoUtils.ComputeSha256Hash(HardwareId); } }
-    internal static bool IsLicensed { get { throw new NotImplementedException(); } }
+    internal static bool IsLicensed { get { string message = string.Empty; return new LicenseChecker().IsValid(HardwareId, ref message); } }
 
     internal static string DecryptString(string text, string key, bool decrypt)
     {
@@ -23,6 +23,15 @@ internal sealed class HardwareLicense
         return decrypt ? Encoding.UTF8.GetString(data) : Convert.ToBase64String(data);
     }
 
-    internal static string PrepareCode(string text, bool encrypt, string key) { throw new NotImplementedException(); }
-    internal static void pc() { throw new NotImplementedException(); }
+    internal static string PrepareCode(string text, bool encrypt, string key)
+    {
+        return DecryptString(text, key, !encrypt);
+    }
+
+    // The main window's closing step: while unlicensed, Help > Register's activation screen shows.
+    internal static void pc()
+    {
+        if (!IsLicensed)
+            MyProjectHelper.GetForms().GetMainForm().GetMenuItem38().PerformClick();
+    }
 }

@@ -9,8 +9,13 @@ namespace QlmLicenseLib
 {
     public class LicenseChecker
     {
-        public bool IsValid(string computerKey, ref string message) { throw new NotImplementedException(); }
-        public bool ValidateKey(string computerKey, ref string message) { throw new NotImplementedException(); }
+        public bool IsValid(string computerKey, ref string message) { return ValidateKey(computerKey, ref message); }
+
+        public bool ValidateKey(string computerKey, ref string message)
+        {
+            message = "The licence server cannot be reached, so no licence key can be validated.";
+            return false;
+        }
     }
 }
 
@@ -38,7 +43,45 @@ namespace InteractiveStudios.QlmControls
         public string QlmWebServiceUrl { get; set; }
     }
 
+    // The child controls ActivationForm.populateNControls looks up by name; Activate asks the
+    // licence checker and shows its refusal in lblActivationInfo.
     public class QlmWebBasicActivationControl : QlmBaseControl
     {
+        private readonly TextBox txtActivationKey;
+        private readonly Label lblActivationInfo;
+
+        public QlmWebBasicActivationControl()
+        {
+            Panel pnlActivate = Add(this, new Panel(), "pnlActivate", string.Empty, 8, 72, 520, 130);
+            Add(pnlActivate, new Label(), "lblCompanyName", "Company name:", 0, 11, 130, 20);
+            Add(pnlActivate, new TextBox(), "txtCompanyName", string.Empty, 133, 8, 379, 20);
+            Add(pnlActivate, new Label(), "lblCompanyEmail", "Email:", 0, 39, 130, 20);
+            Add(pnlActivate, new TextBox(), "txtCompanyEmail", string.Empty, 133, 36, 379, 20);
+            Add(pnlActivate, new RadioButton(), "radOnline", "Activate online", 133, 68, 200, 22).Checked = true;
+            Add(pnlActivate, new RadioButton(), "radManual", "Activate manually with the computer key", 133, 94, 300, 22);
+            lblActivationInfo = Add(this, new Label(), "lblActivationInfo", string.Empty, 8, 8, 460, 60);
+            Add(this, new PictureBox(), "PictureBox3", string.Empty, 476, 8, 48, 48);
+            Add(this, new Label(), "lblComputerKey", "Computer key:", 8, 219, 130, 20);
+            Add(this, new Label(), "lblActivationKey", "Activation key:", 8, 259, 130, 20);
+            txtActivationKey = Add(this, new TextBox(), "txtActivationKey", string.Empty, 141, 256, 379, 20);
+            Add(this, new Button(), ResourceStrings.GetString(-1686505831), "Activate", 364, 345, 75, 23).Click += Activate_Click;
+            Add(this, new Button(), ResourceStrings.GetString(-1686515836), "Close", 445, 345, 75, 23);
+        }
+
+        private static T Add<T>(Control parent, T control, string name, string text, int x, int y, int width, int height) where T : Control
+        {
+            control.Name = name;
+            control.Text = text;
+            control.Bounds = new Rectangle(x, y, width, height);
+            parent.Controls.Add(control);
+            return control;
+        }
+
+        private void Activate_Click(object sender, EventArgs e)
+        {
+            string message = string.Empty;
+            new QlmLicenseLib.LicenseChecker().ValidateKey(txtActivationKey.Text, ref message);
+            lblActivationInfo.Text = message;
+        }
     }
 }

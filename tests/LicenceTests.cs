@@ -1,7 +1,29 @@
+using System.Windows.Forms;
 using Xunit;
 
 public class LicenceTests
 {
+    [Fact]
+    public void ActivationIsRefusedAndClosingDisablesEncrypt()
+    {
+        ToolStripButton encrypt = MyProjectHelper.GetForms().GetMainForm().GetNewButton();
+        encrypt.Enabled = true;
+        using (iotp.ActivationForm form = new iotp.ActivationForm())
+        {
+            form.Show();
+            Control control = form.GetActivationControl();
+            control.Controls["txtActivationKey"].Text = "AAAA-BBBB-CCCC-DDDD";
+            ((Button)control.Controls[ResourceStrings.GetString(-1686505831)]).PerformClick();
+            Assert.Equal(form.GetResultLabel(), control.Controls["lblActivationInfo"]);
+            string refusal = null;
+            Assert.False(new QlmLicenseLib.LicenseChecker().ValidateKey(form.GetActivationControl().QlmComputerID, ref refusal));
+            Assert.Equal(refusal, form.GetResultLabel().Text);
+            Assert.False(HardwareLicense.IsLicensed);
+            form.Close();
+        }
+        Assert.False(encrypt.Enabled);
+    }
+
     [Fact]
     public void DecryptStringRoundTrips()
     {
