@@ -108,9 +108,9 @@ namespace iotp
                     if (bExists)
                     {
                         RecordWriter.AddRecord(withBlock.NameTextBox().Text.Trim(), SC);
-                        NameComboBox().Items.Add(withBlock.NameTextBox().Text);
+                        NameComboBox().Items.Add(withBlock.NameTextBox().Text.Trim());
                         NameComboBox().Sorted = true;
-                        NameComboBox().SelectedIndex = NameComboBox().FindStringExact(withBlock.NameTextBox().Text);
+                        NameComboBox().SelectedIndex = NameComboBox().FindStringExact(withBlock.NameTextBox().Text.Trim());
                     }
                 }
 
@@ -160,7 +160,7 @@ namespace iotp
                     }
 
                     if ((withBlock.CodeTextBox().Text.Trim() != Conversions.ToString(withBlock.CodeTextBox().Tag)))
-                        RecordWriter.TrySetSecondField(Conversions.ToString(withBlock.NameTextBox().Tag), HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetHeaderText()));
+                        RecordWriter.TrySetSecondField(withBlock.NameTextBox().Text.Trim(), HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetHeaderText()));
                 }
             }
             sEditForm = null;
