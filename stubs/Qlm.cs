@@ -47,6 +47,11 @@ namespace InteractiveStudios.QlmControls
     // licence checker and shows its refusal in lblActivationInfo.
     public class QlmWebBasicActivationControl : QlmBaseControl
     {
+        // Mono makes a new window when a UserControl's border changes; done in Load, as
+        // ActivationForm does, that leaves stale windows over the form's own controls, so the
+        // stand-in keeps the setting and draws no border.
+        public new BorderStyle BorderStyle { get; set; }
+
         private readonly TextBox txtActivationKey;
         private readonly Label lblActivationInfo;
 
