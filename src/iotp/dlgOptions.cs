@@ -231,7 +231,7 @@ namespace iotp
 
         private void cmbName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if ((ShowCodeCheckBox().Checked))
+            if (ShowCodeCheckBox().Checked && NameComboBox().SelectedIndex != -1)
             {
                 if ((NameComboBox().Text == "N/A"))
                     CodeTextBox().Text = Utilities.OptionsStore.GetDefaultCode();
