@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using iotp;
@@ -20,6 +21,104 @@ public class CryptoTests
         main.WrapSelectionInTag(ResourceStrings.GetString(-1686509498));
         main.ActiveTextBox.Text = makeText(main);
         return main;
+    }
+
+    const string Message = "Première ligne, déjà vue\r\nDeuxième : ça coûte 5 €\r\nFin.";
+
+    // The program's own start: the databases loaded and the main window, whose editor the pad
+    // dialog writes into, holding the text.
+    static Main Start(string text)
+    {
+        Utilities.HistorySet = new DataSet();
+        Utilities.PadSet = new DataSet();
+        Utilities.KeySet = new DataSet();
+        Utilities.LoadDatabases();
+        Main main = MyProjectHelper.GetForms().GetMainForm();
+        main.ActiveTextBox = new TextBox { Multiline = true, Text = text };
+        return main;
+    }
+
+    // Encrypt as EncryptTextClick hands it on and the dialog's OK does it, with the code
+    // selected in Options ("N/A").
+    static string Encrypt(Main main)
+    {
+        main.SavedText = main.ActiveTextBox.Text;
+        OneTimePadKey pad = new OneTimePadKey { IsCreateMode = true };
+        typeof(OneTimePadKey).GetMethod("OneTimePadKey_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pad, new object[] { pad, EventArgs.Empty });
+        typeof(OneTimePadKey).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pad, new object[] { pad, EventArgs.Empty });
+        return main.ActiveTextBox.Text;
+    }
+
+    // Decrypt as DecryptTextClick parses the cipher block and the dialog's OK writes the result.
+    static string Decrypt(Main main, string code)
+    {
+        main.SavedText = main.ActiveTextBox.Text;
+        main.WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
+        Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.FilePath, main.KeyFileTag, true, true));
+        string data = main.KeyText.Replace("\r\n", string.Empty);
+        OneTimePadKey pad = new OneTimePadKey { IsCreateMode = false, KeyBytes = Utilities.HexStringToBytes(data) ?? Convert.FromBase64String(data) };
+        pad.WriteDocument(code);
+        return main.ActiveTextBox.Text;
+    }
+
+    // What Verify hash compares: the hash after the label, and the hash of the plain block.
+    static bool HashMatches(Main main)
+    {
+        string label = ResourceStrings.GetString(-1686509092);
+        string text = main.ActiveTextBox.Text.ToLower();
+        string written = text.Substring(text.IndexOf(label) + label.Length, 64);
+        return written == (string)Call(main, "GetKeyText", ResourceStrings.GetString(-1686509498));
+    }
+
+    [Fact]
+    public void EncryptThenDecryptGivesTheMessageBack()
+    {
+        Main main = Start(Message);
+        string encrypted = Encrypt(main);
+        Assert.DoesNotContain("ligne", encrypted);
+        string decrypted = Decrypt(main, Utilities.OptionsStore.GetDefaultCode());
+        Assert.StartsWith(main.CipherKeyPath + "\r\n" + Message + "\r\n" + main.CipherKeyTag + "\r\n", decrypted);
+    }
+
+    [Fact]
+    public void TheHashLineVerifiesTheDecryptedDocumentAndNotATamperedOne()
+    {
+        Main main = Start(Message);
+        Encrypt(main);
+        Decrypt(main, Utilities.OptionsStore.GetDefaultCode());
+        Assert.True(HashMatches(main));
+        main.ActiveTextBox.Text = main.ActiveTextBox.Text.Replace("5 €", "6 €");
+        Assert.False(HashMatches(main));
+    }
+
+    [Fact]
+    public void AnotherSecretCodeGivesNoMessage()
+    {
+        Main main = Start(Message);
+        Encrypt(main);
+        Assert.DoesNotContain(Message, Decrypt(main, "another code"));
+        Assert.False(HashMatches(main));
+    }
+
+    [Fact]
+    public void AChangedAuthenticationValueGivesNoMessage()
+    {
+        Main main = Start(Message);
+        ConfigWriter.SetFlag8Enabled(true);
+        ConfigWriter.SetFlag12Enabled(true);
+        try
+        {
+            Encrypt(main);
+            Assert.Contains(Message, Decrypt(main, Utilities.OptionsStore.GetDefaultCode()));
+            main.ActiveTextBox.Text = main.SavedText;
+            ConfigWriter.SetFlag12Enabled(false);
+            Assert.DoesNotContain(Message, Decrypt(main, Utilities.OptionsStore.GetDefaultCode()));
+        }
+        finally
+        {
+            ConfigWriter.SetFlag8Enabled(false);
+            ConfigWriter.SetFlag12Enabled(false);
+        }
     }
 
     [Fact]
