@@ -300,7 +300,7 @@ namespace iotp
                         return;
                     if (CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetHeaderText())
                     {
-                        MessageBox.Show("Invalid user ID or password!\r\n\r\nIf you need assistance, send an email to <a href=\"mailto:helpdesk@mail.example\">helpdesk@mail.example</a>.", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("Invalid user ID or password!", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                 }
