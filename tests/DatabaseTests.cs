@@ -1,29 +1,17 @@
-using System.Data;
 using System.Drawing;
 using System.IO;
 using Xunit;
 
-// The settings and secret-code databases in the program's folder, made and read as the start
-// (ApplicationStartup.OnCreateMainForm) does.
-public class DatabaseTests
+// The settings and secret-code databases in the program's folder, made and read as the program's
+// start does. Each test leaves them as a first start makes them, for the tests that follow.
+public class DatabaseTests : System.IDisposable
 {
-    private static void Start(bool first)
-    {
-        if (first)
-        {
-            File.Delete(Utilities.ApplicationDirectory + "List1.mdb");
-            File.Delete(Utilities.ApplicationDirectory + "Keys.mdb");
-        }
-        Utilities.HistorySet = new DataSet();
-        Utilities.PadSet = new DataSet();
-        Utilities.KeySet = new DataSet();
-        Utilities.LoadDatabases();
-    }
+    public void Dispose() => ProgramStart.Start(first: true);
 
     [Fact]
     public void FirstStartCreatesAndLoadsTheDefaults()
     {
-        Start(first: true);
+        ProgramStart.Start(first: true);
 
         Assert.True(File.Exists(Utilities.ApplicationDirectory + "List1.mdb"));
         Assert.Equal(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetHeaderText());
@@ -38,13 +26,13 @@ public class DatabaseTests
     [Fact]
     public void SettingsWrittenThroughConfigWriterAreReadAfterARestart()
     {
-        Start(first: true);
+        ProgramStart.Start(first: true);
         Font font = new Font(FontFamily.GenericMonospace, 12f, FontStyle.Bold);
 
         Assert.True(ConfigWriter.SetFlag14Enabled(true));
         Assert.True(ConfigWriter.SetFont(font));
         Assert.True(ConfigWriter.SetAccentColor(Color.FromArgb(10, 20, 30)));
-        Start(first: false);
+        ProgramStart.Start(first: false);
 
         Assert.True(ConfigValues.IsFlag14Enabled());
         Assert.False(ConfigValues.IsFlag13Enabled());
@@ -55,13 +43,13 @@ public class DatabaseTests
     [Fact]
     public void AnEmptySettingGetsItsDefaultWrittenBack()
     {
-        Start(first: true);
+        ProgramStart.Start(first: true);
         Assert.True(AccessDatabase.UpdateFieldInSettingsDatabase(8, null));
-        Start(first: false);
+        ProgramStart.Start(first: false);
         Assert.Equal(System.DBNull.Value, Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)].Rows[0][8]);
 
         Assert.False(ConfigValues.IsFlag8Enabled());
-        Start(first: false);
+        ProgramStart.Start(first: false);
 
         Assert.Equal("False", Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)].Rows[0][8]);
     }
@@ -69,7 +57,7 @@ public class DatabaseTests
     [Fact]
     public void SecretCodesGetTheNextFreeIdAndAreFoundByName()
     {
-        Start(first: true);
+        ProgramStart.Start(first: true);
         foreach (string name in new[] { "Alice", "Bob" })
         {
             Assert.True(AccessDatabase.InsertWithNextId(name, "code of " + name));
@@ -78,7 +66,7 @@ public class DatabaseTests
 
         Assert.Equal(2, ValueStore.FindIdByName("Bob"));
         Assert.Equal("code of Bob", ValueStore.GetDisplayName("Bob"));
-        Start(first: false);
+        ProgramStart.Start(first: false);
 
         Assert.Equal(1, ValueStore.FindIdByName("Alice"));
         Assert.Equal("code of Alice", ValueStore.GetDisplayName("Alice"));
