@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
-using System.IO;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
