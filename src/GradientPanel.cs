@@ -30,7 +30,7 @@ internal sealed class GradientPanel : Panel
     private Size imageOffsetSize;
     private WrapMode imageWrapMode;
     private float gradientSigma;
-    private ColorWithAlphaCollection colorStops;
+    private ColorWithAlphaCollection colorStops = new ColorWithAlphaCollection();
 
     public bool GetRounded()
     {
