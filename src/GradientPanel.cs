@@ -30,7 +30,7 @@ internal sealed class GradientPanel : Panel
     private Size imageOffsetSize;
     private WrapMode imageWrapMode;
     private float gradientSigma;
-    private ColorWithAlphaCollection colorStops = new ColorWithAlphaCollection();
+    private ColorWithAlphaCollection colorStops;
 
     public GradientPanel()
     {
