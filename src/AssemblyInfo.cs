@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 // associated with an assembly.
 
 [assembly: AssemblyTitle("Infinite One-Time Pad")]
-[assembly: AssemblyDescription("")]
+[assembly: AssemblyDescription("A text editor that encrypts, decrypts and hashes documents with a one-time pad.")]
 [assembly: AssemblyCompany("dalsanix")]
 [assembly: AssemblyProduct("Infinite One-Time Pad")]
 [assembly: AssemblyCopyright("Copyright ©  2018, 2019 dalsanix")]
