@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Reflection;
 using iotp;
 using Xunit;
@@ -63,6 +64,30 @@ public class TutorialTests
             tutorial.GetSharewareRadio().Checked = true;
             Click(tutorial, "rdbShareware_Click");
             Assert.False(tutorial.GetEncryptRadio().Checked);
+        }
+    }
+
+    [Fact]
+    public void UncheckingTheRememberBoxKeepsItUncheckedAtTheNextOpening()
+    {
+        Utilities.HistorySet = new DataSet();
+        Utilities.PadSet = new DataSet();
+        Utilities.KeySet = new DataSet();
+        Utilities.LoadDatabases();
+        ConfigWriter.SetFlag14Enabled(true);
+        using (var tutorial = new Tutorial())
+        {
+            tutorial.Show();
+            Assert.True(tutorial.GetRememberCheck().Checked);
+            Assert.True(tutorial.GetEncryptRadio().Checked);
+            Assert.False(tutorial.GetPrevButton().Enabled);
+            tutorial.GetRememberCheck().Checked = false;
+        }
+        Assert.False(ConfigValues.IsFlag14Enabled());
+        using (var tutorial = new Tutorial())
+        {
+            tutorial.Show();
+            Assert.False(tutorial.GetRememberCheck().Checked);
         }
     }
 }
