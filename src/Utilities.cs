@@ -91,7 +91,7 @@ internal sealed class Utilities
         internal static string ff() { return "False"; }
         internal static string fg() { return "False"; }
         internal static string fh() { return "False"; }
-        internal static string fi() { return "False"; }
+        internal static string fi() { return "True"; }
         internal static string GetDefaultCode() { return "6E3B90F1C27A4D58"; }
     }
 }

@@ -16,7 +16,7 @@ public class DatabaseTests : System.IDisposable
         Assert.True(File.Exists(Utilities.ApplicationDirectory + "List1.mdb"));
         Assert.Equal(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetHeaderText());
         Assert.Equal("N/A", ConfigValues.GetFooterText());
-        Assert.False(ConfigValues.IsFlag14Enabled());
+        Assert.True(ConfigValues.IsFlag14Enabled());
         Assert.Equal(Color.Black, ConfigValues.GetForeColor());
         Assert.Equal(0, Utilities.PadSet.Tables["List1"].Rows.Count);
         Assert.Equal("https://www.example.com/buy", HardwareLicense.DecryptString(RowLookup.FindRowById(2)[1].ToString(), ResourceStrings.GetString(-1686509622), true));
@@ -29,12 +29,12 @@ public class DatabaseTests : System.IDisposable
         ProgramStart.Start(first: true);
         Font font = new Font(FontFamily.GenericMonospace, 12f, FontStyle.Bold);
 
-        Assert.True(ConfigWriter.SetFlag14Enabled(true));
+        Assert.True(ConfigWriter.SetFlag14Enabled(false));
         Assert.True(ConfigWriter.SetFont(font));
         Assert.True(ConfigWriter.SetAccentColor(Color.FromArgb(10, 20, 30)));
         ProgramStart.Start(first: false);
 
-        Assert.True(ConfigValues.IsFlag14Enabled());
+        Assert.False(ConfigValues.IsFlag14Enabled());
         Assert.False(ConfigValues.IsFlag13Enabled());
         Assert.Equal(font, ConfigValues.GetFont());
         Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), ConfigValues.GetAccentColor().ToArgb());
