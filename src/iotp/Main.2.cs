@@ -148,6 +148,7 @@ namespace iotp
             this.GetEditorTab().TabIndex = 0;
             this.GetEditorTab().Text = ResourceStrings.GetString(-1686513330);
             this.GetToolbar17().Dock = DockStyle.None;
+            this.GetToolbar17().LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
             ToolStripItemCollection items = this.GetToolbar17().Items;
             ToolStripItem[] toolStripItems = new ToolStripItem[20];
             toolStripItems[0] = this.GetToolButton18();
