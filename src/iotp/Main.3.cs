@@ -616,8 +616,8 @@ namespace iotp
         }
 
         /// <summary>
-        /// Writes EncryptButton and binds HandleFindClick to its Click event. The menu item and
-        /// this button therefore run different handlers.
+        /// Writes EncryptButton and binds HandleFindClick to its Click event. That handler performs
+        /// the Encrypt menu item's click, so both run EncryptTextClick.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
         internal virtual void SetNewButton(ToolStripButton e)

@@ -48,6 +48,7 @@ namespace iotp {
                         StreamReader @is = File.OpenText(GetOpenFileBox().FileName);
                         AddTab(Path.GetFileName(GetOpenFileBox().FileName), GetOpenFileBox().FileName);
                         ActiveTextBox.Text = @is.ReadToEnd();
+                        IsDirty = false;
                         @is.Close();
                     }
                     // The path is stored even if the file no longer existed, so the next dialog

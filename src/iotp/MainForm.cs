@@ -772,6 +772,15 @@ namespace iotp
         /// </summary>
         private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
+            // Each changed document is offered for saving first; Cancel keeps the window open.
+            SelectDocument(GetDocumentTabs().SelectedTab);
+            foreach (TabPage page in GetDocumentTabs().TabPages)
+            {
+                if (!((TabEditorPanel)page.Tag).IsDirty) continue;
+                SelectDocument(page);
+                e.Cancel = !CanCloseDocument();
+                if (e.Cancel) return;
+            }
             HardwareLicense.pc();
         }
     }
