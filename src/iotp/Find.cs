@@ -681,8 +681,8 @@ namespace iotp
                     // stpFind.
                     iFPos = this.FindPosition(editor.Text.Substring(this.stpFind), GetFindCombo().Text);
                     // FindPosition returns a 1-based position, or 0 when there is no match. A
-                    // remaining slice no longer than the search term is also treated as no match.
-                    if (editor.Text.Substring(this.stpFind).Length <= GetFindCombo().Text.Length)
+                    // remaining slice shorter than the search term is also treated as no match.
+                    if (editor.Text.Substring(this.stpFind).Length < GetFindCombo().Text.Length)
                         iFPos = 0;
                 }
                 else
@@ -690,7 +690,7 @@ namespace iotp
                     // Searching up looks only at the text before stpFind, so iFPos is already an
                     // absolute 1-based position.
                     iFPos = this.FindPosition(editor.Text.Substring(0, this.stpFind), GetFindCombo().Text);
-                    if (editor.Text.Substring(0, this.stpFind).Length <= GetFindCombo().Text.Length)
+                    if (editor.Text.Substring(0, this.stpFind).Length < GetFindCombo().Text.Length)
                         iFPos = 0;
                 }
 
@@ -759,19 +759,20 @@ namespace iotp
                     if (toReplaceAll)
                     {
                         // Replace-all replaces only when the selection equals the trimmed search
-                        // term, compared with or without case to match the checkbox.
+                        // term, compared with or without case to match the checkbox. The search
+                        // then goes on right after the replacement (down) or before it (up).
                         if (GetMatchCaseCheckBox().Checked)
                         {
                             if (Operators.CompareString(editor.SelectedText.Trim(), GetFindCombo().Text.Trim(), false) == 0)
                             {
                                 editor.SelectedText = GetReplaceCombo().Text.Trim();
-                                stpFind = checked(stpFind + GetReplaceCombo().Text.Trim().Length);
+                                if (GetSearchDownRadio().Checked) stpFind = checked(ifpo + GetReplaceCombo().Text.Trim().Length);
                             }
                         }
                         else if (Operators.CompareString(editor.SelectedText.Trim().ToLower(), GetFindCombo().Text.Trim().ToLower(), false) == 0)
                         {
                             editor.SelectedText = GetReplaceCombo().Text.Trim();
-                            stpFind = checked(stpFind + GetReplaceCombo().Text.Trim().Length);
+                            if (GetSearchDownRadio().Checked) stpFind = checked(ifpo + GetReplaceCombo().Text.Trim().Length);
                         }
 
                         nCountReplaced = checked(nCountReplaced + 1);
@@ -841,14 +842,14 @@ namespace iotp
                         else if (strSearch.Contains(Strings.Space(1) + pattern + Strings.Space(1)))
                             tempPos = checked(Strings.InStr(strSearch, (Strings.Space(1) + pattern + Strings.Space(1)), CompareMethod.Binary) + 1);
                         else if (strSearch.EndsWith(Strings.Space(1) + pattern))
-                            tempPos = checked(Strings.InStr(strSearch, (Strings.Space(1) + pattern), CompareMethod.Binary) + 1);
+                            tempPos = checked(Strings.InStrRev(strSearch, (Strings.Space(1) + pattern), -1, CompareMethod.Binary) + 1);
                     }
                     else if (strSearch.EndsWith(Strings.Space(1) + pattern))
                         tempPos = checked(Strings.InStrRev(strSearch, (Strings.Space(1) + pattern), -1, CompareMethod.Binary) + 1);
                     else if (strSearch.Contains(Strings.Space(1) + pattern + Strings.Space(1)))
                         tempPos = checked(Strings.InStrRev(strSearch, (Strings.Space(1) + pattern + Strings.Space(1)), -1, CompareMethod.Binary) + 1);
                     else if (strSearch.StartsWith(pattern + Strings.Space(1)))
-                        tempPos = Strings.InStrRev(strSearch, (pattern + Strings.Space(1)), -1, CompareMethod.Binary);
+                        tempPos = Strings.InStr(strSearch, (pattern + Strings.Space(1)), CompareMethod.Binary);
                 }
             }
             else if (GetSearchDownRadio().Checked)

@@ -394,8 +394,9 @@ namespace iotp {
                 by = !(Utilities.controlList.Count == 0);
                 // The newest entry in controlList, the last item, seeds the search text.
                 if (by) @if.GetFindCombo().Text = Conversions.ToString(Utilities.controlList[checked(Utilities.controlList.Count - 1)]);
-                @if.FindNext();
+                // Shown first: its Load puts the caret at the start, which would undo the match.
                 @if.Show();
+                @if.FindNext();
                 // Focus returns to the editor so the match found by FindNext is shown selected.
                 ActiveTextBox.Focus();
                 @if = null;
