@@ -48,6 +48,7 @@ namespace iotp {
                         StreamReader @is = File.OpenText(GetOpenFileBox().FileName);
                         AddTab(Path.GetFileName(GetOpenFileBox().FileName), GetOpenFileBox().FileName);
                         ActiveTextBox.Text = @is.ReadToEnd();
+                        IsDirty = false;
                         @is.Close();
                     }
                     // The path is stored even if the file no longer existed, so the next dialog
@@ -393,8 +394,9 @@ namespace iotp {
                 by = !(Utilities.controlList.Count == 0);
                 // The newest entry in controlList, the last item, seeds the search text.
                 if (by) @if.GetFindCombo().Text = Conversions.ToString(Utilities.controlList[checked(Utilities.controlList.Count - 1)]);
-                @if.FindNext();
+                // Shown first: its Load puts the caret at the start, which would undo the match.
                 @if.Show();
+                @if.FindNext();
                 // Focus returns to the editor so the match found by FindNext is shown selected.
                 ActiveTextBox.Focus();
                 @if = null;
