@@ -81,7 +81,7 @@ internal sealed class Utilities
     {
         internal static string ev() { return "Microsoft Sans Serif, 8.25pt"; }
         internal static string ew() { return "Black"; }
-        internal static string ex() { return "Navy"; }
+        internal static string ex() { return "White"; }
         internal static string fa() { return CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)); }
         internal static string ey() { return "N/A"; }
         internal static string fb() { return "False"; }
