@@ -1,10 +1,22 @@
+using iotp;
 using Xunit;
 
 public class StartupTests
 {
     [Fact]
-    public void ProgramBuilds()
+    public void TheStartMakesTheMainWindowWithItsMenusAndAnEditor()
     {
-        Assert.NotNull(typeof(iotp.Main));
+        // As ApplicationStartup.OnCreateMainForm: the databases first, then the main form.
+        ProgramStart.Run();
+        MyProjectHelper.GetForms().GetMainForm().Dispose();
+        using (Main main = MyProjectHelper.GetForms().GetMainForm())
+        {
+            main.Show();
+
+            Assert.Equal(5, main.GetMainMenu().Items.Count);
+            Assert.Equal(12, main.GetNewMenuItem().DropDownItems.Count);
+            Assert.Same(main.ActiveTextBox, main.GetDocumentTabs().SelectedTab.Controls[0]);
+            Assert.Equal("Base64", main.GetComboBox10().Text);
+        }
     }
 }

@@ -182,7 +182,7 @@ namespace iotp
         void PasteText(object sender, EventArgs e) { GetReplaceMenuItem().PerformClick(); }
         void HandleSelectAllClick(object sender, EventArgs e) { GetZoomMenuItem().PerformClick(); }
 
-        void PrintPage(object sender, PrintPageEventArgs e)
+        internal void PrintPage(object sender, PrintPageEventArgs e)
         {
             // A page takes the whole lines of the rest of InputText that fit within its margins.
             string rest = InputText.Substring(PrintedLength);

@@ -1,0 +1,192 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using iotp;
+using Xunit;
+
+// The main window as the program starts it (MyProjectHelper's main form, shown, so that its Load
+// makes the first tab), with its menus, toolbar buttons and the Find dialog it opens.
+public class MainWindowTests
+{
+    static Main Start()
+    {
+        ProgramStart.Run();
+        // A main form that another test made and left is put away: a start begins with a new one.
+        MyProjectHelper.GetForms().GetMainForm().Dispose();
+        Main main = MyProjectHelper.GetForms().GetMainForm();
+        main.Show();
+        return main;
+    }
+
+    // Replace all and a changed tab's Close end in a message box; a timer, which that box's modal
+    // loop runs, closes it (as its Cancel would) so the test goes on.
+    static void ClosingMessageBoxes(Action action)
+    {
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Modal) { form.Close(); break; }
+            };
+            timer.Start();
+            action();
+        }
+    }
+
+    [Fact]
+    public void NewTabBecomesTheActiveEditorAndCloseFollowsTheTabCount()
+    {
+        using (Main main = Start())
+        {
+            TextBox first = main.ActiveTextBox;
+            Assert.False(main.GetContentsMenuItem().Enabled);
+
+            main.GetOpenMenuItem().PerformClick();
+
+            Assert.Equal(2, main.GetDocumentTabs().TabCount);
+            Assert.NotSame(first, main.ActiveTextBox);
+            Assert.Same(((TabEditorPanel)main.GetDocumentTabs().SelectedTab.Tag).Editor, main.ActiveTextBox);
+            Assert.True(main.GetContentsMenuItem().Enabled);
+            Assert.True(main.GetToolButton20().Enabled);
+
+            main.GetContentsMenuItem().PerformClick();
+
+            Assert.Equal(1, main.GetDocumentTabs().TabCount);
+            Assert.Same(first, main.ActiveTextBox);
+            Assert.False(main.GetContentsMenuItem().Enabled);
+            Assert.False(main.GetToolButton20().Enabled);
+        }
+    }
+
+    [Fact]
+    public void ToolbarButtonsPerformTheirMenuItems()
+    {
+        using (Main main = Start())
+        {
+            main.GetToolButton18().PerformClick();
+            Assert.Equal(2, main.GetDocumentTabs().TabCount);
+
+            main.ActiveTextBox.Text = "cut me";
+            main.ActiveTextBox.SelectAll();
+            main.GetToolButton28().PerformClick();
+            Assert.Equal("", main.ActiveTextBox.Text);
+        }
+    }
+
+    // A click on a tab, as the tab strip reports it.
+    static void ClickTab(Main main, int index)
+    {
+        main.GetDocumentTabs().SelectedIndex = index;
+        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(main.GetDocumentTabs(), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+    }
+
+    [Fact]
+    public void OnlyAChangedTabAsksBeforeClosingAndEachTabKeepsItsChange()
+    {
+        using (Main main = Start())
+        {
+            main.ActiveTextBox.Text = "unsaved";
+            main.GetOpenMenuItem().PerformClick();
+            ClosingMessageBoxes(() => main.GetContentsMenuItem().PerformClick());
+            Assert.Equal(1, main.GetDocumentTabs().TabCount);
+
+            main.GetOpenMenuItem().PerformClick();
+            ClickTab(main, 0);
+            Assert.Equal("unsaved", main.ActiveTextBox.Text);
+            ClosingMessageBoxes(() => main.GetContentsMenuItem().PerformClick());
+
+            Assert.Equal(2, main.GetDocumentTabs().TabCount);
+            Assert.Equal("unsaved", main.ActiveTextBox.Text);
+        }
+    }
+
+    static Find ReplaceAll(Main main, string text, string find, string replace, bool matchCase, bool wholeWord)
+    {
+        main.ActiveTextBox.Text = text;
+        main.GetZoomMenuItem().PerformClick();
+        Find dialog = main.CurrentSearch;
+        dialog.GetExpandButton().PerformClick();
+        dialog.GetFindCombo().Text = find;
+        dialog.GetReplaceCombo().Text = replace;
+        dialog.GetMatchCaseCheckBox().Checked = matchCase;
+        dialog.GetWholeWordCheckBox().Checked = wholeWord;
+        ClosingMessageBoxes(() => dialog.GetReplaceAllButton().PerformClick());
+        return dialog;
+    }
+
+    [Fact]
+    public void ReplaceAllKeepsToWholeWordsOfTheSameCaseAndClosingTheDialogEndsTheSearch()
+    {
+        using (Main main = Start())
+        {
+            Find dialog = ReplaceAll(main, "Cat cat concat cat catalog cat", "cat", "dog", true, true);
+
+            Assert.Equal("Cat dog concat dog catalog dog", main.ActiveTextBox.Text);
+            dialog.Close();
+            Assert.Null(main.CurrentSearch);
+        }
+    }
+
+    [Fact]
+    public void ReplaceAllReplacesEveryMatchWhateverTheReplacementsLength()
+    {
+        using (Main main = Start())
+        {
+            ReplaceAll(main, "cat Catcat", "cat", "kitten", false, false).Close();
+
+            Assert.Equal("kitten kittenkitten", main.ActiveTextBox.Text);
+        }
+    }
+
+    static int PrintedPages(Main main, Graphics graphics)
+    {
+        int pages = 0;
+        PrintPageEventArgs page;
+        do
+        {
+            page = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+            main.PrintPage(main.GetDocument(), page);
+            pages++;
+        } while (page.HasMorePages && pages < 20);
+        return pages;
+    }
+
+    [Fact]
+    public void PrintPageLaysALongTextOverMorePagesAndStartsAgainAfterTheLast()
+    {
+        using (Main main = Start())
+        using (Bitmap sheet = new Bitmap(850, 1100))
+        using (Graphics graphics = Graphics.FromImage(sheet))
+        {
+            typeof(Main).GetField("InputText", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(main, string.Concat(Enumerable.Repeat("a line of the text\r\n", 200)));
+            int pages = PrintedPages(main, graphics);
+
+            Assert.InRange(pages, 2, 19);
+            Assert.Equal(pages, PrintedPages(main, graphics));
+        }
+    }
+
+    [Fact]
+    public void TheChosenFontAndColourAreKeptForTheNextStart()
+    {
+        Font font = new Font(FontFamily.GenericMonospace, 13f, FontStyle.Italic);
+        using (Main main = Start())
+        {
+            main.GetOpenMenuItem().PerformClick();
+            main.SetEditorFont(font, Color.DarkRed);
+            Assert.Equal(font, ((TabEditorPanel)main.GetDocumentTabs().TabPages[0].Tag).Editor.Font);
+        }
+        ProgramStart.Start(first: false);
+        using (Main main = Start())
+        {
+            Assert.Equal(font, main.ActiveTextBox.Font);
+            Assert.Equal(Color.DarkRed.ToArgb(), main.ActiveTextBox.ForeColor.ToArgb());
+        }
+    }
+}
