@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,13 +25,17 @@ public class LicenceTests
         Assert.False(encrypt.Enabled);
     }
 
-    [Fact]
-    public void DecryptStringRoundTrips()
+    [Theory]
+    [InlineData(2, -1686509622)]
+    [InlineData(7, -1686509513)]
+    public void StoredUrlsDecryptToUrlsAndBack(int row, int keyId)
     {
-        string key = ResourceStrings.GetString(-1686509622);
-        string stored = HardwareLicense.DecryptString("https://www.example.com/buy/", key, false);
-        Assert.NotEqual("https://www.example.com/buy/", stored);
-        Assert.Equal("https://www.example.com/buy/", HardwareLicense.DecryptString(stored, key, true));
+        ProgramStart.Run();
+        string stored = RowLookup.FindRowById(row)[1].ToString();
+        string url = HardwareLicense.DecryptString(stored, ResourceStrings.GetString(keyId), true);
+
+        Assert.True(Uri.IsWellFormedUriString(url, UriKind.Absolute));
+        Assert.Equal(stored, HardwareLicense.DecryptString(url, ResourceStrings.GetString(keyId), false));
     }
 
     [Fact]

@@ -1,7 +1,23 @@
+using System.Data;
+using System.Security.Cryptography;
 using Xunit;
 
 public class OptionsTests
 {
+    private static string Read(string stored, string key)
+    {
+        try { return HardwareLicense.PrepareCode(stored, false, key); }
+        catch (CryptographicException) { return null; }
+    }
+
+    // Tools > Options > New: the code is stored under the password hash, then listed.
+    private static void Add(string name, string code)
+    {
+        string stored = HardwareLicense.PrepareCode(code, true, ConfigValues.GetHeaderText());
+        Assert.True(AccessDatabase.InsertWithNextId(name, stored));
+        RecordWriter.AddRecord(name, stored);
+    }
+
     [Fact]
     public void PrepareCodeRoundTripsAndDiffersUnderAnotherPassword()
     {
@@ -11,5 +27,46 @@ public class OptionsTests
         Assert.NotEqual("my secret code", stored);
         Assert.Equal("my secret code", HardwareLicense.PrepareCode(stored, false, key));
         Assert.NotEqual(stored, HardwareLicense.PrepareCode("my secret code", true, CryptoUtils.ComputeMd5Hash("other")));
+    }
+
+    [Fact]
+    public void NewCodeIsFoundAndKeepsItsEditsAfterTheListIsReloaded()
+    {
+        ProgramStart.Run();
+        Add("Carol", "carol's code");
+        Assert.Equal("carol's code", Read(ValueStore.GetDisplayName("Carol"), ConfigValues.GetHeaderText()));
+
+        // Edit: the name first, then the code under the edited name.
+        Assert.True(RecordWriter.TrySetFirstField("Carol", "Caroline"));
+        Assert.True(RecordWriter.TrySetSecondField("Caroline", HardwareLicense.PrepareCode("new code", true, ConfigValues.GetHeaderText())));
+        // The reload that Delete does.
+        Utilities.PadSet.Clear();
+        Utilities.PadSet.Reset();
+        AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.os.Substring(0, 16));
+
+        Assert.Equal(0, ValueStore.FindIdByName("Carol"));
+        Assert.Equal("new code", Read(ValueStore.GetDisplayName("Caroline"), ConfigValues.GetHeaderText()));
+    }
+
+    [Fact]
+    public void ChangedPasswordReadsEveryCodeAndTheOldOneNone()
+    {
+        ProgramStart.Start(first: true);
+        string old = ConfigValues.GetHeaderText();
+        Add("Dave", "dave's code");
+        Add("Erin", "erin's code");
+
+        // dlgChange with the new password typed twice, then btnChange_Click's re-encoding.
+        Assert.True(ConfigWriter.SetHeaderHash("new password"));
+        foreach (DataRow row in Utilities.PadSet.Tables["List1"].Rows)
+            RecordWriter.TrySetSecondField(row[1].ToString(), HardwareLicense.PrepareCode(HardwareLicense.PrepareCode(row[2].ToString(), false, old), true, ConfigValues.GetHeaderText()));
+        ProgramStart.Start(first: false);
+
+        foreach (string name in new[] { "Dave", "Erin" })
+        {
+            Assert.Equal(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), ConfigValues.GetHeaderText()));
+            Assert.NotEqual(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), old));
+        }
+        ProgramStart.Start(first: true);
     }
 }
