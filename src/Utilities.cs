@@ -2,8 +2,8 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
-using System.IO;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -81,7 +81,7 @@ internal sealed class Utilities
     {
         internal static string ev() { return "Microsoft Sans Serif, 8.25pt"; }
         internal static string ew() { return "Black"; }
-        internal static string ex() { return "Navy"; }
+        internal static string ex() { return "White"; }
         internal static string fa() { return CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)); }
         internal static string ey() { return "N/A"; }
         internal static string fb() { return "False"; }
@@ -91,7 +91,7 @@ internal sealed class Utilities
         internal static string ff() { return "False"; }
         internal static string fg() { return "False"; }
         internal static string fh() { return "False"; }
-        internal static string fi() { return "False"; }
+        internal static string fi() { return "True"; }
         internal static string GetDefaultCode() { return "6E3B90F1C27A4D58"; }
     }
 }
