@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using iotp;
@@ -12,29 +11,19 @@ public class CryptoTests
         return typeof(Main).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, args);
     }
 
-    // A main window whose editor holds the text that makes is given the cipher kind's tags.
-    static Main NewMain(Func<Main, string> makeText)
-    {
-        Main main = new Main();
-        main.ActiveTextBox = new TextBox { Multiline = true };
-        main.WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-        main.WrapSelectionInTag(ResourceStrings.GetString(-1686509498));
-        main.ActiveTextBox.Text = makeText(main);
-        return main;
-    }
-
     const string Message = "Première ligne, déjà vue\r\nDeuxième : ça coûte 5 €\r\nFin.";
 
-    // The program's own start: the databases loaded and the main window, whose editor the pad
-    // dialog writes into, holding the text.
+    // The program's start and its main window, shown so that its Load makes the first tab and
+    // fills the format box, with the text in that tab's editor; the tags of both kinds are set.
     static Main Start(string text)
     {
-        Utilities.HistorySet = new DataSet();
-        Utilities.PadSet = new DataSet();
-        Utilities.KeySet = new DataSet();
-        Utilities.LoadDatabases();
+        ProgramStart.Run();
+        MyProjectHelper.GetForms().GetMainForm().Dispose();
         Main main = MyProjectHelper.GetForms().GetMainForm();
-        main.ActiveTextBox = new TextBox { Multiline = true, Text = text };
+        main.Show();
+        main.ActiveTextBox.Text = text;
+        main.WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
+        main.WrapSelectionInTag(ResourceStrings.GetString(-1686509498));
         return main;
     }
 
@@ -124,7 +113,8 @@ public class CryptoTests
     [Fact]
     public void TagsFindExtractAndStripABlock()
     {
-        Main main = NewMain(m => "x\r\n" + m.FilePath + "\r\n AB12 \r\n" + m.KeyFileTag + "\r\n" + m.KeyFileTag);
+        Main main = Start(string.Empty);
+        main.ActiveTextBox.Text = "x\r\n" + main.FilePath + "\r\n AB12 \r\n" + main.KeyFileTag + "\r\n" + main.KeyFileTag;
         Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.FilePath, main.KeyFileTag, true, true));
         Assert.Equal("AB12", main.KeyText);
         Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.FilePath, main.KeyFileTag, false, false));
@@ -134,7 +124,8 @@ public class CryptoTests
     [Fact]
     public void TagsAnswerFalseWithoutABlock()
     {
-        Main main = NewMain(m => m.CipherKeyTag + " text " + m.CipherKeyPath + m.FilePath);
+        Main main = Start(string.Empty);
+        main.ActiveTextBox.Text = main.CipherKeyTag + " text " + main.CipherKeyPath + main.FilePath;
         string text = main.ActiveTextBox.Text;
         Assert.False((bool)Call(main, "TryReplaceBetweenTags", text, main.CipherKeyPath, main.CipherKeyTag, false, false));
         Assert.Equal(text, main.ActiveTextBox.Text);
@@ -152,11 +143,10 @@ public class CryptoTests
     {
         byte[] data = new byte[100];
         new Random(7).NextBytes(data);
-        Main main = NewMain(m => m.FilePath + "\r\n" + CryptoUtils.InsertSeparators(Convert.ToBase64String(data)) + "\r\n" + m.KeyFileTag);
+        Main main = Start(string.Empty);
+        main.ActiveTextBox.Text = main.FilePath + "\r\n" + CryptoUtils.InsertSeparators(Convert.ToBase64String(data)) + "\r\n" + main.KeyFileTag;
         string document = main.ActiveTextBox.Text;
         ToolStripComboBox format = main.GetComboBox10();
-        if (format.Items.Count == 0)
-            format.Items.AddRange(new object[] { "Base64", "Hex" });
         format.SelectedIndex = 1;
         Assert.Equal(main.FilePath + "\r\n" + CryptoUtils.InsertSeparators(Utilities.BytesToHexString(data)) + "\r\n" + main.KeyFileTag, main.ActiveTextBox.Text);
         format.SelectedIndex = 0;
