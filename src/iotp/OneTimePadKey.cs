@@ -168,7 +168,7 @@ namespace iotp
             this.MinimizeBox = false;
             this.Name = "OneTimePadKey";
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "One-Time Pad";
             this._AlphaGradientPanel1.ResumeLayout(false);
             this._AlphaGradientPanel1.PerformLayout();

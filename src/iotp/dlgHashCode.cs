@@ -86,6 +86,8 @@ namespace iotp
 			// TextBox1
 			this.GetHashTextBox().BackColor = SystemColors.Window;
 			this.GetHashTextBox().ContextMenuStrip = this.GetHashContextMenu();
+			// Mono's text box shows its own menu until ContextMenu is set, even to null.
+			this.GetHashTextBox().ContextMenu = null;
 			this.GetHashTextBox().Location = new Point(10, 36);
 			this.GetHashTextBox().Multiline = true;
 			this.GetHashTextBox().Name = "TextBox1";
