@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -25,7 +23,6 @@ namespace iotp
     {
         internal bool IsCreateMode;
         internal byte[] KeyBytes;
-        private IContainer components;
         private Button _btnOK;
         private Button _btnCancel;
         private ComboBox _cmbName;
@@ -33,29 +30,12 @@ namespace iotp
         private GradientPanel _AlphaGradientPanel1;
         private ColorWithAlpha _ColorWithAlpha1;
         private ColorWithAlpha _ColorWithAlpha2;
-        private static List<WeakReference> __ENCList = new List<WeakReference>();
 
         [DebuggerNonUserCode()]
         public OneTimePadKey()
         {
             Load += OneTimePadKey_Load;
-            lock (__ENCList)
-                __ENCList.Add(new WeakReference(this));
             InitializeComponent();
-        }
-
-        [DebuggerNonUserCode()]
-        protected override void Dispose(bool disposing)
-        {
-            try
-            {
-                if (disposing && components != null)
-                    components.Dispose();
-            }
-            finally
-            {
-                base.Dispose(disposing);
-            }
         }
 
         [DebuggerStepThrough()]
