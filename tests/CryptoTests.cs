@@ -118,7 +118,7 @@ public class CryptoTests
         Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.FilePath, main.KeyFileTag, true, true));
         Assert.Equal("AB12", main.KeyText);
         Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.FilePath, main.KeyFileTag, false, false));
-        Assert.Equal("\r\n AB12 \r\n", main.ActiveTextBox.Text);
+        Assert.Equal(" AB12 ", main.ActiveTextBox.Text);
     }
 
     [Fact]

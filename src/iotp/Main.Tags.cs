@@ -40,6 +40,10 @@ namespace iotp
                 inner = inner.Trim();
             if (extract) KeyText = inner; else
             {
+                // The block's own line breaks go with its tags, leaving the bare message or data.
+                string lineBreak = ResourceStrings.GetString(-1686517577);
+                if (inner.StartsWith(lineBreak, StringComparison.Ordinal)) inner = inner.Substring(lineBreak.Length);
+                if (inner.EndsWith(lineBreak, StringComparison.Ordinal)) inner = inner.Substring(0, inner.Length - lineBreak.Length);
                 ActiveTextBox.Text = inner;
             }
             return true;
