@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Reflection;
 using iotp;
 using Xunit;
@@ -70,10 +69,7 @@ public class TutorialTests
     [Fact]
     public void UncheckingTheRememberBoxKeepsItUncheckedAtTheNextOpening()
     {
-        Utilities.HistorySet = new DataSet();
-        Utilities.PadSet = new DataSet();
-        Utilities.KeySet = new DataSet();
-        Utilities.LoadDatabases();
+        ProgramStart.Start(first: false);
         ConfigWriter.SetFlag14Enabled(true);
         using (var tutorial = new Tutorial())
         {
