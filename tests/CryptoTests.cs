@@ -17,10 +17,7 @@ public class CryptoTests
     // fills the format box, with the text in that tab's editor; the tags of both kinds are set.
     static Main Start(string text)
     {
-        ProgramStart.Run();
-        MyProjectHelper.GetForms().GetMainForm().Dispose();
-        Main main = MyProjectHelper.GetForms().GetMainForm();
-        main.Show();
+        Main main = ProgramStart.MainWindow();
         main.ActiveTextBox.Text = text;
         main.WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
         main.WrapSelectionInTag(ResourceStrings.GetString(-1686509498));

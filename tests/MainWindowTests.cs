@@ -13,12 +13,7 @@ public class MainWindowTests
 {
     static Main Start()
     {
-        ProgramStart.Run();
-        // A main form that another test made and left is put away: a start begins with a new one.
-        MyProjectHelper.GetForms().GetMainForm().Dispose();
-        Main main = MyProjectHelper.GetForms().GetMainForm();
-        main.Show();
-        return main;
+        return ProgramStart.MainWindow();
     }
 
     // Replace all and a changed tab's Close end in a message box; a timer, which that box's modal

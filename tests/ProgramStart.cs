@@ -14,6 +14,17 @@ internal static class ProgramStart
             Start(first: true);
     }
 
+    // A new main window as the start makes it, shown so that its Load makes the first tab; one that
+    // another test made and left is put away first.
+    internal static iotp.Main MainWindow()
+    {
+        Run();
+        MyProjectHelper.GetForms().GetMainForm().Dispose();
+        iotp.Main main = MyProjectHelper.GetForms().GetMainForm();
+        main.Show();
+        return main;
+    }
+
     internal static void Start(bool first)
     {
         if (first)

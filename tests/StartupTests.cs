@@ -7,12 +7,8 @@ public class StartupTests
     public void TheStartMakesTheMainWindowWithItsMenusAndAnEditor()
     {
         // As ApplicationStartup.OnCreateMainForm: the databases first, then the main form.
-        ProgramStart.Run();
-        MyProjectHelper.GetForms().GetMainForm().Dispose();
-        using (Main main = MyProjectHelper.GetForms().GetMainForm())
+        using (Main main = ProgramStart.MainWindow())
         {
-            main.Show();
-
             Assert.Equal(5, main.GetMainMenu().Items.Count);
             Assert.Equal(12, main.GetNewMenuItem().DropDownItems.Count);
             Assert.Same(main.ActiveTextBox, main.GetDocumentTabs().SelectedTab.Controls[0]);
