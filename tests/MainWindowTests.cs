@@ -168,14 +168,18 @@ public class MainWindowTests
     }
 
     [Fact]
-    public void TheChosenFontAndColourAreKeptForTheNextStart()
+    public void TheChosenFontFillsEveryTabAndIsKeptWithItsColourForTheNextStart()
     {
         Font font = new Font(FontFamily.GenericMonospace, 13f, FontStyle.Italic);
         using (Main main = Start())
         {
             main.GetOpenMenuItem().PerformClick();
             main.SetEditorFont(font, Color.DarkRed);
-            Assert.Equal(font, ((TabEditorPanel)main.GetDocumentTabs().TabPages[0].Tag).Editor.Font);
+            foreach (TabPage page in main.GetDocumentTabs().TabPages)
+            {
+                Assert.Equal(font, ((TabEditorPanel)page.Tag).Editor.Font);
+                Assert.Equal(page.ClientSize, ((TabEditorPanel)page.Tag).Editor.Size);
+            }
         }
         ProgramStart.Start(first: false);
         using (Main main = Start())

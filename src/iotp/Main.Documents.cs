@@ -213,6 +213,8 @@ namespace iotp
             {
                 ((TabEditorPanel)page.Tag).Editor.Font = font;
                 ((TabEditorPanel)page.Tag).Editor.ForeColor = color;
+                // Mono shrinks a multi-line TextBox whose font changes to one line; its tab docks it again.
+                page.PerformLayout();
             }
             ConfigWriter.SetFont(font);
             ConfigWriter.SetForeColor(color);
