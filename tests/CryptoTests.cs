@@ -1,5 +1,7 @@
 using System;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using iotp;
 using Xunit;
@@ -105,6 +107,40 @@ public class CryptoTests
             ConfigWriter.SetFlag8Enabled(false);
             ConfigWriter.SetFlag12Enabled(false);
         }
+    }
+
+    [Fact]
+    public void GetHashCodeShowsTheSha256OfTheDecryptedMessageAsTheHashLineHoldsIt()
+    {
+        Main main = Start(Message);
+        Encrypt(main);
+        Decrypt(main, Utilities.OptionsStore.GetDefaultCode());
+        string shown = null;
+        ModalDialogs.Answer(form =>
+        {
+            shown = ((dlgHashCode)form).GetHashTextBox().Text;
+            form.Close();
+        }, () => main.GetMenuItem2().PerformClick());
+
+        string label = ResourceStrings.GetString(-1686509092);
+        string text = main.ActiveTextBox.Text.ToLower();
+        Assert.Equal(text.Substring(text.IndexOf(label) + label.Length, 64), shown);
+        byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("\r\n" + Message + "\r\n"));
+        Assert.Equal(BitConverter.ToString(hash).Replace("-", "").ToLower(), shown);
+    }
+
+    [Fact]
+    public void CopyEncryptedPutsTheDataBetweenTheCipherTagsOnTheClipboard()
+    {
+        Main main = Start(Message);
+        string encrypted = Encrypt(main);
+        int start = encrypted.IndexOf(main.FilePath) + main.FilePath.Length;
+        string data = encrypted.Substring(start, encrypted.IndexOf(main.KeyFileTag) - start).Trim();
+        Clipboard.Clear();
+
+        main.GetMenuItem9().PerformClick();
+
+        Assert.Equal(data, Clipboard.GetText());
     }
 
     [Fact]

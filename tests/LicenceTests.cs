@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,6 +24,21 @@ public class LicenceTests
             form.Close();
         }
         Assert.False(encrypt.Enabled);
+    }
+
+    [Fact]
+    public void ExitWhileUnlicensedShowsTheActivationScreenOnceAndThenEnds()
+    {
+        iotp.Main main = ProgramStart.MainWindow();
+        var shown = new List<Form>();
+        ModalDialogs.Answer(form =>
+        {
+            if (!shown.Contains(form)) shown.Add(form);
+            form.Close();
+        }, () => main.GetExitMenuItem().PerformClick());
+
+        Assert.IsType<iotp.ActivationForm>(Assert.Single(shown));
+        Assert.True(main.IsDisposed);
     }
 
     [Theory]

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,20 +17,10 @@ public class MainWindowTests
         return ProgramStart.MainWindow();
     }
 
-    // Replace all and a changed tab's Close end in a message box; a timer, which that box's modal
-    // loop runs, closes it (as its Cancel would) so the test goes on.
+    // Replace all and a changed tab's Close end in a message box, closed as its Cancel would.
     static void ClosingMessageBoxes(Action action)
     {
-        using (Timer timer = new Timer { Interval = 100 })
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form.Modal) { form.Close(); break; }
-            };
-            timer.Start();
-            action();
-        }
+        ModalDialogs.Answer(form => form.Close(), action);
     }
 
     [Fact]
@@ -70,6 +61,63 @@ public class MainWindowTests
             main.GetToolButton28().PerformClick();
             Assert.Equal("", main.ActiveTextBox.Text);
         }
+    }
+
+    [Fact]
+    public void SaveAsWritesTheEditorsTextAndOpenBringsItBackInANewTab()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+        using (Main main = Start())
+        {
+            main.ActiveTextBox.Text = "first line\r\nsecond line";
+            ModalDialogs.Answer(form => ModalDialogs.ChooseFile(form, path), () => main.GetPrintPreviewMenuItem().PerformClick());
+            Assert.Equal("first line\r\nsecond line", File.ReadAllText(path));
+
+            main.ActiveTextBox.Text = string.Empty;
+            ModalDialogs.Answer(form => ModalDialogs.ChooseFile(form, path), () => main.GetSaveMenuItem().PerformClick());
+            Assert.Equal(2, main.GetDocumentTabs().TabCount);
+            Assert.Equal(Path.GetFileName(path), main.GetDocumentTabs().SelectedTab.Text);
+            Assert.Equal("first line\r\nsecond line", main.ActiveTextBox.Text);
+        }
+        File.Delete(path);
+    }
+
+    [Fact]
+    public void WordWrapChangesOnlyTheSelectedTab()
+    {
+        using (Main main = Start())
+        {
+            TextBox first = main.ActiveTextBox;
+            bool wrap = first.WordWrap;
+            main.GetOpenMenuItem().PerformClick();
+            main.GetToolbarMenuItem().PerformClick();
+            Assert.Equal(!wrap, main.ActiveTextBox.WordWrap);
+            Assert.Equal(!wrap, main.GetToolbarMenuItem().Checked);
+
+            ClickTab(main, 0);
+            Assert.Equal(wrap, first.WordWrap);
+            Assert.Equal(wrap, main.GetToolbarMenuItem().Checked);
+        }
+    }
+
+    [Fact]
+    public void AboutShowsTheProgramsTitleVersionCopyrightAndDescription()
+    {
+        Assembly program = typeof(Main).Assembly;
+        AboutBox1 about = null;
+        string[] shown = null;
+        using (Main main = Start())
+            ModalDialogs.Answer(form =>
+            {
+                about = (AboutBox1)form;
+                shown = new[] { about.Text, about.GetVersionLabel().Text, about.GetCopyrightLabel().Text, about.GetDescriptionTextBox().Text };
+                form.Close();
+            }, () => main.GetAboutMenuItem().PerformClick());
+
+        Assert.EndsWith(program.GetCustomAttribute<AssemblyTitleAttribute>().Title, shown[0]);
+        Assert.EndsWith(program.GetName().Version.ToString(), shown[1]);
+        Assert.Equal(program.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright, shown[2]);
+        Assert.StartsWith(program.GetCustomAttribute<AssemblyDescriptionAttribute>().Description, shown[3]);
     }
 
     // A click on a tab, as the tab strip reports it.
