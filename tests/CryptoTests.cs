@@ -49,13 +49,18 @@ public class CryptoTests
         return main.ActiveTextBox.Text;
     }
 
-    // What Verify hash compares: the hash after the label, and the hash of the plain block.
-    static bool HashMatches(Main main)
+    // The hash that the hash line holds after its label.
+    static string WrittenHash(Main main)
     {
         string label = ResourceStrings.GetString(-1686509092);
         string text = main.ActiveTextBox.Text.ToLower();
-        string written = text.Substring(text.IndexOf(label) + label.Length, 64);
-        return written == (string)Call(main, "GetKeyText", ResourceStrings.GetString(-1686509498));
+        return text.Substring(text.IndexOf(label) + label.Length, 64);
+    }
+
+    // What Verify hash compares: the hash line's hash, and the hash of the plain block.
+    static bool HashMatches(Main main)
+    {
+        return WrittenHash(main) == (string)Call(main, "GetKeyText", ResourceStrings.GetString(-1686509498));
     }
 
     [Fact]
@@ -122,9 +127,7 @@ public class CryptoTests
             form.Close();
         }, () => main.GetMenuItem2().PerformClick());
 
-        string label = ResourceStrings.GetString(-1686509092);
-        string text = main.ActiveTextBox.Text.ToLower();
-        Assert.Equal(text.Substring(text.IndexOf(label) + label.Length, 64), shown);
+        Assert.Equal(WrittenHash(main), shown);
         byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("\r\n" + Message + "\r\n"));
         Assert.Equal(BitConverter.ToString(hash).Replace("-", "").ToLower(), shown);
     }

@@ -104,12 +104,11 @@ public class MainWindowTests
     public void AboutShowsTheProgramsTitleVersionCopyrightAndDescription()
     {
         Assembly program = typeof(Main).Assembly;
-        AboutBox1 about = null;
         string[] shown = null;
         using (Main main = Start())
             ModalDialogs.Answer(form =>
             {
-                about = (AboutBox1)form;
+                AboutBox1 about = (AboutBox1)form;
                 shown = new[] { about.Text, about.GetVersionLabel().Text, about.GetCopyrightLabel().Text, about.GetDescriptionTextBox().Text };
                 form.Close();
             }, () => main.GetAboutMenuItem().PerformClick());
