@@ -147,7 +147,7 @@ public class MainWindowTests
         }
     }
 
-    static Find ReplaceAll(Main main, string text, string find, string replace, bool matchCase, bool wholeWord)
+    static Find ReplaceAll(Main main, string text, string find, string replace, bool matchCase, bool wholeWord, bool up = false)
     {
         main.ActiveTextBox.Text = text;
         main.GetZoomMenuItem().PerformClick();
@@ -157,6 +157,7 @@ public class MainWindowTests
         dialog.GetReplaceCombo().Text = replace;
         dialog.GetMatchCaseCheckBox().Checked = matchCase;
         dialog.GetWholeWordCheckBox().Checked = wholeWord;
+        dialog.GetSearchUpRadio().Checked = up;
         ClosingMessageBoxes(() => dialog.GetReplaceAllButton().PerformClick());
         return dialog;
     }
@@ -180,8 +181,11 @@ public class MainWindowTests
         using (Main main = Start())
         {
             ReplaceAll(main, "cat Catcat", "cat", "kitten", false, false).Close();
-
             Assert.Equal("kitten kittenkitten", main.ActiveTextBox.Text);
+
+            // Upwards, from the end, and past a replacement that holds the search term.
+            ReplaceAll(main, "cat concat", "cat", "cats", false, false, up: true).Close();
+            Assert.Equal("cats concats", main.ActiveTextBox.Text);
         }
     }
 

@@ -717,7 +717,7 @@ namespace iotp
                         // click starts a fresh cycle.
                         if (hasSearched && checked(iFPos + stpFind - 1) >= lastFind)
                         {
-                            if (nCountReplaced == 0)
+                            if (toReplaceAll && nCountReplaced == 0)
                                 MessageBox.Show("No matches found to replace all with.", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             GetFindButton().Text = "Find";
                             hasSearched = false;
@@ -725,7 +725,7 @@ namespace iotp
                     }
                     else if (hasSearched && checked(iFPos - 1 + GetFindCombo().Text.Length) <= lastFind)
                     {
-                        if (nCountReplaced == 0)
+                        if (toReplaceAll && nCountReplaced == 0)
                             MessageBox.Show("No matches found to replace all with.", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         GetFindButton().Text = "Find";
                         hasSearched = false;
@@ -958,7 +958,7 @@ namespace iotp
                     stpFind = checked(stpFind - length);
                 else
                 {
-                    stpFind = checked(editor.Text.Length - 1);
+                    stpFind = editor.Text.Length;
                 }
 
                 // Sets the full-circle reference to the new start, so wrap detection counts from
