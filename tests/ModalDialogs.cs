@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 // A dialog that a click shows modally is answered by a timer, which the dialog's modal loop runs,
@@ -17,6 +18,12 @@ internal static class ModalDialogs
             timer.Start();
             click();
         }
+    }
+
+    // The text of a message box, as Mono's message box form keeps it.
+    internal static string Message(Form box)
+    {
+        return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
     }
 
     // A file dialog takes the path as if typed into its file name box, and its Save or Open.

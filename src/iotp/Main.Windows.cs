@@ -348,10 +348,10 @@ namespace iotp {
                 if (@in) {
                     // InStr returns a 1-based position, so adding 19 gives the start index for
                     // Substring, and 64 characters are taken from there, the length of a SHA-256
-                    // hash in hex. For example, a marker found at position 10 gives Substring(29,
-                    // 64).
+                    // hash in hex, or fewer where the text ends first. For example, a marker found
+                    // at position 10 gives Substring(29, 64).
                     int @is = checked(Strings.InStr(by, ResourceStrings.GetString(-1686509092), CompareMethod.Binary) + 19);
-                    int on = checked(@is + 64);
+                    int on = Math.Min(checked(@is + 64), by.Length);
                     @do = by.Substring(@is, unchecked(on - @is)).Trim();
                     @in = by.Contains(ResourceStrings.GetString(-1686509174)) ? true : (ActiveTextBox.Text.ToLower().Contains(ResourceStrings.GetString(-1686509059)) ? true : false);
                     string @or;
