@@ -56,6 +56,22 @@ public class OptionsTests
         Add("Dave", "dave's code");
         Add("Erin", "erin's code");
 
+        // dlgChange with the new password mistyped: an error, no change, and no OK.
+        using (var change = new iotp.dlgChange { expectedText = "new password" })
+        {
+            change.Show();
+            change.GetInputBox().Text = "new pasword";
+            string shown = null;
+            ModalDialogs.Answer(form =>
+            {
+                shown = ModalDialogs.Message(form);
+                form.Close();
+            }, () => change.GetOkButton().PerformClick());
+            Assert.Equal(ResourceStrings.GetString(-1686516098), shown);
+            Assert.NotEqual(System.Windows.Forms.DialogResult.OK, change.DialogResult);
+        }
+        Assert.Equal(old, ConfigValues.GetHeaderText());
+
         // dlgChange with the new password typed twice, then btnChange_Click's re-encoding.
         Assert.True(ConfigWriter.SetHeaderHash("new password"));
         foreach (DataRow row in Utilities.PadSet.Tables["List1"].Rows)

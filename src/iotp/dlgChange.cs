@@ -320,8 +320,8 @@ namespace iotp
 			else
 				MessageBox.Show(ResourceStrings.GetString(-1686516098), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
-			// Form result
-			DialogResult = DialogResult.OK;
+			// Form result: OK only for a confirmed change
+			DialogResult = GetInputBox().Text.Trim() == expectedText ? DialogResult.OK : DialogResult.Cancel;
 
 			// Close form
 			Close();
