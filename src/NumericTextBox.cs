@@ -31,13 +31,13 @@ public sealed class NumericTextBox : TextBox
             return;
         matches = keyText.Equals(decimalSeparator);
         if (matches)
-            e.Handled = true;
+            return;
         else
         {
             matches = keyText.Equals(negativeSign);
             if (matches)
             {
-                e.Handled = true;
+                return;
             }
             else
             {

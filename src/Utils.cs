@@ -67,7 +67,7 @@ public sealed class XmlConfig
 
     public static void ResolveConfigPath()
     {
-        Filepath = Assembly.GetExecutingAssembly().GetName().CodeBase + "/YHSettings.xml";
+        Filepath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "/YHSettings.xml";
         if (Operators.CompareString(Filepath.Substring(0, 5), "file:", false) == 0)
         {
             Filepath = Filepath.Substring(5);
