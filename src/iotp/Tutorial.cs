@@ -69,7 +69,9 @@ namespace iotp
             System.IO.Compression.GZipStream sourceStream = null;
             System.IO.MemoryStream mem = new System.IO.MemoryStream(buf);
             sourceStream = new System.IO.Compression.GZipStream(mem, System.IO.Compression.CompressionMode.Decompress, true);
-            sourceStream.Read(buf2, 0, length);
+            for (int read = 0, count = 1; read < length && count > 0; read += count)
+                count = sourceStream.Read(buf2, read, length - read);
+            sourceStream.Dispose();
             System.IO.MemoryStream mem2 = new System.IO.MemoryStream(buf2);
             GetContentBox().LoadFile(mem2, System.Windows.Forms.RichTextBoxStreamType.RichText);
         }
