@@ -492,6 +492,7 @@ internal sealed class AccessDatabase
 		}
 		catch (System.Data.OleDb.OleDbException)
 		{
+			return false;
 		}
 		catch (System.Exception exception)
 		{

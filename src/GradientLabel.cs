@@ -182,8 +182,12 @@ internal sealed class GradientLabel : Label
         area.Y = 0;
         Brush brush = new LinearGradientBrush(area, BackColor, GetGradientStartColor(), GetGradientMode());
         if (isHovering)
+        {
+            brush.Dispose();
             brush = new LinearGradientBrush(area, GetHoverStartColor(), GetHoverEndColor(), GetHoverGradientMode());
+        }
         e.Graphics.FillRectangle(brush, area);
+        brush.Dispose();
     }
 
     protected override void OnPaint(PaintEventArgs e)
