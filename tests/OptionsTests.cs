@@ -36,9 +36,26 @@ public class OptionsTests
         Add("Carol", "carol's code");
         Assert.Equal("carol's code", Read(ValueStore.GetDisplayName("Carol"), ConfigValues.GetHeaderText()));
 
-        // Edit: the name first, then the code under the edited name.
-        Assert.True(RecordWriter.TrySetFirstField("Carol", "Caroline"));
-        Assert.True(RecordWriter.TrySetSecondField("Caroline", HardwareLicense.PrepareCode("new code", true, ConfigValues.GetHeaderText())));
+        // Options > Edit, with the password, the name and the code both changed.
+        using (var options = new iotp.dlgOptions())
+        {
+            options.Show();
+            options.NameComboBox().SelectedIndex = options.NameComboBox().FindStringExact("Carol");
+            ModalDialogs.Answer(form =>
+            {
+                if (form is iotp.dlgPassword password)
+                {
+                    password.GetPasswordTextBox().Text = "N/A";
+                    password.GetOkButton().PerformClick();
+                }
+                else if (form is iotp.dlgSecretCode edit)
+                {
+                    edit.NameTextBox().Text = "Caroline";
+                    edit.CodeTextBox().Text = "new code";
+                    edit.OkButton().PerformClick();
+                }
+            }, () => options.EditButton().PerformClick());
+        }
         // The reload that Delete does.
         Utilities.PadSet.Clear();
         Utilities.PadSet.Reset();
