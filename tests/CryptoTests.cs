@@ -85,13 +85,7 @@ public class CryptoTests
 
         // Verify hash on a hash line cut short says that the hash does not match.
         main.ActiveTextBox.Text = main.ActiveTextBox.Text.Substring(0, main.ActiveTextBox.Text.Length - 10);
-        string shown = null;
-        ModalDialogs.Answer(form =>
-        {
-            shown = ModalDialogs.Message(form);
-            form.Close();
-        }, () => main.GetMenuItem3().PerformClick());
-        Assert.Equal(ResourceStrings.GetString(-1686508946), shown);
+        Assert.Equal(ResourceStrings.GetString(-1686508946), ModalDialogs.MessageShownBy(() => main.GetMenuItem3().PerformClick()));
     }
 
     [Fact]

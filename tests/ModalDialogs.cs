@@ -20,10 +20,17 @@ internal static class ModalDialogs
         }
     }
 
-    // The text of a message box, as Mono's message box form keeps it.
-    internal static string Message(Form box)
+    // The text of the message box that a click shows, as Mono's message box form keeps it; the box
+    // is then closed.
+    internal static string MessageShownBy(Action click)
     {
-        return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+        string shown = null;
+        Answer(box =>
+        {
+            shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+            box.Close();
+        }, click);
+        return shown;
     }
 
     // A file dialog takes the path as if typed into its file name box, and its Save or Open.

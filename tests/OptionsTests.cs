@@ -78,13 +78,7 @@ public class OptionsTests
         {
             change.Show();
             change.GetInputBox().Text = "new pasword";
-            string shown = null;
-            ModalDialogs.Answer(form =>
-            {
-                shown = ModalDialogs.Message(form);
-                form.Close();
-            }, () => change.GetOkButton().PerformClick());
-            Assert.Equal(ResourceStrings.GetString(-1686516098), shown);
+            Assert.Equal(ResourceStrings.GetString(-1686516098), ModalDialogs.MessageShownBy(() => change.GetOkButton().PerformClick()));
             Assert.NotEqual(System.Windows.Forms.DialogResult.OK, change.DialogResult);
         }
         Assert.Equal(old, ConfigValues.GetHeaderText());
