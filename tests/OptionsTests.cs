@@ -2,8 +2,12 @@ using System.Data;
 using System.Security.Cryptography;
 using Xunit;
 
-public class OptionsTests
+// Each test leaves the databases as a first start makes them: Options > Edit selects the edited
+// code, which Encrypt would then use.
+public class OptionsTests : System.IDisposable
 {
+    public void Dispose() => ProgramStart.Start(first: true);
+
     private static string Read(string stored, string key)
     {
         try { return HardwareLicense.PrepareCode(stored, false, key); }
@@ -94,6 +98,5 @@ public class OptionsTests
             Assert.Equal(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), ConfigValues.GetHeaderText()));
             Assert.NotEqual(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), old));
         }
-        ProgramStart.Start(first: true);
     }
 }
