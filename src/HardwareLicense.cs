@@ -32,6 +32,6 @@ internal sealed class HardwareLicense
     internal static void pc()
     {
         if (!IsLicensed)
-            MyProjectHelper.GetForms().GetMainForm().GetMenuItem38().PerformClick();
+            MyProjectHelper.GetForms().GetMainForm().GetRegisterMenuItem().PerformClick();
     }
 }

@@ -85,7 +85,7 @@ public class CryptoTests
 
         // Verify hash on a hash line cut short says that the hash does not match.
         main.ActiveTextBox.Text = main.ActiveTextBox.Text.Substring(0, main.ActiveTextBox.Text.Length - 10);
-        Assert.Equal(ResourceStrings.GetString(-1686508946), ModalDialogs.MessageShownBy(() => main.GetMenuItem3().PerformClick()));
+        Assert.Equal(ResourceStrings.GetString(-1686508946), ModalDialogs.MessageShownBy(() => main.GetVerifyHashMenuItem().PerformClick()));
     }
 
     [Fact]
@@ -129,7 +129,7 @@ public class CryptoTests
         {
             shown = ((dlgHashCode)form).GetHashTextBox().Text;
             form.Close();
-        }, () => main.GetMenuItem2().PerformClick());
+        }, () => main.GetHashCodeMenuItem().PerformClick());
 
         Assert.Equal(WrittenHash(main), shown);
         byte[] hash = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes("\r\n" + Message + "\r\n"));
@@ -145,7 +145,7 @@ public class CryptoTests
         string data = encrypted.Substring(start, encrypted.IndexOf(main.KeyFileTag) - start).Trim();
         Clipboard.Clear();
 
-        main.GetMenuItem9().PerformClick();
+        main.GetCopyEncryptedMenuItem().PerformClick();
 
         Assert.Equal(data, Clipboard.GetText());
     }
@@ -186,7 +186,7 @@ public class CryptoTests
         Main main = Start(string.Empty);
         main.ActiveTextBox.Text = main.FilePath + "\r\n" + CryptoUtils.InsertSeparators(Convert.ToBase64String(data)) + "\r\n" + main.KeyFileTag;
         string document = main.ActiveTextBox.Text;
-        ToolStripComboBox format = main.GetComboBox10();
+        ToolStripComboBox format = main.GetFormatComboBox();
         format.SelectedIndex = 1;
         Assert.Equal(main.FilePath + "\r\n" + CryptoUtils.InsertSeparators(Utilities.BytesToHexString(data)) + "\r\n" + main.KeyFileTag, main.ActiveTextBox.Text);
         format.SelectedIndex = 0;

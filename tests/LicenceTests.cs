@@ -8,7 +8,7 @@ public class LicenceTests
     [Fact]
     public void ActivationIsRefusedAndClosingDisablesEncrypt()
     {
-        ToolStripButton encrypt = MyProjectHelper.GetForms().GetMainForm().GetNewButton();
+        ToolStripButton encrypt = MyProjectHelper.GetForms().GetMainForm().GetEncryptButton();
         encrypt.Enabled = true;
         using (iotp.ActivationForm form = new iotp.ActivationForm())
         {

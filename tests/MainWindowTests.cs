@@ -29,22 +29,22 @@ public class MainWindowTests
         using (Main main = Start())
         {
             TextBox first = main.ActiveTextBox;
-            Assert.False(main.GetContentsMenuItem().Enabled);
+            Assert.False(main.GetCloseMenuItem().Enabled);
 
-            main.GetOpenMenuItem().PerformClick();
+            main.GetNewMenuItem().PerformClick();
 
-            Assert.Equal(2, main.GetDocumentTabs().TabCount);
+            Assert.Equal(2, main.GetMainTabs().TabCount);
             Assert.NotSame(first, main.ActiveTextBox);
-            Assert.Same(((TabEditorPanel)main.GetDocumentTabs().SelectedTab.Tag).Editor, main.ActiveTextBox);
-            Assert.True(main.GetContentsMenuItem().Enabled);
-            Assert.True(main.GetToolButton20().Enabled);
+            Assert.Same(((TabEditorPanel)main.GetMainTabs().SelectedTab.Tag).Editor, main.ActiveTextBox);
+            Assert.True(main.GetCloseMenuItem().Enabled);
+            Assert.True(main.GetCloseButton().Enabled);
 
-            main.GetContentsMenuItem().PerformClick();
+            main.GetCloseMenuItem().PerformClick();
 
-            Assert.Equal(1, main.GetDocumentTabs().TabCount);
+            Assert.Equal(1, main.GetMainTabs().TabCount);
             Assert.Same(first, main.ActiveTextBox);
-            Assert.False(main.GetContentsMenuItem().Enabled);
-            Assert.False(main.GetToolButton20().Enabled);
+            Assert.False(main.GetCloseMenuItem().Enabled);
+            Assert.False(main.GetCloseButton().Enabled);
         }
     }
 
@@ -53,12 +53,12 @@ public class MainWindowTests
     {
         using (Main main = Start())
         {
-            main.GetToolButton18().PerformClick();
-            Assert.Equal(2, main.GetDocumentTabs().TabCount);
+            main.GetNewButton().PerformClick();
+            Assert.Equal(2, main.GetMainTabs().TabCount);
 
             main.ActiveTextBox.Text = "cut me";
             main.ActiveTextBox.SelectAll();
-            main.GetToolButton28().PerformClick();
+            main.GetCutButton().PerformClick();
             Assert.Equal("", main.ActiveTextBox.Text);
         }
     }
@@ -70,13 +70,13 @@ public class MainWindowTests
         using (Main main = Start())
         {
             main.ActiveTextBox.Text = "first line\r\nsecond line";
-            ModalDialogs.Answer(form => ModalDialogs.ChooseFile(form, path), () => main.GetPrintPreviewMenuItem().PerformClick());
+            ModalDialogs.Answer(form => ModalDialogs.ChooseFile(form, path), () => main.GetSaveAsMenuItem().PerformClick());
             Assert.Equal("first line\r\nsecond line", File.ReadAllText(path));
 
             main.ActiveTextBox.Text = string.Empty;
-            ModalDialogs.Answer(form => ModalDialogs.ChooseFile(form, path), () => main.GetSaveMenuItem().PerformClick());
-            Assert.Equal(2, main.GetDocumentTabs().TabCount);
-            Assert.Equal(Path.GetFileName(path), main.GetDocumentTabs().SelectedTab.Text);
+            ModalDialogs.Answer(form => ModalDialogs.ChooseFile(form, path), () => main.GetOpenMenuItem().PerformClick());
+            Assert.Equal(2, main.GetMainTabs().TabCount);
+            Assert.Equal(Path.GetFileName(path), main.GetMainTabs().SelectedTab.Text);
             Assert.Equal("first line\r\nsecond line", main.ActiveTextBox.Text);
         }
         File.Delete(path);
@@ -89,14 +89,14 @@ public class MainWindowTests
         {
             TextBox first = main.ActiveTextBox;
             bool wrap = first.WordWrap;
-            main.GetOpenMenuItem().PerformClick();
-            main.GetToolbarMenuItem().PerformClick();
+            main.GetNewMenuItem().PerformClick();
+            main.GetWordWrapMenuItem().PerformClick();
             Assert.Equal(!wrap, main.ActiveTextBox.WordWrap);
-            Assert.Equal(!wrap, main.GetToolbarMenuItem().Checked);
+            Assert.Equal(!wrap, main.GetWordWrapMenuItem().Checked);
 
             ClickTab(main, 0);
             Assert.Equal(wrap, first.WordWrap);
-            Assert.Equal(wrap, main.GetToolbarMenuItem().Checked);
+            Assert.Equal(wrap, main.GetWordWrapMenuItem().Checked);
         }
     }
 
@@ -122,9 +122,9 @@ public class MainWindowTests
     // A click on a tab, as the tab strip reports it.
     static void ClickTab(Main main, int index)
     {
-        main.GetDocumentTabs().SelectedIndex = index;
+        main.GetMainTabs().SelectedIndex = index;
         typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
-            .Invoke(main.GetDocumentTabs(), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            .Invoke(main.GetMainTabs(), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
     }
 
     [Fact]
@@ -133,16 +133,16 @@ public class MainWindowTests
         using (Main main = Start())
         {
             main.ActiveTextBox.Text = "unsaved";
-            main.GetOpenMenuItem().PerformClick();
-            ClosingMessageBoxes(() => main.GetContentsMenuItem().PerformClick());
-            Assert.Equal(1, main.GetDocumentTabs().TabCount);
+            main.GetNewMenuItem().PerformClick();
+            ClosingMessageBoxes(() => main.GetCloseMenuItem().PerformClick());
+            Assert.Equal(1, main.GetMainTabs().TabCount);
 
-            main.GetOpenMenuItem().PerformClick();
+            main.GetNewMenuItem().PerformClick();
             ClickTab(main, 0);
             Assert.Equal("unsaved", main.ActiveTextBox.Text);
-            ClosingMessageBoxes(() => main.GetContentsMenuItem().PerformClick());
+            ClosingMessageBoxes(() => main.GetCloseMenuItem().PerformClick());
 
-            Assert.Equal(2, main.GetDocumentTabs().TabCount);
+            Assert.Equal(2, main.GetMainTabs().TabCount);
             Assert.Equal("unsaved", main.ActiveTextBox.Text);
         }
     }
@@ -150,7 +150,7 @@ public class MainWindowTests
     static Find ReplaceAll(Main main, string text, string find, string replace, bool matchCase, bool wholeWord, bool up = false)
     {
         main.ActiveTextBox.Text = text;
-        main.GetZoomMenuItem().PerformClick();
+        main.GetFindMenuItem().PerformClick();
         Find dialog = main.CurrentSearch;
         dialog.GetExpandButton().PerformClick();
         dialog.GetFindCombo().Text = find;
@@ -196,7 +196,7 @@ public class MainWindowTests
         do
         {
             page = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
-            main.PrintPage(main.GetDocument(), page);
+            main.PrintPage(main.GetPrintJob(), page);
             pages++;
         } while (page.HasMorePages && pages < 20);
         return pages;
@@ -224,9 +224,9 @@ public class MainWindowTests
         Font font = new Font(FontFamily.GenericMonospace, 13f, FontStyle.Italic);
         using (Main main = Start())
         {
-            main.GetOpenMenuItem().PerformClick();
+            main.GetNewMenuItem().PerformClick();
             main.SetEditorFont(font, Color.DarkRed);
-            foreach (TabPage page in main.GetDocumentTabs().TabPages)
+            foreach (TabPage page in main.GetMainTabs().TabPages)
             {
                 Assert.Equal(font, ((TabEditorPanel)page.Tag).Editor.Font);
                 Assert.Equal(page.ClientSize, ((TabEditorPanel)page.Tag).Editor.Size);

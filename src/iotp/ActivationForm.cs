@@ -645,11 +645,11 @@ namespace iotp
 			// close path.
 			if (licenseChecker.ValidateKey(qlmComputerID, ref code))
 			{
-				MyProjectHelper.GetForms().GetMainForm().GetNewButton().Enabled = true;
+				MyProjectHelper.GetForms().GetMainForm().GetEncryptButton().Enabled = true;
 			}
 			else
 			{
-				MyProjectHelper.GetForms().GetMainForm().GetNewButton().Enabled = false;
+				MyProjectHelper.GetForms().GetMainForm().GetEncryptButton().Enabled = false;
 			}
 		}
 
@@ -673,7 +673,7 @@ namespace iotp
 			}
 			else
 			{
-				MyProjectHelper.GetForms().GetMainForm().GetMenuItem41().PerformClick();
+				MyProjectHelper.GetForms().GetMainForm().GetBuyNowMenuItem().PerformClick();
 			}
 		}
 

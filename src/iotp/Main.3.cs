@@ -20,7 +20,7 @@ namespace iotp
         /// has been set or after a setter was given null.
         /// </summary>
         [DebuggerNonUserCode]
-        internal virtual ToolStripContainer GetToolContainer()
+        internal virtual ToolStripContainer GetMainContainer()
         {
             return this.MainContainer;
         }
@@ -30,19 +30,19 @@ namespace iotp
         /// interleave with another synchronized setter on the same form. Getters take no lock.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetToolContainer(ToolStripContainer e)
+        internal virtual void SetMainContainer(ToolStripContainer e)
         {
             this.MainContainer = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual MenuStrip GetMainMenu()
+        internal virtual MenuStrip GetMenuBar()
         {
             return this.MenuBar;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetMainMenu(MenuStrip e)
+        internal virtual void SetMenuBar(MenuStrip e)
         {
             this.MenuBar = e;
         }
@@ -84,13 +84,13 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual PrintDocument GetDocument()
+        internal virtual PrintDocument GetPrintJob()
         {
             return this.PrintJob;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetDocument(PrintDocument e)
+        internal virtual void SetPrintJob(PrintDocument e)
         {
             // The new delegate still removes the earlier subscription, because delegates compare
             // equal when their target and method match. It does not need to be the instance that
@@ -114,7 +114,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetNewMenuItem()
+        internal virtual ToolStripMenuItem GetFileMenu()
         {
             return this.FileMenu;
         }
@@ -124,13 +124,13 @@ namespace iotp
         /// stored, and replacing them detaches nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetNewMenuItem(ToolStripMenuItem e)
+        internal virtual void SetFileMenu(ToolStripMenuItem e)
         {
             this.FileMenu = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetOpenMenuItem()
+        internal virtual ToolStripMenuItem GetNewMenuItem()
         {
             return this.NewMenuItem;
         }
@@ -140,7 +140,7 @@ namespace iotp
         /// null e leaves the subscription detached from every item.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetOpenMenuItem(ToolStripMenuItem e)
+        internal virtual void SetNewMenuItem(ToolStripMenuItem e)
         {
             // Detaching and re-attaching through the same field keeps at most one
             // HandleNewTabClick subscription on any item this setter has handled. Passing the same
@@ -158,7 +158,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetSaveMenuItem()
+        internal virtual ToolStripMenuItem GetOpenMenuItem()
         {
             return this.OpenMenuItem;
         }
@@ -168,7 +168,7 @@ namespace iotp
         /// the same field, so both sides of this pair refer to one item.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSaveMenuItem(ToolStripMenuItem e)
+        internal virtual void SetOpenMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.OpenFileClick);
             if (this.OpenMenuItem != null)
@@ -183,19 +183,19 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparatorOne()
+        internal virtual ToolStripSeparator GetFirstSeparator()
         {
             return this.FirstSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSeparatorOne(ToolStripSeparator e)
+        internal virtual void SetFirstSeparator(ToolStripSeparator e)
         {
             this.FirstSeparator = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetPrintMenuItem()
+        internal virtual ToolStripMenuItem GetSaveMenuItem()
         {
             return this.SaveMenuItem;
         }
@@ -205,7 +205,7 @@ namespace iotp
         /// one that triggers a save.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetPrintMenuItem(ToolStripMenuItem e)
+        internal virtual void SetSaveMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.HandleSaveClick);
             if (this.SaveMenuItem != null)
@@ -220,7 +220,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetPrintPreviewMenuItem()
+        internal virtual ToolStripMenuItem GetSaveAsMenuItem()
         {
             return this.SaveAsMenuItem;
         }
@@ -229,7 +229,7 @@ namespace iotp
         /// Writes SaveAsMenuItem and binds HandleSaveAsClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetPrintPreviewMenuItem(ToolStripMenuItem e)
+        internal virtual void SetSaveAsMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.HandleSaveAsClick);
             if (this.SaveAsMenuItem != null)
@@ -244,29 +244,29 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparatorTwo()
+        internal virtual ToolStripSeparator GetSecondSeparator()
         {
             return this.SecondSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSeparatorTwo(ToolStripSeparator e)
+        internal virtual void SetSecondSeparator(ToolStripSeparator e)
         {
             this.SecondSeparator = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetPageSetupMenuItem()
+        internal virtual ToolStripMenuItem GetPrintMenuItem()
         {
             return this.PrintMenuItem;
         }
 
         /// <summary>
         /// Writes PrintMenuItem and binds PrintClick to it. The print job itself is wired
-        /// separately through SetDocument.
+        /// separately through SetPrintJob.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetPageSetupMenuItem(ToolStripMenuItem e)
+        internal virtual void SetPrintMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.PrintClick);
             if (this.PrintMenuItem != null)
@@ -281,19 +281,19 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetPageSetupItem()
+        internal virtual ToolStripMenuItem GetPrintPreviewMenuItem()
         {
             return this.PrintPreviewMenuItem;
         }
 
         /// <summary>
-        /// Writes PrintPreviewMenuItem and binds PageSetupClick to it. Clicking the item passed
-        /// here runs the PageSetupClick handler.
+        /// Writes PrintPreviewMenuItem and binds PrintPreviewClick to it. Clicking the item passed
+        /// here runs the PrintPreviewClick handler.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetUndoMenuItem(ToolStripMenuItem e)
+        internal virtual void SetPrintPreviewMenuItem(ToolStripMenuItem e)
         {
-            EventHandler handler = new EventHandler(this.PageSetupClick);
+            EventHandler handler = new EventHandler(this.PrintPreviewClick);
             if (this.PrintPreviewMenuItem != null)
             {
                 this.PrintPreviewMenuItem.Click -= handler;
@@ -306,13 +306,13 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparatorThree()
+        internal virtual ToolStripSeparator GetFourthSeparator()
         {
             return this.FourthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSeparatorThree(ToolStripSeparator e)
+        internal virtual void SetFourthSeparator(ToolStripSeparator e)
         {
             this.FourthSeparator = e;
         }
@@ -328,7 +328,7 @@ namespace iotp
         /// field.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetCutMenuItem(ToolStripMenuItem e)
+        internal virtual void SetExitMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.HandleExitClick);
             if (this.ExitMenuItem != null)
@@ -343,19 +343,19 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetCopyMenuItem()
+        internal virtual ToolStripMenuItem GetEditMenu()
         {
             return this.EditMenu;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetCopyMenuItem(ToolStripMenuItem e)
+        internal virtual void SetEditMenu(ToolStripMenuItem e)
         {
             this.EditMenu = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetPasteMenuItem()
+        internal virtual ToolStripMenuItem GetUndoMenuItem()
         {
             return this.UndoMenuItem;
         }
@@ -364,7 +364,7 @@ namespace iotp
         /// Writes UndoMenuItem and binds UndoClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetPasteMenuItem(ToolStripMenuItem e)
+        internal virtual void SetUndoMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.UndoClick);
             if (this.UndoMenuItem != null)
@@ -379,19 +379,19 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparatorFour()
+        internal virtual ToolStripSeparator GetFifthSeparator()
         {
             return this.FifthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSeparatorFour(ToolStripSeparator e)
+        internal virtual void SetFifthSeparator(ToolStripSeparator e)
         {
             this.FifthSeparator = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetSelectAllMenuItem()
+        internal virtual ToolStripMenuItem GetCutMenuItem()
         {
             return this.CutMenuItem;
         }
@@ -400,7 +400,7 @@ namespace iotp
         /// Writes CutMenuItem and binds CutClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSelectAllMenuItem(ToolStripMenuItem e)
+        internal virtual void SetCutMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.CutClick);
             if (this.CutMenuItem != null)
@@ -415,7 +415,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetFindMenuItem()
+        internal virtual ToolStripMenuItem GetCopyMenuItem()
         {
             return this.CopyMenuItem;
         }
@@ -424,7 +424,7 @@ namespace iotp
         /// Writes CopyMenuItem and binds CopyClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetFindMenuItem(ToolStripMenuItem e)
+        internal virtual void SetCopyMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.CopyClick);
             if (this.CopyMenuItem != null)
@@ -439,7 +439,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetReplaceMenuItem()
+        internal virtual ToolStripMenuItem GetPasteMenuItem()
         {
             return this.PasteMenuItem;
         }
@@ -448,7 +448,7 @@ namespace iotp
         /// Writes PasteMenuItem and binds PasteClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetReplaceMenuItem(ToolStripMenuItem e)
+        internal virtual void SetPasteMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.PasteClick);
             if (this.PasteMenuItem != null)
@@ -463,19 +463,19 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparatorFive()
+        internal virtual ToolStripSeparator GetEighthSeparator()
         {
             return this.EighthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSeparatorFive(ToolStripSeparator e)
+        internal virtual void SetEighthSeparator(ToolStripSeparator e)
         {
             this.EighthSeparator = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetGoToMenuItem()
+        internal virtual ToolStripMenuItem GetSelectAllMenuItem()
         {
             return this.SelectAllMenuItem;
         }
@@ -484,7 +484,7 @@ namespace iotp
         /// Writes SelectAllMenuItem and binds SelectAllClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetGoToMenuItem(ToolStripMenuItem e)
+        internal virtual void SetSelectAllMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.SelectAllClick);
             if (this.SelectAllMenuItem != null)
@@ -499,29 +499,29 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetFontMenuItem()
+        internal virtual ToolStripMenuItem GetToolsMenu()
         {
             return this.ToolsMenu;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetFontMenuItem(ToolStripMenuItem e)
+        internal virtual void SetToolsMenu(ToolStripMenuItem e)
         {
             this.ToolsMenu = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetColorMenuItem()
+        internal virtual ToolStripMenuItem GetEncryptMenuItem()
         {
             return this.EncryptMenuItem;
         }
 
         /// <summary>
         /// Writes EncryptMenuItem and binds EncryptTextClick to it. The toolbar EncryptButton is
-        /// wired to a different handler in SetNewButton.
+        /// wired to a different handler in SetEncryptButton.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetColorMenuItem(ToolStripMenuItem e)
+        internal virtual void SetEncryptMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.EncryptTextClick);
             if (this.EncryptMenuItem != null)
@@ -536,17 +536,17 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetWordWrapMenuItem()
+        internal virtual ToolStripMenuItem GetDecryptMenuItem()
         {
             return this.DecryptMenuItem;
         }
 
         /// <summary>
         /// Writes DecryptMenuItem and binds DecryptTextClick to it. DecryptButton is wired to a
-        /// different handler in SetOpenButton.
+        /// different handler in SetDecryptButton.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetWordWrapMenuItem(ToolStripMenuItem e)
+        internal virtual void SetDecryptMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.DecryptTextClick);
             if (this.DecryptMenuItem != null)
@@ -561,13 +561,13 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetStatusBarMenuItem()
+        internal virtual ToolStripMenuItem GetHelpMenu()
         {
             return this.HelpMenu;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetStatusBarMenuItem(ToolStripMenuItem e)
+        internal virtual void SetHelpMenu(ToolStripMenuItem e)
         {
             this.HelpMenu = e;
         }
@@ -598,31 +598,31 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStrip GetToolBar()
+        internal virtual ToolStrip GetTopToolBar()
         {
-            return this.ToolBarTwo;
+            return this.TopToolBar;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetToolBar(ToolStrip e)
+        internal virtual void SetTopToolBar(ToolStrip e)
         {
-            this.ToolBarTwo = e;
+            this.TopToolBar = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetNewButton()
+        internal virtual ToolStripButton GetEncryptButton()
         {
             return this.EncryptButton;
         }
 
         /// <summary>
-        /// Writes EncryptButton and binds HandleFindClick to its Click event. That handler performs
+        /// Writes EncryptButton and binds HandleEncryptButtonClick to its Click event. That handler performs
         /// the Encrypt menu item's click, so both run EncryptTextClick.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetNewButton(ToolStripButton e)
+        internal virtual void SetEncryptButton(ToolStripButton e)
         {
-            EventHandler handler = new EventHandler(this.HandleFindClick);
+            EventHandler handler = new EventHandler(this.HandleEncryptButtonClick);
             if (this.EncryptButton != null)
             {
                 this.EncryptButton.Click -= handler;
@@ -635,18 +635,18 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetOpenButton()
+        internal virtual ToolStripButton GetDecryptButton()
         {
             return this.DecryptButton;
         }
 
         /// <summary>
-        /// Writes DecryptButton and binds HandleReplaceClick to its Click event.
+        /// Writes DecryptButton and binds HandleDecryptButtonClick to its Click event.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetOpenButton(ToolStripButton e)
+        internal virtual void SetDecryptButton(ToolStripButton e)
         {
-            EventHandler handler = new EventHandler(this.HandleReplaceClick);
+            EventHandler handler = new EventHandler(this.HandleDecryptButtonClick);
             if (this.DecryptButton != null)
             {
                 this.DecryptButton.Click -= handler;
@@ -722,7 +722,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual TabControl GetDocumentTabs()
+        internal virtual TabControl GetMainTabs()
         {
             return this.MainTabs;
         }
@@ -732,7 +732,7 @@ namespace iotp
         /// button, including presses that do not change the selected tab.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetDocumentTabs(TabControl e)
+        internal virtual void SetMainTabs(TabControl e)
         {
             MouseEventHandler handler = new MouseEventHandler(this.HandleTabMouseDown);
             if (this.MainTabs != null)
@@ -749,18 +749,18 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetHelpMenuItem()
+        internal virtual ToolStripMenuItem GetPrintSetupMenuItem()
         {
             return this.PrintSetupMenuItem;
         }
 
         /// <summary>
-        /// Writes PrintSetupMenuItem and binds FontDialogClick to it.
+        /// Writes PrintSetupMenuItem and binds PageSetupClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetHelpMenuItem(ToolStripMenuItem e)
+        internal virtual void SetPrintSetupMenuItem(ToolStripMenuItem e)
         {
-            EventHandler handler = new EventHandler(this.FontDialogClick);
+            EventHandler handler = new EventHandler(this.PageSetupClick);
             if (this.PrintSetupMenuItem != null)
             {
                 this.PrintSetupMenuItem.Click -= handler;
@@ -773,7 +773,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetContentsMenuItem()
+        internal virtual ToolStripMenuItem GetCloseMenuItem()
         {
             return this.CloseMenuItem;
         }
@@ -782,7 +782,7 @@ namespace iotp
         /// Writes CloseMenuItem and binds HandleCloseTabClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetContentsMenuItem(ToolStripMenuItem e)
+        internal virtual void SetCloseMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.HandleCloseTabClick);
             if (this.CloseMenuItem != null)
@@ -797,54 +797,54 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparatorSix()
+        internal virtual ToolStripSeparator GetTenthSeparator()
         {
             return this.TenthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSeparatorSix(ToolStripSeparator e)
+        internal virtual void SetTenthSeparator(ToolStripSeparator e)
         {
             this.TenthSeparator = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetCutButton()
+        internal virtual ToolStripButton GetHashCodeButton()
         {
-            return this.GetHashButton;
+            return this.HashCodeButton;
         }
 
         /// <summary>
-        /// Writes GetHashButton and binds ForwardMenuClick to its Click event.
+        /// Writes HashCodeButton and binds HandleHashCodeButtonClick to its Click event.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetCutButton(ToolStripButton e)
+        internal virtual void SetHashCodeButton(ToolStripButton e)
         {
-            EventHandler handler = new EventHandler(this.ForwardMenuClick);
-            if (this.GetHashButton != null)
+            EventHandler handler = new EventHandler(this.HandleHashCodeButtonClick);
+            if (this.HashCodeButton != null)
             {
-                this.GetHashButton.Click -= handler;
+                this.HashCodeButton.Click -= handler;
             }
-            this.GetHashButton = e;
-            if (this.GetHashButton != null)
+            this.HashCodeButton = e;
+            if (this.HashCodeButton != null)
             {
-                this.GetHashButton.Click += handler;
+                this.HashCodeButton.Click += handler;
             }
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetCopyButton()
+        internal virtual ToolStripButton GetVerifyButton()
         {
             return this.VerifyButton;
         }
 
         /// <summary>
-        /// Writes VerifyButton and binds FindMenuClick to its Click event.
+        /// Writes VerifyButton and binds HandleVerifyButtonClick to its Click event.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetCopyButton(ToolStripButton e)
+        internal virtual void SetVerifyButton(ToolStripButton e)
         {
-            EventHandler handler = new EventHandler(this.FindMenuClick);
+            EventHandler handler = new EventHandler(this.HandleVerifyButtonClick);
             if (this.VerifyButton != null)
             {
                 this.VerifyButton.Click -= handler;
@@ -857,7 +857,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetZoomMenuItem()
+        internal virtual ToolStripMenuItem GetFindMenuItem()
         {
             return this.FindMenuItem;
         }
@@ -866,7 +866,7 @@ namespace iotp
         /// Writes FindMenuItem and binds ShowFindDialogClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetZoomMenuItem(ToolStripMenuItem e)
+        internal virtual void SetFindMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.ShowFindDialogClick);
             if (this.FindMenuItem != null)
@@ -881,7 +881,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetLineNumbersMenuItem()
+        internal virtual ToolStripMenuItem GetCopyAllMenuItem()
         {
             return this.CopyAllMenuItem;
         }
@@ -890,7 +890,7 @@ namespace iotp
         /// Writes CopyAllMenuItem and binds CopyAllClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetLineNumbersMenuItem(ToolStripMenuItem e)
+        internal virtual void SetCopyAllMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.CopyAllClick);
             if (this.CopyAllMenuItem != null)
@@ -905,55 +905,55 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparatorSeven()
+        internal virtual ToolStripSeparator GetTwelfthSeparator()
         {
             return this.TwelfthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSeparatorSeven(ToolStripSeparator e)
+        internal virtual void SetTwelfthSeparator(ToolStripSeparator e)
         {
             this.TwelfthSeparator = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparatorEight()
+        internal virtual ToolStripSeparator GetEleventhSeparator()
         {
             return this.EleventhSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetSeparatorEight(ToolStripSeparator e)
+        internal virtual void SetEleventhSeparator(ToolStripSeparator e)
         {
             this.EleventhSeparator = e;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetToolbarMenuItem()
+        internal virtual ToolStripMenuItem GetWordWrapMenuItem()
         {
-            return this.WordMenuItem;
+            return this.WordWrapMenuItem;
         }
 
         /// <summary>
-        /// Writes WordMenuItem and binds ToggleWordWrapClick to it.
+        /// Writes WordWrapMenuItem and binds ToggleWordWrapClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetToolbarMenuItem(ToolStripMenuItem e)
+        internal virtual void SetWordWrapMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.ToggleWordWrapClick);
-            if (this.WordMenuItem != null)
+            if (this.WordWrapMenuItem != null)
             {
-                this.WordMenuItem.Click -= handler;
+                this.WordWrapMenuItem.Click -= handler;
             }
-            this.WordMenuItem = e;
-            if (this.WordMenuItem != null)
+            this.WordWrapMenuItem = e;
+            if (this.WordWrapMenuItem != null)
             {
-                this.WordMenuItem.Click += handler;
+                this.WordWrapMenuItem.Click += handler;
             }
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetShortcutsMenuItem()
+        internal virtual ToolStripMenuItem GetFindNextMenuItem()
         {
             return this.FindNextMenuItem;
         }
@@ -962,7 +962,7 @@ namespace iotp
         /// Writes FindNextMenuItem and binds ShowFindNextClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetShortcutsMenuItem(ToolStripMenuItem e)
+        internal virtual void SetFindNextMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.ShowFindNextClick);
             if (this.FindNextMenuItem != null)
@@ -977,7 +977,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetLanguageMenuItem()
+        internal virtual ToolStripMenuItem GetDeleteMenuItem()
         {
             return this.DeleteMenuItem;
         }
@@ -986,7 +986,7 @@ namespace iotp
         /// Writes DeleteMenuItem and binds DeleteClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetLanguageMenuItem(ToolStripMenuItem e)
+        internal virtual void SetDeleteMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.DeleteClick);
             if (this.DeleteMenuItem != null)
@@ -1001,7 +1001,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetThemeMenuItem()
+        internal virtual ToolStripMenuItem GetClearMenuItem()
         {
             return this.ClearMenuItem;
         }
@@ -1010,7 +1010,7 @@ namespace iotp
         /// Writes ClearMenuItem and binds ClearTextClick to it.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
-        internal virtual void SetThemeMenuItem(ToolStripMenuItem e)
+        internal virtual void SetClearMenuItem(ToolStripMenuItem e)
         {
             EventHandler handler = new EventHandler(this.ClearTextClick);
             if (this.ClearMenuItem != null)
@@ -1025,7 +1025,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetUpdatesMenuItem()
+        internal virtual ToolStripMenuItem GetStripDocumentMenuItem()
         {
             return this.StripDocumentMenuItem;
         }

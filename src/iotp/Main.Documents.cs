@@ -16,11 +16,11 @@ namespace iotp
         void HandleFormLoad(object sender, EventArgs e)
         {
             // The designer's page only lends its title and colour: every document tab is made by AddTab.
-            GetDocumentTabs().TabPages.Clear();
+            GetMainTabs().TabPages.Clear();
             AddTab(GetEditorTab().Text, string.Empty);
             // The encryption handlers read index 0 as Base64 and any other as hex.
-            GetComboBox10().Items.AddRange(new object[] { "Base64", "Hex" });
-            GetComboBox10().SelectedIndex = 0;
+            GetFormatComboBox().Items.AddRange(new object[] { "Base64", "Hex" });
+            GetFormatComboBox().SelectedIndex = 0;
             // Scaling to the form's font has resized the container since the last resize.
             HandleResizeLayout(sender, e);
             if (ConfigValues.IsFlag14Enabled()) ShowTutorialClick(this, e);
@@ -30,8 +30,8 @@ namespace iotp
         {
             // A drag keeps the margins the tool container had when it began.
             IsResizing = true;
-            OffsetX = checked((short)(ClientSize.Width - GetToolContainer().Width));
-            OffsetY = checked((short)(ClientSize.Height - GetToolContainer().Height));
+            OffsetX = checked((short)(ClientSize.Width - GetMainContainer().Width));
+            OffsetY = checked((short)(ClientSize.Height - GetMainContainer().Height));
         }
 
         void HandleResizeEnd(object sender, EventArgs e)
@@ -46,15 +46,15 @@ namespace iotp
             if (!IsResizing)
             {
                 OffsetX = 0;
-                OffsetY = checked((short)(GetToolContainer().Top + GetStatusBar().Height));
+                OffsetY = checked((short)(GetMainContainer().Top + GetStatusBar().Height));
             }
             if (WindowState != FormWindowState.Minimized)
-                GetToolContainer().Size = new Size(ClientSize.Width - OffsetX, ClientSize.Height - OffsetY);
+                GetMainContainer().Size = new Size(ClientSize.Width - OffsetX, ClientSize.Height - OffsetY);
         }
 
         void HandleTabMouseDown(object sender, MouseEventArgs e)
         {
-            SelectDocument(GetDocumentTabs().SelectedTab);
+            SelectDocument(GetMainTabs().SelectedTab);
         }
 
         /// <summary>
@@ -65,14 +65,14 @@ namespace iotp
         void SelectDocument(TabPage page)
         {
             if (ActiveTextBox != null) ((TabEditorPanel)ActiveTextBox.Parent.Tag).IsDirty = IsDirty;
-            GetDocumentTabs().SelectedTab = page;
+            GetMainTabs().SelectedTab = page;
             TabEditorPanel panel = (TabEditorPanel)page.Tag;
             ActiveTextBox = panel.Editor;
             IsDirty = panel.IsDirty;
-            GetToolbarMenuItem().Checked = panel.WordWrap;
+            GetWordWrapMenuItem().Checked = panel.WordWrap;
             ActiveTextBox.Focus();
-            GetContentsMenuItem().Enabled = GetDocumentTabs().TabCount > 1;
-            GetToolButton20().Enabled = GetContentsMenuItem().Enabled;
+            GetCloseMenuItem().Enabled = GetMainTabs().TabCount > 1;
+            GetCloseButton().Enabled = GetCloseMenuItem().Enabled;
             if (CurrentSearch != null) CurrentSearch.editor = ActiveTextBox;
         }
 
@@ -82,7 +82,7 @@ namespace iotp
             editor.Multiline = true;
             editor.ScrollBars = ScrollBars.Both;
             editor.Dock = DockStyle.Fill;
-            editor.WordWrap = GetToolbarMenuItem().Checked;
+            editor.WordWrap = GetWordWrapMenuItem().Checked;
             editor.Font = ConfigValues.GetFont();
             editor.ForeColor = ConfigValues.GetForeColor();
             editor.BackColor = ConfigValues.GetAccentColor();
@@ -91,7 +91,7 @@ namespace iotp
             page.BackColor = GetEditorTab().BackColor;
             page.Controls.Add(editor);
             page.Tag = new TabEditorPanel(editor, path, editor.WordWrap);
-            GetDocumentTabs().TabPages.Add(page);
+            GetMainTabs().TabPages.Add(page);
             SelectDocument(page);
         }
 
@@ -107,7 +107,7 @@ namespace iotp
         bool CanCloseDocument()
         {
             if (!IsDirty) return true;
-            DialogResult answer = MessageBox.Show("Save the changes to " + GetDocumentTabs().SelectedTab.Text + "?", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show("Save the changes to " + GetMainTabs().SelectedTab.Text + "?", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes) HandleSaveClick(this, EventArgs.Empty);
             return answer == DialogResult.No || answer == DialogResult.Yes && !IsDirty;
         }
@@ -120,26 +120,26 @@ namespace iotp
         void HandleCloseTabClick(object sender, EventArgs e)
         {
             if (!CanCloseDocument()) return;
-            int index = GetDocumentTabs().SelectedIndex;
-            TabPage page = GetDocumentTabs().SelectedTab;
+            int index = GetMainTabs().SelectedIndex;
+            TabPage page = GetMainTabs().SelectedTab;
             // A neighbour takes the selection and the focus first: Mono's TabControl fails when the
             // focus is in the tab that is removed.
-            SelectDocument(GetDocumentTabs().TabPages[index == 0 ? 1 : index - 1]);
-            GetDocumentTabs().TabPages.Remove(page);
+            SelectDocument(GetMainTabs().TabPages[index == 0 ? 1 : index - 1]);
+            GetMainTabs().TabPages.Remove(page);
             page.Dispose();
-            SelectDocument(GetDocumentTabs().SelectedTab);
+            SelectDocument(GetMainTabs().SelectedTab);
         }
 
         void HandleSaveClick(object sender, EventArgs e)
         {
-            string path = ((TabEditorPanel)GetDocumentTabs().SelectedTab.Tag).FilePath;
+            string path = ((TabEditorPanel)GetMainTabs().SelectedTab.Tag).FilePath;
             if (path.Length == 0) HandleSaveAsClick(sender, e); else SaveDocument(path);
         }
 
         void HandleSaveAsClick(object sender, EventArgs e)
         {
             GetSaveFileBox().Filter = ResourceStrings.GetString(-1686509393);
-            GetSaveFileBox().FileName = GetDocumentTabs().SelectedTab.Text;
+            GetSaveFileBox().FileName = GetMainTabs().SelectedTab.Text;
             if (GetSaveFileBox().ShowDialog() == DialogResult.OK) SaveDocument(GetSaveFileBox().FileName);
         }
 
@@ -151,8 +151,8 @@ namespace iotp
             try
             {
                 File.WriteAllText(path, ActiveTextBox.Text);
-                ((TabEditorPanel)GetDocumentTabs().SelectedTab.Tag).FilePath = path;
-                GetDocumentTabs().SelectedTab.Text = Path.GetFileName(path);
+                ((TabEditorPanel)GetMainTabs().SelectedTab.Tag).FilePath = path;
+                GetMainTabs().SelectedTab.Text = Path.GetFileName(path);
                 IsDirty = false;
             }
             catch (Exception ex)
@@ -167,20 +167,20 @@ namespace iotp
         }
 
         // Each toolbar button performs its menu item's click.
-        void HandleFindClick(object sender, EventArgs e) { GetColorMenuItem().PerformClick(); }
-        void HandleReplaceClick(object sender, EventArgs e) { GetWordWrapMenuItem().PerformClick(); }
-        void HandlePrintMenuClick(object sender, EventArgs e) { GetOpenMenuItem().PerformClick(); }
-        void HandlePageSetupClick(object sender, EventArgs e) { GetSaveMenuItem().PerformClick(); }
-        void HandleRemoveTabClick(object sender, EventArgs e) { GetContentsMenuItem().PerformClick(); }
-        void SaveCurrentDocument(object sender, EventArgs e) { GetPrintMenuItem().PerformClick(); }
-        void HandleNewClick(object sender, EventArgs e) { GetPageSetupMenuItem().PerformClick(); }
-        void HandleOpenClick(object sender, EventArgs e) { GetPageSetupItem().PerformClick(); }
-        void ShowAboutBox(object sender, EventArgs e) { GetHelpMenuItem().PerformClick(); }
-        void UndoEdit(object sender, EventArgs e) { GetPasteMenuItem().PerformClick(); }
-        void CutText(object sender, EventArgs e) { GetSelectAllMenuItem().PerformClick(); }
-        void CopyText(object sender, EventArgs e) { GetFindMenuItem().PerformClick(); }
-        void PasteText(object sender, EventArgs e) { GetReplaceMenuItem().PerformClick(); }
-        void HandleSelectAllClick(object sender, EventArgs e) { GetZoomMenuItem().PerformClick(); }
+        void HandleEncryptButtonClick(object sender, EventArgs e) { GetEncryptMenuItem().PerformClick(); }
+        void HandleDecryptButtonClick(object sender, EventArgs e) { GetDecryptMenuItem().PerformClick(); }
+        void HandleNewButtonClick(object sender, EventArgs e) { GetNewMenuItem().PerformClick(); }
+        void HandleOpenButtonClick(object sender, EventArgs e) { GetOpenMenuItem().PerformClick(); }
+        void HandleCloseButtonClick(object sender, EventArgs e) { GetCloseMenuItem().PerformClick(); }
+        void HandleSaveButtonClick(object sender, EventArgs e) { GetSaveMenuItem().PerformClick(); }
+        void HandlePrintButtonClick(object sender, EventArgs e) { GetPrintMenuItem().PerformClick(); }
+        void HandlePreviewButtonClick(object sender, EventArgs e) { GetPrintPreviewMenuItem().PerformClick(); }
+        void HandlePrintSetupButtonClick(object sender, EventArgs e) { GetPrintSetupMenuItem().PerformClick(); }
+        void HandleUndoButtonClick(object sender, EventArgs e) { GetUndoMenuItem().PerformClick(); }
+        void HandleCutButtonClick(object sender, EventArgs e) { GetCutMenuItem().PerformClick(); }
+        void HandleCopyButtonClick(object sender, EventArgs e) { GetCopyMenuItem().PerformClick(); }
+        void HandlePasteButtonClick(object sender, EventArgs e) { GetPasteMenuItem().PerformClick(); }
+        void HandleFindButtonClick(object sender, EventArgs e) { GetFindMenuItem().PerformClick(); }
 
         internal void PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -209,7 +209,7 @@ namespace iotp
         /// </summary>
         internal void SetEditorFont(Font font, Color color)
         {
-            foreach (TabPage page in GetDocumentTabs().TabPages)
+            foreach (TabPage page in GetMainTabs().TabPages)
             {
                 ((TabEditorPanel)page.Tag).Editor.Font = font;
                 ((TabEditorPanel)page.Tag).Editor.ForeColor = color;

@@ -73,15 +73,15 @@ namespace iotp {
             // InputText is filled before printing so the document's print handlers read the
             // current tab's text.
             InputText = ActiveTextBox.Text;
-            if (GetPrintDialogBox().ShowDialog() == DialogResult.OK) GetDocument().Print();
+            if (GetPrintDialogBox().ShowDialog() == DialogResult.OK) GetPrintJob().Print();
         }
-        void PageSetupClick(object e, EventArgs @as)
+        void PrintPreviewClick(object e, EventArgs @as)
         {
             // The preview also renders from InputText, so it is refreshed here first.
             InputText = ActiveTextBox.Text;
             GetPrintPreviewBox().ShowDialog();
         }
-        void FontDialogClick(object e, EventArgs @as)
+        void PageSetupClick(object e, EventArgs @as)
         {
             GetPageSetupBox().ShowDialog();
         }
@@ -90,12 +90,12 @@ namespace iotp {
             bool by = ActiveTextBox.Text.Trim().Length == 0;
             if (by) MessageBox.Show(ResourceStrings.GetString(-1686509348), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else {
                 SavedText = ActiveTextBox.Text;
-                GetNewButton().Checked = true;
+                GetEncryptButton().Checked = true;
                 GetStatusLabel().Text = ResourceStrings.GetString(-1686509279);
                 OneTimePadKey @do = new OneTimePadKey();
                 @do.IsCreateMode = true;
                 @do.ShowDialog();
-                GetNewButton().Checked = false;
+                GetEncryptButton().Checked = false;
                 by = @do.DialogResult == DialogResult.OK;
                 if (by)
                 {
@@ -120,7 +120,7 @@ namespace iotp {
             if (by) MessageBox.Show(ResourceStrings.GetString(-1686509199), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else
             {
                 SavedText = ActiveTextBox.Text;
-                GetOpenButton().Checked = true;
+                GetDecryptButton().Checked = true;
                 OneTimePadKey @do = new OneTimePadKey();
                 string @if = ActiveTextBox.Text;
                 OneTimePadKey @in = @do;
@@ -141,12 +141,12 @@ namespace iotp {
                     if (by) @if = KeyText; else
                     {
                         MessageBox.Show(ResourceStrings.GetString(-1686509230), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        GetOpenButton().Checked = false;
+                        GetDecryptButton().Checked = false;
                         @in.Close();
                         return;
                     }
                 }
-                by = GetComboBox10().SelectedIndex == 0;
+                by = GetFormatComboBox().SelectedIndex == 0;
                 // With mode 0 the key is tried as Base64 first and falls back to hex only if
                 // Base64 parsing throws. Other modes try hex first and use Base64 only when the
                 // hex parse returns null.
@@ -181,7 +181,7 @@ namespace iotp {
                 if (by)
                 {
                     MessageBox.Show(ResourceStrings.GetString(-1686509230), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    GetOpenButton().Checked = false;
+                    GetDecryptButton().Checked = false;
                     @in.Close();
                 }
                 else
@@ -191,7 +191,7 @@ namespace iotp {
                     // refers to the same object.
                     @in = null;
                     @do.ShowDialog();
-                    GetOpenButton().Checked = false;
+                    GetDecryptButton().Checked = false;
                     by = @do.DialogResult == DialogResult.OK;
                     if (by)
                     {
@@ -209,10 +209,10 @@ namespace iotp {
                 }
             }
         }
-        void ForwardMenuClick(object e, EventArgs @as)
+        void HandleHashCodeButtonClick(object e, EventArgs @as)
         {
             // This forwards to another menu item's click handler so both entries share one action.
-            GetMenuItem2().PerformClick();
+            GetHashCodeMenuItem().PerformClick();
         }
         void DeleteSelectionClick(object e, EventArgs @as)
         {
@@ -267,11 +267,11 @@ namespace iotp {
             @do.Show();
             @do = null;
         }
-        void FindMenuClick(object e, EventArgs @as)
+        void HandleVerifyButtonClick(object e, EventArgs @as)
         {
-            GetMenuItem3().PerformClick();
+            GetVerifyHashMenuItem().PerformClick();
         }
-        void VerifyKeysClick(object e, EventArgs @as)
+        void StripDocumentClick(object e, EventArgs @as)
         {
             WrapSelectionInTag(ResourceStrings.GetString(-1686509498));
             bool by = TryReplaceBetweenTags(ActiveTextBox.Text, CipherKeyPath, CipherKeyTag, false, false);
@@ -284,9 +284,9 @@ namespace iotp {
                 if (@do) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
-        void ReplaceMenuClick(object e, EventArgs @as)
+        void HandleStripButtonClick(object e, EventArgs @as)
         {
-            GetUpdatesMenuItem().PerformClick();
+            GetStripDocumentMenuItem().PerformClick();
         }
         void HashTextClick(object e, EventArgs @as)
         { // hash code
@@ -339,7 +339,7 @@ namespace iotp {
             if (by) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return string.Empty;
         }
-        void ExtractKeyClick(object e, EventArgs @as)
+        void VerifyHashClick(object e, EventArgs @as)
         {
             string by = ActiveTextBox.Text.ToLower();
             string @do = string.Empty;
@@ -410,14 +410,14 @@ namespace iotp {
         { // word wrap
             // The menu item's check mark mirrors word wrap. The value is also stored on the tab's
             // panel so each tab keeps its own setting.
-            if (GetToolbarMenuItem().Checked) {
-                GetToolbarMenuItem().Checked = false;
+            if (GetWordWrapMenuItem().Checked) {
+                GetWordWrapMenuItem().Checked = false;
                 ActiveTextBox.WordWrap = false;
-                ((TabEditorPanel)GetDocumentTabs().SelectedTab.Tag).WordWrap = false;
+                ((TabEditorPanel)GetMainTabs().SelectedTab.Tag).WordWrap = false;
             } else {
-                GetToolbarMenuItem().Checked = true;
+                GetWordWrapMenuItem().Checked = true;
                 ActiveTextBox.WordWrap = true;
-                ((TabEditorPanel)GetDocumentTabs().SelectedTab.Tag).WordWrap = true;
+                ((TabEditorPanel)GetMainTabs().SelectedTab.Tag).WordWrap = true;
             }
         }
         void ShowOptionsClick(object e, EventArgs @as)
@@ -425,11 +425,11 @@ namespace iotp {
             dlgOptions by = new dlgOptions();
             by.ShowDialog();
         }
-        void SettingsMenuClick(object e, EventArgs @as)
+        void HandleCopyEncryptedButtonClick(object e, EventArgs @as)
         {
-            GetMenuItem9().PerformClick();
+            GetCopyEncryptedMenuItem().PerformClick();
         }
-        void SelectKeyClick(object e, EventArgs @as)
+        void CopyEncryptedClick(object e, EventArgs @as)
         {
             WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
             try {
@@ -443,7 +443,7 @@ namespace iotp {
                     // occurrence of the marker, found by InStrRev from the end of the text.
                     ActiveTextBox.SelectionLength = checked(Strings.InStrRev(ActiveTextBox.Text, ResourceStrings.GetString(-1686509449), -1, CompareMethod.Binary) - ActiveTextBox.SelectionStart - 1);
                     ActiveTextBox.Focus();
-                    ((TabEditorPanel)GetDocumentTabs().SelectedTab.Tag).EnableSelectCopyAll();
+                    ((TabEditorPanel)GetMainTabs().SelectedTab.Tag).EnableSelectCopyAll();
                     // A throwaway TextBox copies KeyText to the clipboard without changing the
                     // editor's selection; it is disposed right after.
                     TextBox @do = new TextBox();
@@ -474,10 +474,10 @@ namespace iotp {
                 if (by)
                 {
                     ActiveTextBox.SelectionStart = checked(Strings.InStr(ActiveTextBox.Text, KeyText.Substring(0, 7), CompareMethod.Binary) - 1);
-                    // This uses the same anchor as SelectKeyClick, but the length stops three
+                    // This uses the same anchor as CopyEncryptedClick, but the length stops three
                     // characters before the last marker instead of one.
                     ActiveTextBox.SelectionLength = checked(Strings.InStrRev(ActiveTextBox.Text, ResourceStrings.GetString(-1686509449), -1, CompareMethod.Binary) - ActiveTextBox.SelectionStart - 3);
-                    by = GetComboBox10().SelectedIndex == 0;
+                    by = GetFormatComboBox().SelectedIndex == 0;
                     // Index 0 of the key mode combo turns the selected hex key into Base64; any
                     // other index turns Base64 into hex. Both results are re-split by
                     // InsertSeparators.
@@ -502,7 +502,7 @@ namespace iotp {
 
             // This runs whether or not the conversion succeeded, so the status label always shows
             // the current key mode.
-            GetStatusLabel13().Text = GetComboBox10().Text;
+            GetOutputStatusLabel().Text = GetFormatComboBox().Text;
         }
         void ShowTutorialClick(object e, EventArgs @as)
         { // tutorial
@@ -524,17 +524,17 @@ namespace iotp {
             if (!@is.IsValid(on, ref @if)) by.hasDetails = false; else by.hasDetails = true;
             by.ShowDialog();
         }
-        void OpenHomePageClick(object e, EventArgs @as)
+        void OpenSupportPageClick(object e, EventArgs @as)
         {
             WebBrowser by = new WebBrowser();
             by.Navigate(ResourceStrings.GetString(-1686508832), true);
         }
-        void OpenSupportPageClick(object e, EventArgs @as)
+        void OpenHomePageClick(object e, EventArgs @as)
         {
             WebBrowser by = new WebBrowser();
             by.Navigate(ResourceStrings.GetString(-1686508748), true);
         }
-        void OpenLinkClick(object e, EventArgs @as)
+        void OpenBuyPageClick(object e, EventArgs @as)
         {
             WebBrowser by = new WebBrowser();
             by.Navigate(HardwareLicense.DecryptString(RowLookup.FindRowById(2)[1].ToString(), ResourceStrings.GetString(-1686509622), true), true);

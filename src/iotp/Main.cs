@@ -69,7 +69,7 @@ namespace iotp
 		private System.Windows.Forms.ToolStripMenuItem DecryptMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem HelpMenu;
 		private System.Windows.Forms.ToolStripMenuItem AboutMenuItem;
-		private System.Windows.Forms.ToolStrip ToolBarTwo;
+		private System.Windows.Forms.ToolStrip TopToolBar;
 		private System.Windows.Forms.ToolStripButton EncryptButton;
 		private System.Windows.Forms.ToolStripButton DecryptButton;
 		private System.Windows.Forms.StatusStrip StatusBar;
@@ -81,23 +81,23 @@ namespace iotp
 		private System.Windows.Forms.ToolStripMenuItem PrintSetupMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem CloseMenuItem;
 		private System.Windows.Forms.ToolStripSeparator TenthSeparator;
-		private System.Windows.Forms.ToolStripButton GetHashButton;
+		private System.Windows.Forms.ToolStripButton HashCodeButton;
 		private System.Windows.Forms.ToolStripButton VerifyButton;
 		private System.Windows.Forms.ToolStripMenuItem FindMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem CopyAllMenuItem;
 		private System.Windows.Forms.ToolStripSeparator TwelfthSeparator;
 		private System.Windows.Forms.ToolStripSeparator EleventhSeparator;
-		private System.Windows.Forms.ToolStripMenuItem WordMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem WordWrapMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem FindNextMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem DeleteMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem ClearMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem StripDocumentMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem GetHashCodeMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem HashCodeMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem VerifyHashMenuItem;
 		private System.Windows.Forms.ToolStripStatusLabel EncStatusLabel;
 		private System.Windows.Forms.ToolStripStatusLabel CharsStatusLabel;
 		private System.Windows.Forms.ToolStripStatusLabel BlankStatusLabel;
-		private System.Windows.Forms.ToolStripMenuItem ToolsMenuSecond;
+		private System.Windows.Forms.ToolStripMenuItem SettingsMenu;
 		private System.Windows.Forms.ToolStripMenuItem OptionsMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem CopyEncryptedMenuItem;
 		private System.Windows.Forms.ToolStripComboBox FormatComboBox;
@@ -106,7 +106,7 @@ namespace iotp
 		private System.Windows.Forms.ToolStripStatusLabel OutputStatusLabel;
 		private System.Windows.Forms.ToolStripMenuItem TutorialMenuItem;
 		private System.Windows.Forms.ToolStripSeparator FourteenthSeparator;
-		private System.Windows.Forms.ToolStripMenuItem HelpMenuSecond;
+		private System.Windows.Forms.ToolStripMenuItem OnlineHelpMenuItem;
 		private System.Windows.Forms.ToolStrip MainToolBar;
 		private System.Windows.Forms.ToolStripButton NewButton;
 		private System.Windows.Forms.ToolStripButton OpenButton;
@@ -188,7 +188,7 @@ namespace iotp
 			}
 			// The drop-down button is replaced with a fresh instance before InitializeComponent,
 			// which then configures that instance rather than creating its own.
-			SetDropDownButton43(new ToolStripDropDownButton());
+			SetDropdownButton(new ToolStripDropDownButton());
 			CurrentSearch = null;
 			// Text, key and path fields start as empty strings rather than null, so later
 			// comparisons and concatenations on them need no null checks before a file or key is

@@ -15,12 +15,12 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem1(ToolStripMenuItem item)
+        internal virtual void SetStripDocumentMenuItem(ToolStripMenuItem item)
         {
             // A fresh delegate is built on each call, but delegates to the same method on the same
             // target compare equal. So the -= below removes the one added by an earlier call. If
             // the same item is passed twice, it ends with exactly one subscription, not two.
-            EventHandler handler = VerifyKeysClick;
+            EventHandler handler = StripDocumentClick;
             // A null current item means nothing is wired yet, so there is nothing to detach.
             // Passing null as the new item leaves the handler attached to nothing.
             if (StripDocumentMenuItem != null)
@@ -35,38 +35,38 @@ namespace iotp
         /// over them and the setters.
         /// </summary>
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem2()
+        internal virtual ToolStripMenuItem GetHashCodeMenuItem()
         {
-            return GetHashCodeMenuItem;
+            return HashCodeMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem2(ToolStripMenuItem item)
+        internal virtual void SetHashCodeMenuItem(ToolStripMenuItem item)
         {
             // The click handler is bound here, not on the field's declaration, so it always
             // follows whatever item the field holds.
             EventHandler handler = HashTextClick;
-            if (GetHashCodeMenuItem != null)
-                GetHashCodeMenuItem.Click -= handler;
-            GetHashCodeMenuItem = item;
-            if (GetHashCodeMenuItem != null)
-                GetHashCodeMenuItem.Click += handler;
+            if (HashCodeMenuItem != null)
+                HashCodeMenuItem.Click -= handler;
+            HashCodeMenuItem = item;
+            if (HashCodeMenuItem != null)
+                HashCodeMenuItem.Click += handler;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem3()
+        internal virtual ToolStripMenuItem GetVerifyHashMenuItem()
         {
             return VerifyHashMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem3(ToolStripMenuItem item)
+        internal virtual void SetVerifyHashMenuItem(ToolStripMenuItem item)
         {
             // Each setter uses its own delegate local, so re-wiring one item never touches another
             // item's subscription.
-            EventHandler handler = ExtractKeyClick;
+            EventHandler handler = VerifyHashClick;
             if (VerifyHashMenuItem != null)
                 VerifyHashMenuItem.Click -= handler;
             VerifyHashMenuItem = item;
@@ -75,7 +75,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripStatusLabel GetStatusLabel4()
+        internal virtual ToolStripStatusLabel GetEncStatusLabel()
         {
             return EncStatusLabel;
         }
@@ -86,41 +86,41 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetStatusLabel4(ToolStripStatusLabel label)
+        internal virtual void SetEncStatusLabel(ToolStripStatusLabel label)
         {
             EncStatusLabel = label;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripStatusLabel GetStatusLabel5()
+        internal virtual ToolStripStatusLabel GetCharsStatusLabel()
         {
             return CharsStatusLabel;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetStatusLabel5(ToolStripStatusLabel label)
+        internal virtual void SetCharsStatusLabel(ToolStripStatusLabel label)
         {
             CharsStatusLabel = label;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripStatusLabel GetStatusLabel6()
+        internal virtual ToolStripStatusLabel GetBlankStatusLabel()
         {
             return BlankStatusLabel;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetStatusLabel6(ToolStripStatusLabel label)
+        internal virtual void SetBlankStatusLabel(ToolStripStatusLabel label)
         {
             BlankStatusLabel = label;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem7()
+        internal virtual ToolStripMenuItem GetSettingsMenu()
         {
-            return ToolsMenuSecond;
+            return SettingsMenu;
         }
 
         /// <summary>
@@ -129,20 +129,20 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem7(ToolStripMenuItem item)
+        internal virtual void SetSettingsMenu(ToolStripMenuItem item)
         {
-            ToolsMenuSecond = item;
+            SettingsMenu = item;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem8()
+        internal virtual ToolStripMenuItem GetOptionsMenuItem()
         {
             return OptionsMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem8(ToolStripMenuItem item)
+        internal virtual void SetOptionsMenuItem(ToolStripMenuItem item)
         {
             EventHandler handler = ShowOptionsClick;
             if (OptionsMenuItem != null)
@@ -153,16 +153,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem9()
+        internal virtual ToolStripMenuItem GetCopyEncryptedMenuItem()
         {
             return CopyEncryptedMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem9(ToolStripMenuItem item)
+        internal virtual void SetCopyEncryptedMenuItem(ToolStripMenuItem item)
         {
-            EventHandler handler = SelectKeyClick;
+            EventHandler handler = CopyEncryptedClick;
             if (CopyEncryptedMenuItem != null)
                 CopyEncryptedMenuItem.Click -= handler;
             CopyEncryptedMenuItem = item;
@@ -171,14 +171,14 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripComboBox GetComboBox10()
+        internal virtual ToolStripComboBox GetFormatComboBox()
         {
             return FormatComboBox;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetComboBox10(ToolStripComboBox comboBox)
+        internal virtual void SetFormatComboBox(ToolStripComboBox comboBox)
         {
             // The combo box is wired on SelectedIndexChanged, not Click. Its handler therefore
             // runs on every selection change, including ones made in code.
@@ -193,7 +193,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparator11()
+        internal virtual ToolStripSeparator GetThirteenthSeparator()
         {
             return ThirteenthSeparator;
         }
@@ -204,46 +204,46 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetSeparator11(ToolStripSeparator separator)
+        internal virtual void SetThirteenthSeparator(ToolStripSeparator separator)
         {
             ThirteenthSeparator = separator;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripStatusLabel GetStatusLabel12()
+        internal virtual ToolStripStatusLabel GetSecondStatusLabel()
         {
             return SecondStatusLabel;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetStatusLabel12(ToolStripStatusLabel label)
+        internal virtual void SetSecondStatusLabel(ToolStripStatusLabel label)
         {
             SecondStatusLabel = label;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripStatusLabel GetStatusLabel13()
+        internal virtual ToolStripStatusLabel GetOutputStatusLabel()
         {
             return OutputStatusLabel;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetStatusLabel13(ToolStripStatusLabel label)
+        internal virtual void SetOutputStatusLabel(ToolStripStatusLabel label)
         {
             OutputStatusLabel = label;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem14()
+        internal virtual ToolStripMenuItem GetTutorialMenuItem()
         {
             return TutorialMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem14(ToolStripMenuItem item)
+        internal virtual void SetTutorialMenuItem(ToolStripMenuItem item)
         {
             EventHandler handler = ShowTutorialClick;
             if (TutorialMenuItem != null)
@@ -254,22 +254,22 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparator15()
+        internal virtual ToolStripSeparator GetFourteenthSeparator()
         {
             return FourteenthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetSeparator15(ToolStripSeparator separator)
+        internal virtual void SetFourteenthSeparator(ToolStripSeparator separator)
         {
             FourteenthSeparator = separator;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem16()
+        internal virtual ToolStripMenuItem GetOnlineHelpMenuItem()
         {
-            return HelpMenuSecond;
+            return OnlineHelpMenuItem;
         }
 
         /// <summary>
@@ -278,18 +278,18 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem16(ToolStripMenuItem item)
+        internal virtual void SetOnlineHelpMenuItem(ToolStripMenuItem item)
         {
-            EventHandler handler = OpenHomePageClick;
-            if (HelpMenuSecond != null)
-                HelpMenuSecond.Click -= handler;
-            HelpMenuSecond = item;
-            if (HelpMenuSecond != null)
-                HelpMenuSecond.Click += handler;
+            EventHandler handler = OpenSupportPageClick;
+            if (OnlineHelpMenuItem != null)
+                OnlineHelpMenuItem.Click -= handler;
+            OnlineHelpMenuItem = item;
+            if (OnlineHelpMenuItem != null)
+                OnlineHelpMenuItem.Click += handler;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStrip GetToolbar17()
+        internal virtual ToolStrip GetMainToolBar()
         {
             return MainToolBar;
         }
@@ -300,24 +300,24 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolbar17(ToolStrip toolStrip)
+        internal virtual void SetMainToolBar(ToolStrip toolStrip)
         {
             MainToolBar = toolStrip;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton18()
+        internal virtual ToolStripButton GetNewButton()
         {
             return NewButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton18(ToolStripButton button)
+        internal virtual void SetNewButton(ToolStripButton button)
         {
             // Buttons use the same three-step pattern as the menu items. A button and a menu item
             // may share a handler method, and each keeps its own subscription.
-            EventHandler handler = HandlePrintMenuClick;
+            EventHandler handler = HandleNewButtonClick;
             if (NewButton != null)
                 NewButton.Click -= handler;
             NewButton = button;
@@ -326,16 +326,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton19()
+        internal virtual ToolStripButton GetOpenButton()
         {
             return OpenButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton19(ToolStripButton button)
+        internal virtual void SetOpenButton(ToolStripButton button)
         {
-            EventHandler handler = HandlePageSetupClick;
+            EventHandler handler = HandleOpenButtonClick;
             if (OpenButton != null)
                 OpenButton.Click -= handler;
             OpenButton = button;
@@ -344,16 +344,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton20()
+        internal virtual ToolStripButton GetCloseButton()
         {
             return CloseButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton20(ToolStripButton button)
+        internal virtual void SetCloseButton(ToolStripButton button)
         {
-            EventHandler handler = HandleRemoveTabClick;
+            EventHandler handler = HandleCloseButtonClick;
             if (CloseButton != null)
                 CloseButton.Click -= handler;
             CloseButton = button;
@@ -362,7 +362,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton21()
+        internal virtual ToolStripButton GetSaveButton()
         {
             return SaveButton;
         }
@@ -373,9 +373,9 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton21(ToolStripButton button)
+        internal virtual void SetSaveButton(ToolStripButton button)
         {
-            EventHandler handler = SaveCurrentDocument;
+            EventHandler handler = HandleSaveButtonClick;
             if (SaveButton != null)
                 SaveButton.Click -= handler;
             SaveButton = button;
@@ -384,29 +384,29 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparator22()
+        internal virtual ToolStripSeparator GetToolbarSeparatorTwo()
         {
             return ToolbarSeparatorTwo;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetSeparator22(ToolStripSeparator separator)
+        internal virtual void SetToolbarSeparatorTwo(ToolStripSeparator separator)
         {
             ToolbarSeparatorTwo = separator;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton23()
+        internal virtual ToolStripButton GetPrintButton()
         {
             return PrintButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton23(ToolStripButton button)
+        internal virtual void SetPrintButton(ToolStripButton button)
         {
-            EventHandler handler = HandleNewClick;
+            EventHandler handler = HandlePrintButtonClick;
             if (PrintButton != null)
                 PrintButton.Click -= handler;
             PrintButton = button;
@@ -415,16 +415,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton24()
+        internal virtual ToolStripButton GetPreviewButton()
         {
             return PreviewButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton24(ToolStripButton button)
+        internal virtual void SetPreviewButton(ToolStripButton button)
         {
-            EventHandler handler = HandleOpenClick;
+            EventHandler handler = HandlePreviewButtonClick;
             if (PreviewButton != null)
                 PreviewButton.Click -= handler;
             PreviewButton = button;
@@ -433,16 +433,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton25()
+        internal virtual ToolStripButton GetPrintSetupButton()
         {
             return PrintSetupButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton25(ToolStripButton button)
+        internal virtual void SetPrintSetupButton(ToolStripButton button)
         {
-            EventHandler handler = ShowAboutBox;
+            EventHandler handler = HandlePrintSetupButtonClick;
             if (PrintSetupButton != null)
                 PrintSetupButton.Click -= handler;
             PrintSetupButton = button;
@@ -451,31 +451,31 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparator26()
+        internal virtual ToolStripSeparator GetSixthSeparator()
         {
             return SixthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetSeparator26(ToolStripSeparator separator)
+        internal virtual void SetSixthSeparator(ToolStripSeparator separator)
         {
             SixthSeparator = separator;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton27()
+        internal virtual ToolStripButton GetUndoButton()
         {
             return UndoButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton27(ToolStripButton button)
+        internal virtual void SetUndoButton(ToolStripButton button)
         {
             // Undo is wired the same way; replacing the button never leaves two undo subscriptions
             // on either instance.
-            EventHandler handler = UndoEdit;
+            EventHandler handler = HandleUndoButtonClick;
             if (UndoButton != null)
                 UndoButton.Click -= handler;
             UndoButton = button;
@@ -484,16 +484,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton28()
+        internal virtual ToolStripButton GetCutButton()
         {
             return CutButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton28(ToolStripButton button)
+        internal virtual void SetCutButton(ToolStripButton button)
         {
-            EventHandler handler = CutText;
+            EventHandler handler = HandleCutButtonClick;
             if (CutButton != null)
                 CutButton.Click -= handler;
             CutButton = button;
@@ -502,16 +502,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton29()
+        internal virtual ToolStripButton GetCopyButton()
         {
             return CopyButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton29(ToolStripButton button)
+        internal virtual void SetCopyButton(ToolStripButton button)
         {
-            EventHandler handler = CopyText;
+            EventHandler handler = HandleCopyButtonClick;
             if (CopyButton != null)
                 CopyButton.Click -= handler;
             CopyButton = button;
@@ -520,16 +520,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton30()
+        internal virtual ToolStripButton GetCopyEncryptedButton()
         {
             return CopyEncryptedButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton30(ToolStripButton button)
+        internal virtual void SetCopyEncryptedButton(ToolStripButton button)
         {
-            EventHandler handler = SettingsMenuClick;
+            EventHandler handler = HandleCopyEncryptedButtonClick;
             if (CopyEncryptedButton != null)
                 CopyEncryptedButton.Click -= handler;
             CopyEncryptedButton = button;
@@ -538,16 +538,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton31()
+        internal virtual ToolStripButton GetStripButton()
         {
             return StripButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton31(ToolStripButton button)
+        internal virtual void SetStripButton(ToolStripButton button)
         {
-            EventHandler handler = ReplaceMenuClick;
+            EventHandler handler = HandleStripButtonClick;
             if (StripButton != null)
                 StripButton.Click -= handler;
             StripButton = button;
@@ -556,16 +556,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton32()
+        internal virtual ToolStripButton GetPasteButton()
         {
             return PasteButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton32(ToolStripButton button)
+        internal virtual void SetPasteButton(ToolStripButton button)
         {
-            EventHandler handler = PasteText;
+            EventHandler handler = HandlePasteButtonClick;
             if (PasteButton != null)
                 PasteButton.Click -= handler;
             PasteButton = button;
@@ -574,14 +574,14 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton33()
+        internal virtual ToolStripButton GetDeleteButton()
         {
             return DeleteButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton33(ToolStripButton button)
+        internal virtual void SetDeleteButton(ToolStripButton button)
         {
             EventHandler handler = DeleteSelectionClick;
             if (DeleteButton != null)
@@ -595,27 +595,27 @@ namespace iotp
         /// Plain store, matching the other separators.
         /// </summary>
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparator34()
+        internal virtual ToolStripSeparator GetSeventhSeparator()
         {
             return SeventhSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetSeparator34(ToolStripSeparator separator)
+        internal virtual void SetSeventhSeparator(ToolStripSeparator separator)
         {
             SeventhSeparator = separator;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton35()
+        internal virtual ToolStripButton GetFontButton()
         {
             return FontButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton35(ToolStripButton button)
+        internal virtual void SetFontButton(ToolStripButton button)
         {
             EventHandler handler = ShowFontDialog;
             if (FontButton != null)
@@ -626,29 +626,29 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparator36()
+        internal virtual ToolStripSeparator GetThirdSeparator()
         {
             return ThirdSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetSeparator36(ToolStripSeparator separator)
+        internal virtual void SetThirdSeparator(ToolStripSeparator separator)
         {
             ThirdSeparator = separator;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripButton GetToolButton37()
+        internal virtual ToolStripButton GetFindButton()
         {
             return FindButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetToolButton37(ToolStripButton button)
+        internal virtual void SetFindButton(ToolStripButton button)
         {
-            EventHandler handler = HandleSelectAllClick;
+            EventHandler handler = HandleFindButtonClick;
             if (FindButton != null)
                 FindButton.Click -= handler;
             FindButton = button;
@@ -657,7 +657,7 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem38()
+        internal virtual ToolStripMenuItem GetRegisterMenuItem()
         {
             return RegisterMenuItem;
         }
@@ -668,7 +668,7 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem38(ToolStripMenuItem item)
+        internal virtual void SetRegisterMenuItem(ToolStripMenuItem item)
         {
             EventHandler handler = ShowLicenseClick;
             if (RegisterMenuItem != null)
@@ -679,29 +679,29 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparator39()
+        internal virtual ToolStripSeparator GetNinthSeparator()
         {
             return NinthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetSeparator39(ToolStripSeparator separator)
+        internal virtual void SetNinthSeparator(ToolStripSeparator separator)
         {
             NinthSeparator = separator;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem40()
+        internal virtual ToolStripMenuItem GetHomePageMenuItem()
         {
             return HomePageMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem40(ToolStripMenuItem item)
+        internal virtual void SetHomePageMenuItem(ToolStripMenuItem item)
         {
-            EventHandler handler = OpenSupportPageClick;
+            EventHandler handler = OpenHomePageClick;
             if (HomePageMenuItem != null)
                 HomePageMenuItem.Click -= handler;
             HomePageMenuItem = item;
@@ -710,16 +710,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripMenuItem GetMenuItem41()
+        internal virtual ToolStripMenuItem GetBuyNowMenuItem()
         {
             return BuyNowMenuItem;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetMenuItem41(ToolStripMenuItem item)
+        internal virtual void SetBuyNowMenuItem(ToolStripMenuItem item)
         {
-            EventHandler handler = OpenLinkClick;
+            EventHandler handler = OpenBuyPageClick;
             if (BuyNowMenuItem != null)
                 BuyNowMenuItem.Click -= handler;
             BuyNowMenuItem = item;
@@ -728,20 +728,20 @@ namespace iotp
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripSeparator GetSeparator42()
+        internal virtual ToolStripSeparator GetFifteenthSeparator()
         {
             return FifteenthSeparator;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetSeparator42(ToolStripSeparator separator)
+        internal virtual void SetFifteenthSeparator(ToolStripSeparator separator)
         {
             FifteenthSeparator = separator;
         }
 
         [DebuggerNonUserCode]
-        internal virtual ToolStripDropDownButton GetDropDownButton43()
+        internal virtual ToolStripDropDownButton GetDropdownButton()
         {
             return DropdownButton;
         }
@@ -752,7 +752,7 @@ namespace iotp
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode]
-        internal virtual void SetDropDownButton43(ToolStripDropDownButton button)
+        internal virtual void SetDropdownButton(ToolStripDropDownButton button)
         {
             // Paint handlers run often, so leaving a stale subscription on a replaced button would
             // keep drawing through this form.
@@ -773,8 +773,8 @@ namespace iotp
         private void HandleFormClosing(object sender, FormClosingEventArgs e)
         {
             // Each changed document is offered for saving first; Cancel keeps the window open.
-            SelectDocument(GetDocumentTabs().SelectedTab);
-            foreach (TabPage page in GetDocumentTabs().TabPages)
+            SelectDocument(GetMainTabs().SelectedTab);
+            foreach (TabPage page in GetMainTabs().TabPages)
             {
                 if (!((TabEditorPanel)page.Tag).IsDirty) continue;
                 SelectDocument(page);

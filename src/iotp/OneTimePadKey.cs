@@ -306,7 +306,7 @@ namespace iotp
                 new RNGCryptoServiceProvider().GetBytes(salt);
                 byte[] data = salt.Concat(ApplyPad(Encoding.UTF8.GetBytes(main.SavedText), code, salt)).ToArray();
                 main.WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-                main.ActiveTextBox.Text = label + CryptoUtils.ComputeSha256Hash(newLine + main.SavedText + newLine) + newLine + main.FilePath + newLine + CryptoUtils.InsertSeparators(main.GetComboBox10().SelectedIndex == 0 ? Convert.ToBase64String(data) : Utilities.BytesToHexString(data)) + newLine + main.KeyFileTag;
+                main.ActiveTextBox.Text = label + CryptoUtils.ComputeSha256Hash(newLine + main.SavedText + newLine) + newLine + main.FilePath + newLine + CryptoUtils.InsertSeparators(main.GetFormatComboBox().SelectedIndex == 0 ? Convert.ToBase64String(data) : Utilities.BytesToHexString(data)) + newLine + main.KeyFileTag;
             }
             else
             {
