@@ -8,7 +8,7 @@
 [global::Microsoft.VisualBasic.HideModuleNameAttribute()]
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal static class Resources2 {
+internal static class Resources {
 
     private static global::System.Resources.ResourceManager resourceMan;
 
@@ -16,7 +16,7 @@ internal static class Resources2 {
 
     internal static global::System.Resources.ResourceManager GetResourceManager() {
         if (object.ReferenceEquals(resourceMan, null)) {
-            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(ResourceStrings.GetString(-1686546594), typeof(Resources2).Assembly);
+            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(ResourceStrings.GetString(-1686546594), typeof(Resources).Assembly);
             resourceMan = temp;
         }
         return resourceMan;
