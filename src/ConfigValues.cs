@@ -21,73 +21,73 @@ internal sealed class ConfigValues
         return table.Rows[0][(int)column].ToString();
     }
 
-    internal static string GetOwnerName()
+    internal static string GetLastFilePath()
     {
         return GetOrInitialize(1, ResourceStrings.GetString(-1686518231));
     }
 
     internal static Font GetFont()
     {
-        return ValueConverter.eq(GetOrInitialize(2, Utilities.OptionsStore.ev()));
+        return ValueConverter.ParseFont(GetOrInitialize(2, Utilities.OptionsStore.DefaultFont()));
     }
 
     internal static Color GetForeColor()
     {
-        return ValueConverter.er(GetOrInitialize(3, Utilities.OptionsStore.ew()));
+        return ValueConverter.ParseColor(GetOrInitialize(3, Utilities.OptionsStore.DefaultForeColor()));
     }
 
-    internal static Color GetAccentColor()
+    internal static Color GetBackColor()
     {
-        return ValueConverter.er(GetOrInitialize(4, Utilities.OptionsStore.ex()));
+        return ValueConverter.ParseColor(GetOrInitialize(4, Utilities.OptionsStore.DefaultBackColor()));
     }
 
-    internal static string GetHeaderText()
+    internal static string GetPasswordHash()
     {
-        return GetOrInitialize(5, Utilities.OptionsStore.fa());
+        return GetOrInitialize(5, Utilities.OptionsStore.DefaultPasswordHash());
     }
 
-    internal static string GetFooterText()
+    internal static string GetSelectedCodeName()
     {
-        return GetOrInitialize(6, Utilities.OptionsStore.ey());
+        return GetOrInitialize(6, Utilities.OptionsStore.DefaultSelectedCodeName());
     }
 
-    internal static bool IsFlag7Enabled()
+    internal static bool IsPasswordPrompted()
     {
-        return ValueConverter.ep(GetOrInitialize(7, Utilities.OptionsStore.fb()));
+        return ValueConverter.ParseBoolean(GetOrInitialize(7, Utilities.OptionsStore.DefaultPasswordPrompted()));
     }
 
-    internal static bool IsFlag8Enabled()
+    internal static bool IsDecryptionAuthenticated()
     {
-        return ValueConverter.ep(GetOrInitialize(8, Utilities.OptionsStore.fc()));
+        return ValueConverter.ParseBoolean(GetOrInitialize(8, Utilities.OptionsStore.DefaultDecryptionAuthenticated()));
     }
 
-    internal static bool IsFlag9Enabled()
+    internal static bool IsDateInKey()
     {
-        return ValueConverter.ep(GetOrInitialize(9, Utilities.OptionsStore.fd()));
+        return ValueConverter.ParseBoolean(GetOrInitialize(9, Utilities.OptionsStore.DefaultDateInKey()));
     }
 
-    internal static bool IsFlag10Enabled()
+    internal static bool IsCodeHashInKey()
     {
-        return ValueConverter.ep(GetOrInitialize(10, Utilities.OptionsStore.fe()));
+        return ValueConverter.ParseBoolean(GetOrInitialize(10, Utilities.OptionsStore.DefaultCodeHashInKey()));
     }
 
-    internal static bool IsFlag11Enabled()
+    internal static bool IsBisInKey()
     {
-        return ValueConverter.ep(GetOrInitialize(11, Utilities.OptionsStore.ff()));
+        return ValueConverter.ParseBoolean(GetOrInitialize(11, Utilities.OptionsStore.DefaultBisInKey()));
     }
 
-    internal static bool IsFlag12Enabled()
+    internal static bool IsUserInKey()
     {
-        return ValueConverter.ep(GetOrInitialize(12, Utilities.OptionsStore.fg()));
+        return ValueConverter.ParseBoolean(GetOrInitialize(12, Utilities.OptionsStore.DefaultUserInKey()));
     }
 
-    internal static bool IsFlag13Enabled()
+    internal static bool IsIpInKey()
     {
-        return ValueConverter.ep(GetOrInitialize(13, Utilities.OptionsStore.fh()));
+        return ValueConverter.ParseBoolean(GetOrInitialize(13, Utilities.OptionsStore.DefaultIpInKey()));
     }
 
-    internal static bool IsFlag14Enabled()
+    internal static bool IsTutorialShown()
     {
-        return ValueConverter.ep(GetOrInitialize(14, Utilities.OptionsStore.fi()));
+        return ValueConverter.ParseBoolean(GetOrInitialize(14, Utilities.OptionsStore.DefaultTutorialShown()));
     }
 }

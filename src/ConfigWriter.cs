@@ -21,73 +21,73 @@ internal sealed class ConfigWriter
         return false;
     }
 
-    internal static bool SetOwnerName(string value)
+    internal static bool SetLastFilePath(string value)
     {
         return SaveField(1, value);
     }
 
     internal static bool SetFont(Font value)
     {
-        return SaveField(2, ValueConverter.et(value));
+        return SaveField(2, ValueConverter.FormatFont(value));
     }
 
     internal static bool SetForeColor(Color value)
     {
-        return SaveField(3, ValueConverter.eu(value));
+        return SaveField(3, ValueConverter.FormatColor(value));
     }
 
-    internal static bool SetAccentColor(Color value)
+    internal static bool SetBackColor(Color value)
     {
-        return SaveField(4, ValueConverter.eu(value));
+        return SaveField(4, ValueConverter.FormatColor(value));
     }
 
-    internal static bool SetHeaderHash(string value)
+    internal static bool SetPasswordHash(string value)
     {
         return SaveField(5, CryptoUtils.ComputeMd5Hash(value));
     }
 
-    internal static bool SetFooterText(string value)
+    internal static bool SetSelectedCodeName(string value)
     {
         return SaveField(6, value);
     }
 
-    internal static bool SetFlag7Enabled(bool value)
+    internal static bool SetPasswordPrompted(bool value)
     {
-        return SaveField(7, ValueConverter.es(value));
+        return SaveField(7, ValueConverter.FormatBoolean(value));
     }
 
-    internal static bool SetFlag8Enabled(bool value)
+    internal static bool SetDecryptionAuthenticated(bool value)
     {
-        return SaveField(8, ValueConverter.es(value));
+        return SaveField(8, ValueConverter.FormatBoolean(value));
     }
 
-    internal static bool SetFlag9Enabled(bool value)
+    internal static bool SetDateInKey(bool value)
     {
-        return SaveField(9, ValueConverter.es(value));
+        return SaveField(9, ValueConverter.FormatBoolean(value));
     }
 
-    internal static bool SetFlag10Enabled(bool value)
+    internal static bool SetCodeHashInKey(bool value)
     {
-        return SaveField(10, ValueConverter.es(value));
+        return SaveField(10, ValueConverter.FormatBoolean(value));
     }
 
-    internal static bool SetFlag11Enabled(bool value)
+    internal static bool SetBisInKey(bool value)
     {
-        return SaveField(11, ValueConverter.es(value));
+        return SaveField(11, ValueConverter.FormatBoolean(value));
     }
 
-    internal static bool SetFlag12Enabled(bool value)
+    internal static bool SetUserInKey(bool value)
     {
-        return SaveField(12, ValueConverter.es(value));
+        return SaveField(12, ValueConverter.FormatBoolean(value));
     }
 
-    internal static bool SetFlag13Enabled(bool value)
+    internal static bool SetIpInKey(bool value)
     {
-        return SaveField(13, ValueConverter.es(value));
+        return SaveField(13, ValueConverter.FormatBoolean(value));
     }
 
-    internal static bool SetFlag14Enabled(bool value)
+    internal static bool SetTutorialShown(bool value)
     {
-        return SaveField(14, ValueConverter.es(value));
+        return SaveField(14, ValueConverter.FormatBoolean(value));
     }
 }

@@ -79,19 +79,19 @@ internal sealed class Utilities
     [StandardModule]
     internal sealed class OptionsStore
     {
-        internal static string ev() { return "Microsoft Sans Serif, 8.25pt"; }
-        internal static string ew() { return "Black"; }
-        internal static string ex() { return "White"; }
-        internal static string fa() { return CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)); }
-        internal static string ey() { return "N/A"; }
-        internal static string fb() { return "False"; }
-        internal static string fc() { return "False"; }
-        internal static string fd() { return "False"; }
-        internal static string fe() { return "False"; }
-        internal static string ff() { return "False"; }
-        internal static string fg() { return "False"; }
-        internal static string fh() { return "False"; }
-        internal static string fi() { return "True"; }
+        internal static string DefaultFont() { return "Microsoft Sans Serif, 8.25pt"; }
+        internal static string DefaultForeColor() { return "Black"; }
+        internal static string DefaultBackColor() { return "White"; }
+        internal static string DefaultPasswordHash() { return CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)); }
+        internal static string DefaultSelectedCodeName() { return "N/A"; }
+        internal static string DefaultPasswordPrompted() { return "False"; }
+        internal static string DefaultDecryptionAuthenticated() { return "False"; }
+        internal static string DefaultDateInKey() { return "False"; }
+        internal static string DefaultCodeHashInKey() { return "False"; }
+        internal static string DefaultBisInKey() { return "False"; }
+        internal static string DefaultUserInKey() { return "False"; }
+        internal static string DefaultIpInKey() { return "False"; }
+        internal static string DefaultTutorialShown() { return "True"; }
         internal static string GetDefaultCode() { return "6E3B90F1C27A4D58"; }
     }
 }
@@ -99,10 +99,10 @@ internal sealed class Utilities
 [StandardModule]
 internal sealed class ValueConverter
 {
-    internal static bool ep(string value) { return Conversions.ToBoolean(value); }
-    internal static string es(bool value) { return value.ToString(); }
-    internal static System.Drawing.Font eq(string value) { return (System.Drawing.Font)TypeDescriptor.GetConverter(typeof(System.Drawing.Font)).ConvertFromInvariantString(value); }
-    internal static string et(System.Drawing.Font value) { return TypeDescriptor.GetConverter(typeof(System.Drawing.Font)).ConvertToInvariantString(value); }
-    internal static System.Drawing.Color er(string value) { return (System.Drawing.Color)TypeDescriptor.GetConverter(typeof(System.Drawing.Color)).ConvertFromInvariantString(value); }
-    internal static string eu(System.Drawing.Color value) { return TypeDescriptor.GetConverter(typeof(System.Drawing.Color)).ConvertToInvariantString(value); }
+    internal static bool ParseBoolean(string value) { return Conversions.ToBoolean(value); }
+    internal static string FormatBoolean(bool value) { return value.ToString(); }
+    internal static System.Drawing.Font ParseFont(string value) { return (System.Drawing.Font)TypeDescriptor.GetConverter(typeof(System.Drawing.Font)).ConvertFromInvariantString(value); }
+    internal static string FormatFont(System.Drawing.Font value) { return TypeDescriptor.GetConverter(typeof(System.Drawing.Font)).ConvertToInvariantString(value); }
+    internal static System.Drawing.Color ParseColor(string value) { return (System.Drawing.Color)TypeDescriptor.GetConverter(typeof(System.Drawing.Color)).ConvertFromInvariantString(value); }
+    internal static string FormatColor(System.Drawing.Color value) { return TypeDescriptor.GetConverter(typeof(System.Drawing.Color)).ConvertToInvariantString(value); }
 }

@@ -101,20 +101,20 @@ public class CryptoTests
     public void AChangedAuthenticationValueGivesNoMessage()
     {
         Main main = Start(Message);
-        ConfigWriter.SetFlag8Enabled(true);
-        ConfigWriter.SetFlag12Enabled(true);
+        ConfigWriter.SetDecryptionAuthenticated(true);
+        ConfigWriter.SetUserInKey(true);
         try
         {
             Encrypt(main);
             Assert.Contains(Message, Decrypt(main, Utilities.OptionsStore.GetDefaultCode()));
             main.ActiveTextBox.Text = main.SavedText;
-            ConfigWriter.SetFlag12Enabled(false);
+            ConfigWriter.SetUserInKey(false);
             Assert.DoesNotContain(Message, Decrypt(main, Utilities.OptionsStore.GetDefaultCode()));
         }
         finally
         {
-            ConfigWriter.SetFlag8Enabled(false);
-            ConfigWriter.SetFlag12Enabled(false);
+            ConfigWriter.SetDecryptionAuthenticated(false);
+            ConfigWriter.SetUserInKey(false);
         }
     }
 

@@ -14,9 +14,9 @@ public class DatabaseTests : System.IDisposable
         ProgramStart.Start(first: true);
 
         Assert.True(File.Exists(Utilities.ApplicationDirectory + "List1.mdb"));
-        Assert.Equal(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetHeaderText());
-        Assert.Equal("N/A", ConfigValues.GetFooterText());
-        Assert.True(ConfigValues.IsFlag14Enabled());
+        Assert.Equal(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetPasswordHash());
+        Assert.Equal("N/A", ConfigValues.GetSelectedCodeName());
+        Assert.True(ConfigValues.IsTutorialShown());
         Assert.Equal(Color.Black, ConfigValues.GetForeColor());
         Assert.Equal(0, Utilities.PadSet.Tables["List1"].Rows.Count);
         Assert.Equal("https://www.example.com/buy", HardwareLicense.DecryptString(RowLookup.FindRowById(2)[1].ToString(), ResourceStrings.GetString(-1686509622), true));
@@ -29,15 +29,15 @@ public class DatabaseTests : System.IDisposable
         ProgramStart.Start(first: true);
         Font font = new Font(FontFamily.GenericMonospace, 12f, FontStyle.Bold);
 
-        Assert.True(ConfigWriter.SetFlag14Enabled(false));
+        Assert.True(ConfigWriter.SetTutorialShown(false));
         Assert.True(ConfigWriter.SetFont(font));
-        Assert.True(ConfigWriter.SetAccentColor(Color.FromArgb(10, 20, 30)));
+        Assert.True(ConfigWriter.SetBackColor(Color.FromArgb(10, 20, 30)));
         ProgramStart.Start(first: false);
 
-        Assert.False(ConfigValues.IsFlag14Enabled());
-        Assert.False(ConfigValues.IsFlag13Enabled());
+        Assert.False(ConfigValues.IsTutorialShown());
+        Assert.False(ConfigValues.IsIpInKey());
         Assert.Equal(font, ConfigValues.GetFont());
-        Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), ConfigValues.GetAccentColor().ToArgb());
+        Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), ConfigValues.GetBackColor().ToArgb());
     }
 
     [Fact]
@@ -48,7 +48,7 @@ public class DatabaseTests : System.IDisposable
         ProgramStart.Start(first: false);
         Assert.Equal(System.DBNull.Value, Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)].Rows[0][8]);
 
-        Assert.False(ConfigValues.IsFlag8Enabled());
+        Assert.False(ConfigValues.IsDecryptionAuthenticated());
         ProgramStart.Start(first: false);
 
         Assert.Equal("False", Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)].Rows[0][8]);

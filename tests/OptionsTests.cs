@@ -17,7 +17,7 @@ public class OptionsTests : System.IDisposable
     // Tools > Options > New: the code is stored under the password hash, then listed.
     private static void Add(string name, string code)
     {
-        string stored = HardwareLicense.PrepareCode(code, true, ConfigValues.GetHeaderText());
+        string stored = HardwareLicense.PrepareCode(code, true, ConfigValues.GetPasswordHash());
         Assert.True(AccessDatabase.InsertWithNextId(name, stored));
         RecordWriter.AddRecord(name, stored);
     }
@@ -38,7 +38,7 @@ public class OptionsTests : System.IDisposable
     {
         ProgramStart.Run();
         Add("Carol", "carol's code");
-        Assert.Equal("carol's code", Read(ValueStore.GetDisplayName("Carol"), ConfigValues.GetHeaderText()));
+        Assert.Equal("carol's code", Read(ValueStore.GetDisplayName("Carol"), ConfigValues.GetPasswordHash()));
 
         // Options > Edit, with the password, the name and the code both changed.
         using (var options = new iotp.dlgOptions())
@@ -66,14 +66,14 @@ public class OptionsTests : System.IDisposable
         AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.os.Substring(0, 16));
 
         Assert.Equal(0, ValueStore.FindIdByName("Carol"));
-        Assert.Equal("new code", Read(ValueStore.GetDisplayName("Caroline"), ConfigValues.GetHeaderText()));
+        Assert.Equal("new code", Read(ValueStore.GetDisplayName("Caroline"), ConfigValues.GetPasswordHash()));
     }
 
     [Fact]
     public void ChangedPasswordReadsEveryCodeAndTheOldOneNone()
     {
         ProgramStart.Start(first: true);
-        string old = ConfigValues.GetHeaderText();
+        string old = ConfigValues.GetPasswordHash();
         Add("Dave", "dave's code");
         Add("Erin", "erin's code");
 
@@ -85,17 +85,17 @@ public class OptionsTests : System.IDisposable
             Assert.Equal(ResourceStrings.GetString(-1686516098), ModalDialogs.MessageShownBy(() => change.GetOkButton().PerformClick()));
             Assert.NotEqual(System.Windows.Forms.DialogResult.OK, change.DialogResult);
         }
-        Assert.Equal(old, ConfigValues.GetHeaderText());
+        Assert.Equal(old, ConfigValues.GetPasswordHash());
 
         // dlgChange with the new password typed twice, then btnChange_Click's re-encoding.
-        Assert.True(ConfigWriter.SetHeaderHash("new password"));
+        Assert.True(ConfigWriter.SetPasswordHash("new password"));
         foreach (DataRow row in Utilities.PadSet.Tables["List1"].Rows)
-            RecordWriter.TrySetSecondField(row[1].ToString(), HardwareLicense.PrepareCode(HardwareLicense.PrepareCode(row[2].ToString(), false, old), true, ConfigValues.GetHeaderText()));
+            RecordWriter.TrySetSecondField(row[1].ToString(), HardwareLicense.PrepareCode(HardwareLicense.PrepareCode(row[2].ToString(), false, old), true, ConfigValues.GetPasswordHash()));
         ProgramStart.Start(first: false);
 
         foreach (string name in new[] { "Dave", "Erin" })
         {
-            Assert.Equal(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), ConfigValues.GetHeaderText()));
+            Assert.Equal(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), ConfigValues.GetPasswordHash()));
             Assert.NotEqual(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), old));
         }
     }

@@ -70,7 +70,7 @@ public class TutorialTests
     public void UncheckingTheRememberBoxKeepsItUncheckedAtTheNextOpening()
     {
         ProgramStart.Start(first: false);
-        ConfigWriter.SetFlag14Enabled(true);
+        ConfigWriter.SetTutorialShown(true);
         using (var tutorial = new Tutorial())
         {
             tutorial.Show();
@@ -79,7 +79,7 @@ public class TutorialTests
             Assert.False(tutorial.GetPrevButton().Enabled);
             tutorial.GetRememberCheck().Checked = false;
         }
-        Assert.False(ConfigValues.IsFlag14Enabled());
+        Assert.False(ConfigValues.IsTutorialShown());
         using (var tutorial = new Tutorial())
         {
             tutorial.Show();

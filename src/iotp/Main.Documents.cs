@@ -23,7 +23,7 @@ namespace iotp
             GetFormatComboBox().SelectedIndex = 0;
             // Scaling to the form's font has resized the container since the last resize.
             HandleResizeLayout(sender, e);
-            if (ConfigValues.IsFlag14Enabled()) ShowTutorialClick(this, e);
+            if (ConfigValues.IsTutorialShown()) ShowTutorialClick(this, e);
         }
 
         void HandleResizeBegin(object sender, EventArgs e)
@@ -85,7 +85,7 @@ namespace iotp
             editor.WordWrap = GetWordWrapMenuItem().Checked;
             editor.Font = ConfigValues.GetFont();
             editor.ForeColor = ConfigValues.GetForeColor();
-            editor.BackColor = ConfigValues.GetAccentColor();
+            editor.BackColor = ConfigValues.GetBackColor();
             editor.TextChanged += HandleEditorTextChanged;
             TabPage page = new TabPage(title);
             page.BackColor = GetEditorTab().BackColor;

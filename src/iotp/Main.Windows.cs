@@ -17,7 +17,7 @@ namespace iotp {
 
         void OpenFileClick(object e, EventArgs @as)
         {
-            string by = ConfigValues.GetOwnerName();
+            string by = ConfigValues.GetLastFilePath();
             // The last opened path is reused only if it differs from the resource string and the
             // file still exists.
             bool @do = !(Operators.CompareString(by, ResourceStrings.GetString(-1686518231), false) == 0);
@@ -53,7 +53,7 @@ namespace iotp {
                     }
                     // The path is stored even if the file no longer existed, so the next dialog
                     // opens in the same place.
-                    ConfigWriter.SetOwnerName(GetOpenFileBox().FileName);
+                    ConfigWriter.SetLastFilePath(GetOpenFileBox().FileName);
                     // The caret is put at the start so the view begins at the top of the loaded
                     // text.
                     ActiveTextBox.SelectionStart = 0;

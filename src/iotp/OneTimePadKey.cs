@@ -259,7 +259,7 @@ namespace iotp
             GetNameComboBox().Items.Add("N/A");
             foreach (DataRow r in Utilities.PadSet.Tables["List1"].Rows)
                 GetNameComboBox().Items.Add(r[1].ToString());
-            GetNameComboBox().SelectedIndex = Math.Max(0, GetNameComboBox().FindStringExact(ConfigValues.GetFooterText()));
+            GetNameComboBox().SelectedIndex = Math.Max(0, GetNameComboBox().FindStringExact(ConfigValues.GetSelectedCodeName()));
         }
 
         /// <summary>
@@ -273,18 +273,18 @@ namespace iotp
                 code = Utilities.OptionsStore.GetDefaultCode();
             else
             {
-                if (ConfigValues.IsFlag7Enabled())
+                if (ConfigValues.IsPasswordPrompted())
                 {
                     dlgPassword userPass = new dlgPassword();
                     if (userPass.ShowDialog() != DialogResult.OK)
                         return;
-                    if (CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetHeaderText())
+                    if (CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetPasswordHash())
                     {
                         MessageBox.Show("Invalid user ID or password!", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                 }
-                code = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(GetNameComboBox().Text), false, ConfigValues.GetHeaderText());
+                code = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(GetNameComboBox().Text), false, ConfigValues.GetPasswordHash());
             }
             WriteDocument(code);
             DialogResult = DialogResult.OK;
@@ -325,17 +325,17 @@ namespace iotp
         private static byte[] ApplyPad(byte[] bytes, string code, byte[] salt)
         {
             string seed = code;
-            if (ConfigValues.IsFlag8Enabled())
+            if (ConfigValues.IsDecryptionAuthenticated())
             {
-                if (ConfigValues.IsFlag9Enabled())
+                if (ConfigValues.IsDateInKey())
                     seed += "|" + DateTime.Today.ToString("yyyyMMdd");
-                if (ConfigValues.IsFlag10Enabled())
+                if (ConfigValues.IsCodeHashInKey())
                     seed += "|" + CryptoUtils.ComputeSha256Hash(code);
-                if (ConfigValues.IsFlag11Enabled())
+                if (ConfigValues.IsBisInKey())
                     seed += "|" + HardwareLicense.HardwareId;
-                if (ConfigValues.IsFlag12Enabled())
+                if (ConfigValues.IsUserInKey())
                     seed += "|" + Environment.UserName;
-                if (ConfigValues.IsFlag13Enabled())
+                if (ConfigValues.IsIpInKey())
                     seed += "|" + Dns.GetHostAddresses(Dns.GetHostName()).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
             }
             seed += "|" + Convert.ToBase64String(salt) + "|";

@@ -33,7 +33,7 @@ namespace iotp
                 | System.Windows.Forms.ControlStyles.OptimizedDoubleBuffer, true);
             // Setting Checked raises CheckedChanged. The handler then finds the value equal to the
             // setting and writes nothing.
-            if (ConfigValues.IsFlag14Enabled())
+            if (ConfigValues.IsTutorialShown())
                 GetRememberCheck().Checked = true;
             // Simulating the Encrypt click shows its first page and sets curUsage. Without it,
             // Next and Back would run with a null usage.
@@ -44,8 +44,8 @@ namespace iotp
         {
             // The setting is written only when it differs from the stored value, so reloading the
             // form does not rewrite configuration.
-            if (GetRememberCheck().Checked != ConfigValues.IsFlag14Enabled())
-                ConfigWriter.SetFlag14Enabled(GetRememberCheck().Checked);
+            if (GetRememberCheck().Checked != ConfigValues.IsTutorialShown())
+                ConfigWriter.SetTutorialShown(GetRememberCheck().Checked);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -316,7 +316,7 @@ namespace iotp
 			// Both sides use the trimmed input, so leading and trailing spaces never cause a
 			// mismatch. The stored hash is built from exactly what was compared.
 			if (GetInputBox().Text.Trim() == expectedText)
-				ConfigWriter.SetHeaderHash(GetInputBox().Text.Trim());
+				ConfigWriter.SetPasswordHash(GetInputBox().Text.Trim());
 			else
 				MessageBox.Show(ResourceStrings.GetString(-1686516098), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 

@@ -327,7 +327,7 @@ namespace iotp
 
         private void dlgOldNew_Load(object sender, System.EventArgs e)
         {
-            if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetHeaderText(), false) == 0)
+            if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetPasswordHash(), false) == 0)
             {
                 GetOldTextBox().Text = ResourceStrings.GetString(-1686516311);
                 GetNewTextBox().Select();

@@ -58,11 +58,11 @@ namespace iotp
             SetIncludeCheckBox(new CheckBox());
             SetHintLabel(new Label());
             SetOptionsGroup(new GroupBox());
-            SetHashCheckBox(new CheckBox());
-            SetDateCheckBox(new CheckBox());
             SetIpCheckBox(new CheckBox());
             SetUserCheckBox(new CheckBox());
-            SetComputerCheckBox(new CheckBox());
+            SetBisCheckBox(new CheckBox());
+            SetDateCheckBox(new CheckBox());
+            SetCodeHashCheckBox(new CheckBox());
             SetPasswordTab(new TabPage());
             SetWarningLabel(new Label());
             SetChangeButton(new Button());
@@ -195,52 +195,52 @@ namespace iotp
             _Label4.Size = new Size(419, 50);
             _Label4.TabIndex = 1;
             _Label4.Text = "IOTP can optionally authenticate the decryption process based on the Secret Code" + " parameters listed below.   If you check a parameter here, IOTP will authenticat" + "e your secret code based upon it.  ";
-            _GroupBox1.Controls.Add(_chkHash);
-            _GroupBox1.Controls.Add(_chkDate);
             _GroupBox1.Controls.Add(_chkIP);
             _GroupBox1.Controls.Add(_chkUser);
-            _GroupBox1.Controls.Add(_chkComputer);
+            _GroupBox1.Controls.Add(_chkBis);
+            _GroupBox1.Controls.Add(_chkDate);
+            _GroupBox1.Controls.Add(_chkCodeHash);
             _GroupBox1.Location = new Point(16, 116);
             _GroupBox1.Name = "_GroupBox1";
             _GroupBox1.Size = new Size(419, 118);
             _GroupBox1.TabIndex = 0;
             _GroupBox1.TabStop = false;
             _GroupBox1.Text = "Authentication Parameters";
-            _chkHash.AutoSize = true;
-            _chkHash.Location = new Point(191, 49);
-            _chkHash.Name = "_chkHash";
-            _chkHash.Size = new Size(131, 17);
-            _chkHash.TabIndex = 3;
-            _chkHash.Text = "Use IP Address in key";
-            _chkHash.UseVisualStyleBackColor = true;
-            _chkDate.AutoSize = true;
-            _chkDate.Location = new Point(191, 26);
-            _chkDate.Name = "_chkDate";
-            _chkDate.Size = new Size(96, 17);
-            _chkDate.TabIndex = 3;
-            _chkDate.Text = "Use User in key";
-            _chkDate.UseVisualStyleBackColor = true;
             _chkIP.AutoSize = true;
-            _chkIP.Location = new Point(15, 72);
+            _chkIP.Location = new Point(191, 49);
             _chkIP.Name = "_chkIP";
-            _chkIP.Size = new Size(77, 17);
-            _chkIP.TabIndex = 2;
-            _chkIP.Text = "Include BIS";
+            _chkIP.Size = new Size(131, 17);
+            _chkIP.TabIndex = 3;
+            _chkIP.Text = "Use IP Address in key";
             _chkIP.UseVisualStyleBackColor = true;
             _chkUser.AutoSize = true;
-            _chkUser.Location = new Point(15, 26);
+            _chkUser.Location = new Point(191, 26);
             _chkUser.Name = "_chkUser";
-            _chkUser.Size = new Size(79, 17);
-            _chkUser.TabIndex = 1;
-            _chkUser.Text = "Include Date";
+            _chkUser.Size = new Size(96, 17);
+            _chkUser.TabIndex = 3;
+            _chkUser.Text = "Use User in key";
             _chkUser.UseVisualStyleBackColor = true;
-            _chkComputer.AutoSize = true;
-            _chkComputer.Location = new Point(15, 49);
-            _chkComputer.Name = "_chkComputer";
-            _chkComputer.Size = new Size(102, 17);
-            _chkComputer.TabIndex = 0;
-            _chkComputer.Text = "Use Code Hash";
-            _chkComputer.UseVisualStyleBackColor = true;
+            _chkBis.AutoSize = true;
+            _chkBis.Location = new Point(15, 72);
+            _chkBis.Name = "_chkBis";
+            _chkBis.Size = new Size(77, 17);
+            _chkBis.TabIndex = 2;
+            _chkBis.Text = "Include BIS";
+            _chkBis.UseVisualStyleBackColor = true;
+            _chkDate.AutoSize = true;
+            _chkDate.Location = new Point(15, 26);
+            _chkDate.Name = "_chkDate";
+            _chkDate.Size = new Size(79, 17);
+            _chkDate.TabIndex = 1;
+            _chkDate.Text = "Include Date";
+            _chkDate.UseVisualStyleBackColor = true;
+            _chkCodeHash.AutoSize = true;
+            _chkCodeHash.Location = new Point(15, 49);
+            _chkCodeHash.Name = "_chkCodeHash";
+            _chkCodeHash.Size = new Size(102, 17);
+            _chkCodeHash.TabIndex = 0;
+            _chkCodeHash.Text = "Use Code Hash";
+            _chkCodeHash.UseVisualStyleBackColor = true;
             _tpP.Controls.Add(_Label6);
             _tpP.Controls.Add(_btnChange);
             _tpP.Controls.Add(_txtPassword);
@@ -381,15 +381,15 @@ namespace iotp
 
         private GroupBox _GroupBox1;
 
-        private CheckBox _chkIP;
-
-        private CheckBox _chkUser;
-
-        private CheckBox _chkComputer;
+        private CheckBox _chkBis;
 
         private CheckBox _chkDate;
 
-        private CheckBox _chkHash;
+        private CheckBox _chkCodeHash;
+
+        private CheckBox _chkUser;
+
+        private CheckBox _chkIP;
 
         private TabPage _tpP;
 
@@ -651,42 +651,16 @@ namespace iotp
         }
 
         [DebuggerNonUserCode()]
-        internal virtual CheckBox IpCheckBox()
+        internal virtual CheckBox BisCheckBox()
         {
-            return _chkIP;
+            return _chkBis;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode()]
-        internal virtual void SetIpCheckBox(CheckBox value)
+        internal virtual void SetBisCheckBox(CheckBox value)
         {
-            _chkIP = value;
-        }
-
-        [DebuggerNonUserCode()]
-        internal virtual CheckBox UserCheckBox()
-        {
-            return _chkUser;
-        }
-
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        [DebuggerNonUserCode()]
-        internal virtual void SetUserCheckBox(CheckBox value)
-        {
-            _chkUser = value;
-        }
-
-        [DebuggerNonUserCode()]
-        internal virtual CheckBox ComputerCheckBox()
-        {
-            return _chkComputer;
-        }
-
-        [MethodImpl(MethodImplOptions.Synchronized)]
-        [DebuggerNonUserCode()]
-        internal virtual void SetComputerCheckBox(CheckBox value)
-        {
-            _chkComputer = value;
+            _chkBis = value;
         }
 
         [DebuggerNonUserCode()]
@@ -703,16 +677,42 @@ namespace iotp
         }
 
         [DebuggerNonUserCode()]
-        internal virtual CheckBox HashCheckBox()
+        internal virtual CheckBox CodeHashCheckBox()
         {
-            return _chkHash;
+            return _chkCodeHash;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         [DebuggerNonUserCode()]
-        internal virtual void SetHashCheckBox(CheckBox value)
+        internal virtual void SetCodeHashCheckBox(CheckBox value)
         {
-            _chkHash = value;
+            _chkCodeHash = value;
+        }
+
+        [DebuggerNonUserCode()]
+        internal virtual CheckBox UserCheckBox()
+        {
+            return _chkUser;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        [DebuggerNonUserCode()]
+        internal virtual void SetUserCheckBox(CheckBox value)
+        {
+            _chkUser = value;
+        }
+
+        [DebuggerNonUserCode()]
+        internal virtual CheckBox IpCheckBox()
+        {
+            return _chkIP;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        [DebuggerNonUserCode()]
+        internal virtual void SetIpCheckBox(CheckBox value)
+        {
+            _chkIP = value;
         }
 
         [DebuggerNonUserCode()]

@@ -33,43 +33,43 @@ namespace iotp
             mark = new string(Strings.Chr(149), 20);
             NameComboBox().Sorted = true;
             CodeTextBox().Text = mark;
-            NameComboBox().SelectedIndex = NameComboBox().FindString(ConfigValues.GetFooterText());
-            PromptCheckBox().Checked = ConfigValues.IsFlag7Enabled();
-            if (CryptoUtils.ComputeMd5Hash("N/A") == ConfigValues.GetHeaderText())
+            NameComboBox().SelectedIndex = NameComboBox().FindString(ConfigValues.GetSelectedCodeName());
+            PromptCheckBox().Checked = ConfigValues.IsPasswordPrompted();
+            if (CryptoUtils.ComputeMd5Hash("N/A") == ConfigValues.GetPasswordHash())
                 PasswordTextBox().Text = "N/A";
             else
             {
                 PasswordTextBox().Text = mark;
             }
             bool B = IncludeCheckBox().Checked;
-            UserCheckBox().Enabled = B;
-            ComputerCheckBox().Enabled = B;
-            IpCheckBox().Enabled = B;
             DateCheckBox().Enabled = B;
-            HashCheckBox().Enabled = B;
-            IncludeCheckBox().Checked = ConfigValues.IsFlag8Enabled();
-            UserCheckBox().Checked = ConfigValues.IsFlag9Enabled();
-            ComputerCheckBox().Checked = ConfigValues.IsFlag10Enabled();
-            IpCheckBox().Checked = ConfigValues.IsFlag11Enabled();
-            DateCheckBox().Checked = ConfigValues.IsFlag12Enabled();
-            HashCheckBox().Checked = ConfigValues.IsFlag13Enabled();
+            CodeHashCheckBox().Enabled = B;
+            BisCheckBox().Enabled = B;
+            UserCheckBox().Enabled = B;
+            IpCheckBox().Enabled = B;
+            IncludeCheckBox().Checked = ConfigValues.IsDecryptionAuthenticated();
+            DateCheckBox().Checked = ConfigValues.IsDateInKey();
+            CodeHashCheckBox().Checked = ConfigValues.IsCodeHashInKey();
+            BisCheckBox().Checked = ConfigValues.IsBisInKey();
+            UserCheckBox().Checked = ConfigValues.IsUserInKey();
+            IpCheckBox().Checked = ConfigValues.IsIpInKey();
             modActivity = true;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            if (IncludeCheckBox().Checked != ConfigValues.IsFlag8Enabled())
-                ConfigWriter.SetFlag8Enabled(IncludeCheckBox().Checked);
-            if (UserCheckBox().Checked != ConfigValues.IsFlag9Enabled())
-                ConfigWriter.SetFlag9Enabled(UserCheckBox().Checked);
-            if (ComputerCheckBox().Checked != ConfigValues.IsFlag10Enabled())
-                ConfigWriter.SetFlag10Enabled(ComputerCheckBox().Checked);
-            if (IpCheckBox().Checked != ConfigValues.IsFlag11Enabled())
-                ConfigWriter.SetFlag11Enabled(IpCheckBox().Checked);
-            if (DateCheckBox().Checked != ConfigValues.IsFlag12Enabled())
-                ConfigWriter.SetFlag12Enabled(DateCheckBox().Checked);
-            if (HashCheckBox().Checked != ConfigValues.IsFlag13Enabled())
-                ConfigWriter.SetFlag13Enabled(HashCheckBox().Checked);
+            if (IncludeCheckBox().Checked != ConfigValues.IsDecryptionAuthenticated())
+                ConfigWriter.SetDecryptionAuthenticated(IncludeCheckBox().Checked);
+            if (DateCheckBox().Checked != ConfigValues.IsDateInKey())
+                ConfigWriter.SetDateInKey(DateCheckBox().Checked);
+            if (CodeHashCheckBox().Checked != ConfigValues.IsCodeHashInKey())
+                ConfigWriter.SetCodeHashInKey(CodeHashCheckBox().Checked);
+            if (BisCheckBox().Checked != ConfigValues.IsBisInKey())
+                ConfigWriter.SetBisInKey(BisCheckBox().Checked);
+            if (UserCheckBox().Checked != ConfigValues.IsUserInKey())
+                ConfigWriter.SetUserInKey(UserCheckBox().Checked);
+            if (IpCheckBox().Checked != ConfigValues.IsIpInKey())
+                ConfigWriter.SetIpInKey(IpCheckBox().Checked);
             base.DialogResult = DialogResult.OK;
             base.Close();
         }
@@ -86,7 +86,7 @@ namespace iotp
             userPass.ShowDialog();
             if (userPass.DialogResult == DialogResult.OK)
             {
-                if ((CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetHeaderText()))
+                if ((CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetPasswordHash()))
                 {
                     MessageBox.Show("Invalid user ID or password!\r\n\r\nIf you need assistance, send an email to <a href=\"mailto:helpdesk@mail.example\">helpdesk@mail.example</a>.", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -103,7 +103,7 @@ namespace iotp
                 withBlock.ShowDialog();
                 if (withBlock.DialogResult == DialogResult.OK)
                 {
-                    string SC = HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetHeaderText());
+                    string SC = HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetPasswordHash());
                     bool bExists = AccessDatabase.InsertWithNextId(withBlock.NameTextBox().Text.Trim(), SC);
                     if (bExists)
                     {
@@ -125,7 +125,7 @@ namespace iotp
             userPass.ShowDialog();
             if (userPass.DialogResult == DialogResult.OK)
             {
-                if ((CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetHeaderText()))
+                if ((CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetPasswordHash()))
                 {
                     MessageBox.Show("Invalid user ID or password!\r\n\r\nIf you need assistance, send an email to <a href=\"mailto:helpdesk@mail.example\">helpdesk@mail.example</a>.", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -143,7 +143,7 @@ namespace iotp
                 withBlock.CautionLabel().Visible = false;
                 withBlock.Height = 192;
                 withBlock.NameTextBox().Text = NameComboBox().Text;
-                withBlock.CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetHeaderText());
+                withBlock.CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
                 withBlock.NameTextBox().Tag = withBlock.NameTextBox().Text;
                 withBlock.CodeTextBox().Tag = withBlock.CodeTextBox().Text;
                 withBlock.ShowDialog();
@@ -151,7 +151,7 @@ namespace iotp
                 {
                     if ((withBlock.NameTextBox().Text.Trim() != Conversions.ToString(withBlock.NameTextBox().Tag)))
                     {
-                        ConfigWriter.SetFooterText(withBlock.NameTextBox().Text.Trim());
+                        ConfigWriter.SetSelectedCodeName(withBlock.NameTextBox().Text.Trim());
                         RecordWriter.TrySetFirstField(Conversions.ToString(withBlock.NameTextBox().Tag), withBlock.NameTextBox().Text.Trim());
                         NameComboBox().Items.Remove(NameComboBox().Items[NameComboBox().SelectedIndex]);
                         NameComboBox().Items.Add(withBlock.NameTextBox().Text.Trim());
@@ -160,7 +160,7 @@ namespace iotp
                     }
 
                     if ((withBlock.CodeTextBox().Text.Trim() != Conversions.ToString(withBlock.CodeTextBox().Tag)))
-                        RecordWriter.TrySetSecondField(withBlock.NameTextBox().Text.Trim(), HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetHeaderText()));
+                        RecordWriter.TrySetSecondField(withBlock.NameTextBox().Text.Trim(), HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetPasswordHash()));
                 }
             }
             sEditForm = null;
@@ -172,7 +172,7 @@ namespace iotp
             userPass.ShowDialog();
             if (userPass.DialogResult == DialogResult.OK)
             {
-                if ((CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetHeaderText()))
+                if ((CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) != ConfigValues.GetPasswordHash()))
                 {
                     MessageBox.Show("Invalid user ID or password!\r\n\r\nIf you need assistance, send an email to <a href=\"mailto:helpdesk@mail.example\">helpdesk@mail.example</a>.", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -188,7 +188,7 @@ namespace iotp
             {
                 NameComboBox().Items.Remove(NameComboBox().Items[NameComboBox().SelectedIndex]);
                 NameComboBox().SelectedIndex = NameComboBox().FindString("N/A");
-                ConfigWriter.SetFooterText("N/A");
+                ConfigWriter.SetSelectedCodeName("N/A");
                 Utilities.PadSet.Clear();
                 Utilities.PadSet.Reset();
                 AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.os.Substring(0, 16));
@@ -201,13 +201,13 @@ namespace iotp
             frmPass.ShowDialog();
             if (frmPass.DialogResult == DialogResult.OK)
             {
-                string actPASS = ConfigValues.GetHeaderText();
+                string actPASS = ConfigValues.GetPasswordHash();
                 if ((CryptoUtils.ComputeMd5Hash(frmPass.GetOldTextBox().Text.Trim()) == actPASS))
                 {
                     var NewPassw = new dlgChange();
                     NewPassw.expectedText = frmPass.GetNewTextBox().Text.Trim();
                     NewPassw.ShowDialog();
-                    if (CryptoUtils.ComputeMd5Hash("N/A") == ConfigValues.GetHeaderText())
+                    if (CryptoUtils.ComputeMd5Hash("N/A") == ConfigValues.GetPasswordHash())
                         PasswordTextBox().Text = "N/A";
                     else
                     {
@@ -217,7 +217,7 @@ namespace iotp
                     foreach (DataRow rwe in Utilities.PadSet.Tables["List1"].Rows)
                     {
                         string TD = HardwareLicense.PrepareCode(rwe[2].ToString(), false, actPASS);
-                        string Tp = HardwareLicense.PrepareCode(TD, true, ConfigValues.GetHeaderText());
+                        string Tp = HardwareLicense.PrepareCode(TD, true, ConfigValues.GetPasswordHash());
                         RecordWriter.TrySetSecondField(rwe[1].ToString(), Tp);
                     }
                 }
@@ -237,7 +237,7 @@ namespace iotp
                     CodeTextBox().Text = Utilities.OptionsStore.GetDefaultCode();
                 else
                 {
-                    CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetHeaderText());
+                    CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
                 }
             }
             else
@@ -247,8 +247,8 @@ namespace iotp
 
             if ((NameComboBox().Text.Trim() != string.Empty))
             {
-                if ((NameComboBox().Text.Trim() != ConfigValues.GetFooterText()))
-                    ConfigWriter.SetFooterText(NameComboBox().Text.Trim());
+                if ((NameComboBox().Text.Trim() != ConfigValues.GetSelectedCodeName()))
+                    ConfigWriter.SetSelectedCodeName(NameComboBox().Text.Trim());
             }
 
             if ((NameComboBox().Text == "N/A"))
@@ -275,7 +275,7 @@ namespace iotp
             }
             else
             {
-                CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetHeaderText());
+                CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
             }
         }
 
@@ -288,7 +288,7 @@ namespace iotp
                 userPass.ShowDialog();
                 if (userPass.DialogResult == DialogResult.OK)
                 {
-                    if ((CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) == ConfigValues.GetHeaderText()))
+                    if ((CryptoUtils.ComputeMd5Hash(userPass.GetPasswordTextBox().Text.Trim()) == ConfigValues.GetPasswordHash()))
                         ShowCodeCheckBox().Checked = true;
                     else
                         MessageBox.Show("Invalid user ID or password!\r\n\r\nIf you need assistance, send an email to <a href=\"mailto:helpdesk@mail.example\">helpdesk@mail.example</a>.", MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -299,17 +299,17 @@ namespace iotp
         private void chkPrompt_CheckedChanged(object sender, EventArgs e)
         {
             if (modActivity)
-                ConfigWriter.SetFlag7Enabled(PromptCheckBox().Checked);
+                ConfigWriter.SetPasswordPrompted(PromptCheckBox().Checked);
         }
 
         private void chkInclude_CheckedChanged(object sender, EventArgs e)
         {
             bool B = IncludeCheckBox().Checked;
-            UserCheckBox().Enabled = B;
-            ComputerCheckBox().Enabled = B;
-            IpCheckBox().Enabled = B;
             DateCheckBox().Enabled = B;
-            HashCheckBox().Enabled = B;
+            CodeHashCheckBox().Enabled = B;
+            BisCheckBox().Enabled = B;
+            UserCheckBox().Enabled = B;
+            IpCheckBox().Enabled = B;
         }
 
         private void TabControl1_Click(object sender, EventArgs e)

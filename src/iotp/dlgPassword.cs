@@ -296,7 +296,7 @@ namespace iotp
             // Prefills the box only when the hash of the built-in resource string equals the
             // stored header text; the comparison is ordinal and case-sensitive (textCompare
             // false), so a differently cased hash never matches.
-            if (Operators.CompareString(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetHeaderText(), false) == 0)
+            if (Operators.CompareString(CryptoUtils.ComputeMd5Hash(ResourceStrings.GetString(-1686516311)), ConfigValues.GetPasswordHash(), false) == 0)
                 GetPasswordTextBox().Text = ResourceStrings.GetString(-1686516311);
             // Focus goes to the text box whether or not it was prefilled, so the user can type
             // straight away.
