@@ -11,14 +11,14 @@ internal sealed class ConfigValues
     private static string GetOrInitialize(byte column, string defaultValue)
     {
         var table = Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)];
-        if (Information.IsDBNull(RuntimeHelpers.GetObjectValue(table.Rows[0][(int)column])))
+        if (Information.IsDBNull(RuntimeHelpers.GetObjectValue(table.Rows[0][column])))
         {
             AccessDatabase.UpdateFieldInSettingsDatabase(column, defaultValue);
-            table.Rows[0][(int)column] = defaultValue;
+            table.Rows[0][column] = defaultValue;
             return defaultValue;
         }
 
-        return table.Rows[0][(int)column].ToString();
+        return table.Rows[0][column].ToString();
     }
 
     internal static string GetLastFilePath()

@@ -14,7 +14,7 @@ internal sealed class ConfigWriter
         lastResult = AccessDatabase.UpdateFieldInSettingsDatabase(column, value);
         if (lastResult)
         {
-            Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)].Rows[0][(int)column] = value;
+            Utilities.HistorySet.Tables[ResourceStrings.GetString(-1686518113)].Rows[0][column] = value;
             return true;
         }
 

@@ -34,18 +34,18 @@ internal sealed class RecordWriter
     {
         DataRow newRow = Utilities.PadSet.Tables[ResourceStrings.GetString(-1686516610)].NewRow();
         // Column order is fixed: selected index, then name, then value.
-        newRow[0] = (object) Utilities.SelectedIndex;
-        newRow[1] = (object) name;
-        newRow[2] = (object) value;
+        newRow[0] = Utilities.SelectedIndex;
+        newRow[1] = name;
+        newRow[2] = value;
         Utilities.PadSet.Tables[ResourceStrings.GetString(-1686516610)].Rows.Add(newRow);
     }
 
-    internal static bool TrySetFirstField(string name, string value)
+    internal static bool TrySetName(string name, string value)
     {
         return SetField(ValueStore.FindIdByName(name), 1, value);
     }
 
-    internal static bool TrySetSecondField(string name, string value)
+    internal static bool TrySetCode(string name, string value)
     {
         return SetField(ValueStore.FindIdByName(name), 2, value);
     }
@@ -112,10 +112,9 @@ public sealed class XmlConfig
             document.Save(filepath);
             document = null;
         }
-        catch (Exception exception1)
+        catch (Exception exception)
         {
-            ProjectData.SetProjectError(exception1);
-            Exception exception = exception1;
+            ProjectData.SetProjectError(exception);
             MessageBox.Show("Error loading file : " + exception.Message);
             document = null;
             ProjectData.ClearProjectError();
@@ -133,46 +132,38 @@ public sealed class XmlConfig
     {
         string str = ReadXmlValue(KeyName);
         int num = 0;
-        int num2;
         try
         {
             // An empty or non-numeric value throws here, and the method returns 0.
             num = Convert.ToInt32(str);
         }
-        catch (Exception exception1)
+        catch (Exception exception)
         {
-            ProjectData.SetProjectError(exception1);
-            Exception exception = exception1;
+            ProjectData.SetProjectError(exception);
             Console.WriteLine(exception.Message.ToString());
-            num2 = num;
             ProjectData.ClearProjectError();
-            return num2;
+            return num;
         }
-        num2 = num;
-        return num2;
+        return num;
     }
 
     public static float ReadFloat(string KeyName)
     {
         string str = ReadXmlValue(KeyName);
         float num = 0f;
-        float num2;
         try
         {
             // Parsing follows the current culture's decimal separator. Failure returns 0.
             num = Convert.ToSingle(str);
         }
-        catch (Exception exception1)
+        catch (Exception exception)
         {
-            ProjectData.SetProjectError(exception1);
-            Exception exception = exception1;
+            ProjectData.SetProjectError(exception);
             Console.WriteLine(exception.Message.ToString());
-            num2 = num;
             ProjectData.ClearProjectError();
-            return num2;
+            return num;
         }
-        num2 = num;
-        return num2;
+        return num;
     }
 
     public static string ReadXmlValue(string KeyName)
@@ -193,10 +184,9 @@ public sealed class XmlConfig
             }
             document = null;
         }
-        catch (Exception exception1)
+        catch (Exception exception)
         {
-            ProjectData.SetProjectError(exception1);
-            Exception exception = exception1;
+            ProjectData.SetProjectError(exception);
             MessageBox.Show("Error loading file : " + exception.Message);
             document = null;
             ProjectData.ClearProjectError();

@@ -15,14 +15,14 @@ internal sealed class ValueStore
 {
     private static string GetOrInitialize(short id, byte column, string defaultValue)
     {
-        if (Information.IsDBNull(RuntimeHelpers.GetObjectValue(FindRowByKey(id)[(int)column])))
+        if (Information.IsDBNull(RuntimeHelpers.GetObjectValue(FindRowByKey(id)[column])))
         {
             AccessDatabase.UpdateFieldValue(id, column, defaultValue);
-            FindRowByKey(id)[(int)column] = defaultValue;
+            FindRowByKey(id)[column] = defaultValue;
             return defaultValue;
         }
 
-        return FindRowByKey(id)[(int)column].ToString();
+        return FindRowByKey(id)[column].ToString();
     }
 
     internal static DataRow FindRowByKey(int key)
@@ -34,34 +34,31 @@ internal sealed class ValueStore
     {
         IEnumerator rows = default;
         DataRow row;
-        bool found;
         try
         {
             rows = Utilities.PadSet.Tables[ResourceStrings.GetString(-1686516610)].Rows.GetEnumerator();
             while (rows.MoveNext())
             {
                 row = (DataRow)rows.Current;
-                found = Operators.CompareString(row[1].ToString(), name, false) == 0;
-                if (found)
+                if (Operators.CompareString(row[1].ToString(), name, false) == 0)
                     return Convert.ToInt16(row[0].ToString());
             }
         }
         finally
         {
-            found = !ReferenceEquals(rows as IDisposable, null);
-            if (found)
+            if (rows is IDisposable)
                 (rows as IDisposable).Dispose();
         }
 
         return 0;
     }
 
-    internal static string GetDisplayName(string name)
+    internal static string GetStoredCode(string name)
     {
         return GetOrInitialize(FindIdByName(name), 2, string.Empty);
     }
 
-    internal static string GetTitle(string name)
+    internal static string GetStoredName(string name)
     {
         return GetOrInitialize(FindIdByName(name), 1, string.Empty);
     }

@@ -65,11 +65,11 @@ public class DatabaseTests : System.IDisposable
         }
 
         Assert.Equal(2, ValueStore.FindIdByName("Bob"));
-        Assert.Equal("code of Bob", ValueStore.GetDisplayName("Bob"));
+        Assert.Equal("code of Bob", ValueStore.GetStoredCode("Bob"));
         ProgramStart.Start(first: false);
 
         Assert.Equal(1, ValueStore.FindIdByName("Alice"));
-        Assert.Equal("code of Alice", ValueStore.GetDisplayName("Alice"));
-        Assert.Equal("code of Bob", ValueStore.GetDisplayName("Bob"));
+        Assert.Equal("code of Alice", ValueStore.GetStoredCode("Alice"));
+        Assert.Equal("code of Bob", ValueStore.GetStoredCode("Bob"));
     }
 }

@@ -38,7 +38,7 @@ public class OptionsTests : System.IDisposable
     {
         ProgramStart.Run();
         Add("Carol", "carol's code");
-        Assert.Equal("carol's code", Read(ValueStore.GetDisplayName("Carol"), ConfigValues.GetPasswordHash()));
+        Assert.Equal("carol's code", Read(ValueStore.GetStoredCode("Carol"), ConfigValues.GetPasswordHash()));
 
         // Options > Edit, with the password, the name and the code both changed.
         using (var options = new iotp.dlgOptions())
@@ -66,7 +66,7 @@ public class OptionsTests : System.IDisposable
         AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.os.Substring(0, 16));
 
         Assert.Equal(0, ValueStore.FindIdByName("Carol"));
-        Assert.Equal("new code", Read(ValueStore.GetDisplayName("Caroline"), ConfigValues.GetPasswordHash()));
+        Assert.Equal("new code", Read(ValueStore.GetStoredCode("Caroline"), ConfigValues.GetPasswordHash()));
     }
 
     [Fact]
@@ -90,13 +90,13 @@ public class OptionsTests : System.IDisposable
         // dlgChange with the new password typed twice, then btnChange_Click's re-encoding.
         Assert.True(ConfigWriter.SetPasswordHash("new password"));
         foreach (DataRow row in Utilities.PadSet.Tables["List1"].Rows)
-            RecordWriter.TrySetSecondField(row[1].ToString(), HardwareLicense.PrepareCode(HardwareLicense.PrepareCode(row[2].ToString(), false, old), true, ConfigValues.GetPasswordHash()));
+            RecordWriter.TrySetCode(row[1].ToString(), HardwareLicense.PrepareCode(HardwareLicense.PrepareCode(row[2].ToString(), false, old), true, ConfigValues.GetPasswordHash()));
         ProgramStart.Start(first: false);
 
         foreach (string name in new[] { "Dave", "Erin" })
         {
-            Assert.Equal(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), ConfigValues.GetPasswordHash()));
-            Assert.NotEqual(name.ToLower() + "'s code", Read(ValueStore.GetDisplayName(name), old));
+            Assert.Equal(name.ToLower() + "'s code", Read(ValueStore.GetStoredCode(name), ConfigValues.GetPasswordHash()));
+            Assert.NotEqual(name.ToLower() + "'s code", Read(ValueStore.GetStoredCode(name), old));
         }
     }
 }

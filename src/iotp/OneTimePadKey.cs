@@ -284,7 +284,7 @@ namespace iotp
                         return;
                     }
                 }
-                code = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(GetNameComboBox().Text), false, ConfigValues.GetPasswordHash());
+                code = HardwareLicense.PrepareCode(ValueStore.GetStoredCode(GetNameComboBox().Text), false, ConfigValues.GetPasswordHash());
             }
             WriteDocument(code);
             DialogResult = DialogResult.OK;

@@ -58,7 +58,7 @@ namespace iotp
         /// field holding the uncompressed size, so the output buffer is sized from it before
         /// decompressing. A buffer shorter than 4 bytes throws here.
         /// </summary>
-        private void HTML2RT(byte[] buf)
+        private void LoadRichText(byte[] buf)
         {
             byte[] size = new byte[4];
             System.Array.Copy(buf, buf.Length - 4, size, 0, 4);
@@ -81,11 +81,10 @@ namespace iotp
             // Every page's text is this shared prefix plus one per-step chunk. The result is
             // decoded as Base64 by setUsage, so both parts must join into valid Base64.
             string res = ResourceStrings.GetString(-1686504247);
-            string @as = usage;
             byte stepMax = default;
             // Usage keys are compared case-sensitively. Several keys reuse the resource id of the
             // matching radio button's Text, so changing a button label changes the key.
-            if (Operators.CompareString(@as, ResourceStrings.GetString(-1686504598), false) == 0) {
+            if (Operators.CompareString(usage, ResourceStrings.GetString(-1686504598), false) == 0) {
                 stepMax = 3;
                 // The byte cast maps step 1 to case 0. Step 0 wraps to 255, which no case matches,
                 // so only the common prefix is returned.
@@ -100,7 +99,7 @@ namespace iotp
                         res += ResourceStrings.GetString(-1686533709);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686504691), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686504691), false) == 0) {
             stepMax = 2;
             switch ((byte)(i_step - 1)) {
                     case 0:
@@ -110,21 +109,21 @@ namespace iotp
                         res += ResourceStrings.GetString(-1686529681);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686529121), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686529121), false) == 0) {
                 stepMax = 1;
                 switch ((byte)(i_step - 1)) {
                     case 0:
                         res += ResourceStrings.GetString(-1686529039);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686527759), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686527759), false) == 0) {
                 stepMax = 1;
                 switch ((byte)(i_step - 1)) {
                     case 0:
                         res += ResourceStrings.GetString(-1686527776);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686526536), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686526536), false) == 0) {
             stepMax = 4;
             switch ((byte)(i_step - 1)) {
                     case 0:
@@ -140,7 +139,7 @@ namespace iotp
                         res += ResourceStrings.GetString(-1686523882);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686523162), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686523162), false) == 0) {
             stepMax = 3;
             switch ((byte)(i_step - 1)) {
                     case 0:
@@ -153,7 +152,7 @@ namespace iotp
                         res += ResourceStrings.GetString(-1686520913);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686515466), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686515466), false) == 0) {
             stepMax = 3;
             switch ((byte)(i_step - 1)) {
                     case 0:
@@ -166,7 +165,7 @@ namespace iotp
                         res += ResourceStrings.GetString(-1686551533);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686550157), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686550157), false) == 0) {
             stepMax = 2;
             switch ((byte)(i_step - 1)) {
                     case 0:
@@ -176,7 +175,7 @@ namespace iotp
                         res += ResourceStrings.GetString(-1686549368);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686548760), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686548760), false) == 0) {
             stepMax = 2;
             switch ((byte)(i_step - 1)) {
                     case 0:
@@ -186,7 +185,7 @@ namespace iotp
                         res += ResourceStrings.GetString(-1686548223);
                         break;
                 }
-            } else if (Operators.CompareString(@as, ResourceStrings.GetString(-1686504532), false) == 0) {
+            } else if (Operators.CompareString(usage, ResourceStrings.GetString(-1686504532), false) == 0) {
             stepMax = 1;
             switch ((byte)(i_step - 1)) {
                     case 0:
@@ -212,7 +211,7 @@ namespace iotp
 
         private void setUsage(string usage, byte i_step)
         {
-            HTML2RT(Convert.FromBase64String(next(usage, i_step)));
+            LoadRichText(Convert.FromBase64String(next(usage, i_step)));
         }
 
         /// <summary>

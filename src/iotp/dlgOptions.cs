@@ -143,7 +143,7 @@ namespace iotp
                 withBlock.CautionLabel().Visible = false;
                 withBlock.Height = 192;
                 withBlock.NameTextBox().Text = NameComboBox().Text;
-                withBlock.CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
+                withBlock.CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetStoredCode(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
                 withBlock.NameTextBox().Tag = withBlock.NameTextBox().Text;
                 withBlock.CodeTextBox().Tag = withBlock.CodeTextBox().Text;
                 withBlock.ShowDialog();
@@ -152,7 +152,7 @@ namespace iotp
                     if ((withBlock.NameTextBox().Text.Trim() != Conversions.ToString(withBlock.NameTextBox().Tag)))
                     {
                         ConfigWriter.SetSelectedCodeName(withBlock.NameTextBox().Text.Trim());
-                        RecordWriter.TrySetFirstField(Conversions.ToString(withBlock.NameTextBox().Tag), withBlock.NameTextBox().Text.Trim());
+                        RecordWriter.TrySetName(Conversions.ToString(withBlock.NameTextBox().Tag), withBlock.NameTextBox().Text.Trim());
                         NameComboBox().Items.Remove(NameComboBox().Items[NameComboBox().SelectedIndex]);
                         NameComboBox().Items.Add(withBlock.NameTextBox().Text.Trim());
                         NameComboBox().Sorted = true;
@@ -160,7 +160,7 @@ namespace iotp
                     }
 
                     if ((withBlock.CodeTextBox().Text.Trim() != Conversions.ToString(withBlock.CodeTextBox().Tag)))
-                        RecordWriter.TrySetSecondField(withBlock.NameTextBox().Text.Trim(), HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetPasswordHash()));
+                        RecordWriter.TrySetCode(withBlock.NameTextBox().Text.Trim(), HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetPasswordHash()));
                 }
             }
             sEditForm = null;
@@ -218,7 +218,7 @@ namespace iotp
                     {
                         string TD = HardwareLicense.PrepareCode(rwe[2].ToString(), false, actPASS);
                         string Tp = HardwareLicense.PrepareCode(TD, true, ConfigValues.GetPasswordHash());
-                        RecordWriter.TrySetSecondField(rwe[1].ToString(), Tp);
+                        RecordWriter.TrySetCode(rwe[1].ToString(), Tp);
                     }
                 }
                 else
@@ -237,7 +237,7 @@ namespace iotp
                     CodeTextBox().Text = Utilities.OptionsStore.GetDefaultCode();
                 else
                 {
-                    CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
+                    CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetStoredCode(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
                 }
             }
             else
@@ -275,7 +275,7 @@ namespace iotp
             }
             else
             {
-                CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetDisplayName(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
+                CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetStoredCode(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
             }
         }
 
