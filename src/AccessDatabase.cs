@@ -16,7 +16,7 @@ internal sealed class AccessDatabase
 		ADOX.Catalog catalog = new ADOX.CatalogClass();
 		try
 		{
-			((ADOX._Catalog)catalog).Create(ResourceStrings.GetString(-1686517729) + databasePath + ResourceStrings.GetString(-1686517677) + HardwareLicense.os.Substring(0, 16));
+			((ADOX._Catalog)catalog).Create(ResourceStrings.GetString(-1686517729) + databasePath + ResourceStrings.GetString(-1686517677) + HardwareLicense.DatabaseKey.Substring(0, 16));
 		}
 		catch (System.Runtime.InteropServices.COMException)
 		{
@@ -35,7 +35,7 @@ internal sealed class AccessDatabase
 
 	public static bool PrepareConnectionAndCommand(string databasePath, string tableName, short fieldCount)
 	{
-		string connectionString = ResourceStrings.GetString(-1686517729) + databasePath + ResourceStrings.GetString(-1686517677) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570);
+		string connectionString = ResourceStrings.GetString(-1686517729) + databasePath + ResourceStrings.GetString(-1686517677) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570);
 		string sql;
 		if (fieldCount > 1)
 		{
@@ -64,15 +64,15 @@ internal sealed class AccessDatabase
 			return false;
 		}
 		short commaPosition = checked((short)Strings.InStr(MyProjectHelper.GetApplication().FileSystem.SpecialDirectories.AllUsersApplicationData, ResourceStrings.GetString(-1686518329), CompareMethod.Binary));
-		string directory = MyProjectHelper.GetApplication().FileSystem.SpecialDirectories.AllUsersApplicationData.Substring(0, checked(commaPosition + 16)) + ResourceStrings.GetString(-1686518210) + CryptoUtils.ComputeMd5Hash(HardwareLicense.os).ToUpper().Insert(8, ResourceStrings.GetString(-1686518231))
+		string directory = MyProjectHelper.GetApplication().FileSystem.SpecialDirectories.AllUsersApplicationData.Substring(0, checked(commaPosition + 16)) + ResourceStrings.GetString(-1686518210) + CryptoUtils.ComputeMd5Hash(HardwareLicense.DatabaseKey).ToUpper().Insert(8, ResourceStrings.GetString(-1686518231))
 			.Insert(13, ResourceStrings.GetString(-1686518231))
 			.Insert(18, ResourceStrings.GetString(-1686518231))
 			.Insert(23, ResourceStrings.GetString(-1686518231)) + ResourceStrings.GetString(-1686518255);
-		string fileName = ResourceStrings.GetString(-1686518247) + CryptoUtils.ComputeMd5Hash(HardwareLicense.os.Substring(0, 8)).ToUpper().Insert(8, ResourceStrings.GetString(-1686518231))
+		string fileName = ResourceStrings.GetString(-1686518247) + CryptoUtils.ComputeMd5Hash(HardwareLicense.DatabaseKey.Substring(0, 8)).ToUpper().Insert(8, ResourceStrings.GetString(-1686518231))
 			.Insert(13, ResourceStrings.GetString(-1686518231))
 			.Insert(18, ResourceStrings.GetString(-1686518231))
 			.Insert(23, ResourceStrings.GetString(-1686518231)) + ResourceStrings.GetString(-1686518255);
-		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + directory + ResourceStrings.GetString(-1686518271) + fileName + ResourceStrings.GetString(-1686517677) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
+		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + directory + ResourceStrings.GetString(-1686518271) + fileName + ResourceStrings.GetString(-1686517677) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
 		string sql = ResourceStrings.GetString(-1686517500) + ResourceStrings.GetString(-1686517515) + fieldIndex.ToString() + ResourceStrings.GetString(-1686517403) + fieldIndex.ToString() + ResourceStrings.GetString(-1686517422);
 		command = new System.Data.OleDb.OleDbCommand(sql, connection);
 		command.CommandType = System.Data.CommandType.Text;
@@ -87,7 +87,7 @@ internal sealed class AccessDatabase
 		{
 			return false;
 		}
-		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + Utilities.ApplicationDirectory + ResourceStrings.GetString(-1686517332) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
+		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + Utilities.ApplicationDirectory + ResourceStrings.GetString(-1686517332) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
 		string sql = ResourceStrings.GetString(-1686517253) + ResourceStrings.GetString(-1686517515) + fieldIndex.ToString() + ResourceStrings.GetString(-1686517403) + fieldIndex.ToString() + ResourceStrings.GetString(-1686517422);
 		command = new System.Data.OleDb.OleDbCommand(sql, connection);
 		command.CommandType = System.Data.CommandType.Text;
@@ -102,7 +102,7 @@ internal sealed class AccessDatabase
 		{
 			return false;
 		}
-		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + Utilities.ApplicationDirectory + ResourceStrings.GetString(-1686517332) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
+		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + Utilities.ApplicationDirectory + ResourceStrings.GetString(-1686517332) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
 		string sql = ResourceStrings.GetString(-1686517285) + ResourceStrings.GetString(-1686517515) + fieldIndex.ToString() + ResourceStrings.GetString(-1686517403) + fieldIndex.ToString() + ResourceStrings.GetString(-1686517422);
 		command = new System.Data.OleDb.OleDbCommand(sql, connection);
 		command.CommandType = System.Data.CommandType.Text;
@@ -165,7 +165,7 @@ internal sealed class AccessDatabase
 
 	public static bool InsertFullRecord(string databasePath, short fieldCount)
 	{
-		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + databasePath + ResourceStrings.GetString(-1686517677) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
+		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + databasePath + ResourceStrings.GetString(-1686517677) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
 		string sql = ResourceStrings.GetString(-1686517076);
 		short index = 1;
 		while (index <= fieldCount)
@@ -239,7 +239,7 @@ internal sealed class AccessDatabase
 
 	public static bool InsertPartialRecord(string databasePath, short fieldCount)
 	{
-		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + databasePath + ResourceStrings.GetString(-1686517677) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
+		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + databasePath + ResourceStrings.GetString(-1686517677) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
 		string sql = ResourceStrings.GetString(-1686516687);
 		short index = 1;
 		while (index <= fieldCount)
@@ -303,7 +303,7 @@ internal sealed class AccessDatabase
 	public static bool InsertWithNextId(string firstValue, string secondValue)
 	{
 		System.Collections.IEnumerator enumerator = null;
-		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + Utilities.ApplicationDirectory + ResourceStrings.GetString(-1686517332) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
+		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + Utilities.ApplicationDirectory + ResourceStrings.GetString(-1686517332) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
 		string sql = ResourceStrings.GetString(-1686516711);
 		short index = 1;
 		do
@@ -355,15 +355,15 @@ internal sealed class AccessDatabase
 	{
 		System.Collections.IEnumerator enumerator = null;
 		short commaPosition = checked((short)Strings.InStr(MyProjectHelper.GetApplication().FileSystem.SpecialDirectories.AllUsersApplicationData, ResourceStrings.GetString(-1686518329), CompareMethod.Binary));
-		string directory = MyProjectHelper.GetApplication().FileSystem.SpecialDirectories.AllUsersApplicationData.Substring(0, checked(commaPosition + 16)) + ResourceStrings.GetString(-1686518210) + CryptoUtils.ComputeMd5Hash(HardwareLicense.os).ToUpper().Insert(8, ResourceStrings.GetString(-1686518231))
+		string directory = MyProjectHelper.GetApplication().FileSystem.SpecialDirectories.AllUsersApplicationData.Substring(0, checked(commaPosition + 16)) + ResourceStrings.GetString(-1686518210) + CryptoUtils.ComputeMd5Hash(HardwareLicense.DatabaseKey).ToUpper().Insert(8, ResourceStrings.GetString(-1686518231))
 			.Insert(13, ResourceStrings.GetString(-1686518231))
 			.Insert(18, ResourceStrings.GetString(-1686518231))
 			.Insert(23, ResourceStrings.GetString(-1686518231)) + ResourceStrings.GetString(-1686518255);
-		string fileName = ResourceStrings.GetString(-1686518247) + CryptoUtils.ComputeMd5Hash(HardwareLicense.os.Substring(0, 8)).ToUpper().Insert(8, ResourceStrings.GetString(-1686518231))
+		string fileName = ResourceStrings.GetString(-1686518247) + CryptoUtils.ComputeMd5Hash(HardwareLicense.DatabaseKey.Substring(0, 8)).ToUpper().Insert(8, ResourceStrings.GetString(-1686518231))
 			.Insert(13, ResourceStrings.GetString(-1686518231))
 			.Insert(18, ResourceStrings.GetString(-1686518231))
 			.Insert(23, ResourceStrings.GetString(-1686518231)) + ResourceStrings.GetString(-1686518255);
-		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + directory + ResourceStrings.GetString(-1686518271) + fileName + ResourceStrings.GetString(-1686517677) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
+		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + directory + ResourceStrings.GetString(-1686518271) + fileName + ResourceStrings.GetString(-1686517677) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
 		string sql = ResourceStrings.GetString(-1686516656);
 		int index = 1;
 		do
@@ -470,7 +470,7 @@ internal sealed class AccessDatabase
 		{
 			return false;
 		}
-		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + Utilities.ApplicationDirectory + ResourceStrings.GetString(-1686517332) + HardwareLicense.os.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
+		connection = new System.Data.OleDb.OleDbConnection(ResourceStrings.GetString(-1686517729) + Utilities.ApplicationDirectory + ResourceStrings.GetString(-1686517332) + HardwareLicense.DatabaseKey.Substring(0, 16) + ResourceStrings.GetString(-1686517570));
 		try
 		{
 			WaitUntilConnectionReady(connection);

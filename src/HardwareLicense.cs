@@ -9,7 +9,7 @@ using QlmLicenseLib;
 internal sealed class HardwareLicense
 {
     internal static string HardwareId { get { return CryptoUtils.ComputeMd5Hash(Environment.MachineName + Environment.ProcessorCount); } }
-    internal static string os { get { return CryptoUtils.ComputeSha256Hash(HardwareId); } }
+    internal static string DatabaseKey { get { return CryptoUtils.ComputeSha256Hash(HardwareId); } }
     internal static bool IsLicensed { get { string message = string.Empty; return new LicenseChecker().IsValid(HardwareId, ref message); } }
 
     internal static string DecryptString(string text, string key, bool decrypt)

@@ -30,7 +30,7 @@ internal sealed class Utilities
     {
         string padPath = ApplicationDirectory + "List1.mdb";
         string keyPath = ApplicationDirectory + "Keys.mdb";
-        string password = HardwareLicense.os.Substring(0, 16);
+        string password = HardwareLicense.DatabaseKey.Substring(0, 16);
         if (!File.Exists(padPath))
         {
             AccessDatabase.CreateDatabase(padPath);

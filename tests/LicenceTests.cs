@@ -58,7 +58,7 @@ public class LicenceTests
     public void MachineIdentityIsStable()
     {
         Assert.Equal(HardwareLicense.HardwareId, HardwareLicense.HardwareId);
-        Assert.Equal(HardwareLicense.os, HardwareLicense.os);
-        Assert.True(HardwareLicense.os.Length >= 16);
+        Assert.Equal(HardwareLicense.DatabaseKey, HardwareLicense.DatabaseKey);
+        Assert.True(HardwareLicense.DatabaseKey.Length >= 16);
     }
 }

@@ -63,7 +63,7 @@ public class OptionsTests : System.IDisposable
         // The reload that Delete does.
         Utilities.PadSet.Clear();
         Utilities.PadSet.Reset();
-        AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.os.Substring(0, 16));
+        AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.DatabaseKey.Substring(0, 16));
 
         Assert.Equal(0, ValueStore.FindIdByName("Carol"));
         Assert.Equal("new code", Read(ValueStore.GetStoredCode("Caroline"), ConfigValues.GetPasswordHash()));

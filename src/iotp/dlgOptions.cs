@@ -191,7 +191,7 @@ namespace iotp
                 ConfigWriter.SetSelectedCodeName("N/A");
                 Utilities.PadSet.Clear();
                 Utilities.PadSet.Reset();
-                AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.os.Substring(0, 16));
+                AccessDatabase.FillDataSetFromTable("List1", Utilities.ApplicationDirectory + "List1.mdb", Utilities.PadSet, HardwareLicense.DatabaseKey.Substring(0, 16));
             }
         }
 
