@@ -15,41 +15,41 @@ using QlmLicenseLib;
 namespace iotp {
     public partial class Main : Form {
 
-        void OpenFileClick(object e, EventArgs @as)
+        void OpenFileClick(object sender, EventArgs e)
         {
-            string by = ConfigValues.GetLastFilePath();
+            string lastPath = ConfigValues.GetLastFilePath();
             // The last opened path is reused only if it differs from the resource string and the
             // file still exists.
-            bool @do = !(Operators.CompareString(by, ResourceStrings.GetString(-1686518231), false) == 0);
-            if (@do)
+            bool ok = !(Operators.CompareString(lastPath, ResourceStrings.GetString(-1686518231), false) == 0);
+            if (ok)
             {
-                @do = File.Exists(by);
-                if (@do)
+                ok = File.Exists(lastPath);
+                if (ok)
                 {
-                    GetOpenFileBox().InitialDirectory = Path.GetDirectoryName(by);
+                    GetOpenFileBox().InitialDirectory = Path.GetDirectoryName(lastPath);
                     // Excluded file names keep the folder but clear the suggested file name.
-                    @do = !ExcludedFileNames.Contains(Path.GetFileName(by));
-                    if (@do) GetOpenFileBox().FileName = by; else
+                    ok = !ExcludedFileNames.Contains(Path.GetFileName(lastPath));
+                    if (ok) GetOpenFileBox().FileName = lastPath; else
                     {
                         GetOpenFileBox().FileName = string.Empty;
                     }
                 }
             }
             GetOpenFileBox().Filter = ResourceStrings.GetString(-1686509393);
-            DialogResult @in = GetOpenFileBox().ShowDialog();
-            @do = @in == DialogResult.OK;
-            if (@do)
+            DialogResult result = GetOpenFileBox().ShowDialog();
+            ok = result == DialogResult.OK;
+            if (ok)
             {
                 try
                 {
-                    @do = File.Exists(GetOpenFileBox().FileName);
-                    if (@do)
+                    ok = File.Exists(GetOpenFileBox().FileName);
+                    if (ok)
                     {
-                        StreamReader @is = File.OpenText(GetOpenFileBox().FileName);
+                        StreamReader reader = File.OpenText(GetOpenFileBox().FileName);
                         AddTab(Path.GetFileName(GetOpenFileBox().FileName), GetOpenFileBox().FileName);
-                        ActiveTextBox.Text = @is.ReadToEnd();
+                        ActiveTextBox.Text = reader.ReadToEnd();
                         IsDirty = false;
-                        @is.Close();
+                        reader.Close();
                     }
                     // The path is stored even if the file no longer existed, so the next dialog
                     // opens in the same place.
@@ -59,45 +59,45 @@ namespace iotp {
                     ActiveTextBox.SelectionStart = 0;
                     ActiveTextBox.SelectionLength = 0;
                 }
-                catch (Exception @or)
+                catch (Exception ex)
                 {
-                    ProjectData.SetProjectError(@or);
-                    Exception on = @or;
-                    MessageBox.Show(on.Message, MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    ProjectData.SetProjectError(ex);
+                    Exception error = ex;
+                    MessageBox.Show(error.Message, MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     ProjectData.ClearProjectError();
                 }
             }
         }
-        void PrintClick(object e, EventArgs @as)
+        void PrintClick(object sender, EventArgs e)
         {
             // InputText is filled before printing so the document's print handlers read the
             // current tab's text.
             InputText = ActiveTextBox.Text;
             if (GetPrintDialogBox().ShowDialog() == DialogResult.OK) GetPrintJob().Print();
         }
-        void PrintPreviewClick(object e, EventArgs @as)
+        void PrintPreviewClick(object sender, EventArgs e)
         {
             // The preview also renders from InputText, so it is refreshed here first.
             InputText = ActiveTextBox.Text;
             GetPrintPreviewBox().ShowDialog();
         }
-        void PageSetupClick(object e, EventArgs @as)
+        void PageSetupClick(object sender, EventArgs e)
         {
             GetPageSetupBox().ShowDialog();
         }
-        void EncryptTextClick(object e, EventArgs @as)
+        void EncryptTextClick(object sender, EventArgs e)
         { // key create
-            bool by = ActiveTextBox.Text.Trim().Length == 0;
-            if (by) MessageBox.Show(ResourceStrings.GetString(-1686509348), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else {
+            bool ok = ActiveTextBox.Text.Trim().Length == 0;
+            if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509348), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else {
                 SavedText = ActiveTextBox.Text;
                 GetEncryptButton().Checked = true;
                 GetStatusLabel().Text = ResourceStrings.GetString(-1686509279);
-                OneTimePadKey @do = new OneTimePadKey();
-                @do.IsCreateMode = true;
-                @do.ShowDialog();
+                OneTimePadKey keyForm = new OneTimePadKey();
+                keyForm.IsCreateMode = true;
+                keyForm.ShowDialog();
                 GetEncryptButton().Checked = false;
-                by = @do.DialogResult == DialogResult.OK;
-                if (by)
+                ok = keyForm.DialogResult == DialogResult.OK;
+                if (ok)
                 {
                     GetStatusLabel().Text = ResourceStrings.GetString(-1686509289);
                     // DoEvents lets the status label repaint before Sleep blocks the UI thread for
@@ -114,52 +114,52 @@ namespace iotp {
                 GetStatusLabel().Text = ResourceStrings.GetString(-1686510184);
             }
         }
-        void DecryptTextClick(object e, EventArgs @as)
+        void DecryptTextClick(object sender, EventArgs e)
         { // key import
-            bool by = ActiveTextBox.Text.Trim().Length == 0;
-            if (by) MessageBox.Show(ResourceStrings.GetString(-1686509199), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else
+            bool ok = ActiveTextBox.Text.Trim().Length == 0;
+            if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509199), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else
             {
                 SavedText = ActiveTextBox.Text;
                 GetDecryptButton().Checked = true;
-                OneTimePadKey @do = new OneTimePadKey();
-                string @if = ActiveTextBox.Text;
-                OneTimePadKey @in = @do;
-                @in.IsCreateMode = false;
+                OneTimePadKey keyForm = new OneTimePadKey();
+                string key = ActiveTextBox.Text;
+                OneTimePadKey form = keyForm;
+                form.IsCreateMode = false;
                 // KeyBytes starts as null so that the check after parsing can tell whether any
                 // format succeeded.
-                @in.KeyBytes = null;
-                int on;
-                // on is 1 when either marker string is in the text. In that case the key is taken
+                form.KeyBytes = null;
+                int markerFound;
+                // markerFound is 1 when either marker string is in the text. In that case the key is taken
                 // from between the key file tags instead of from the whole text.
-                if (!ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509449)) && !ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509441))) on = 0; else on = 1;
-                by = on != 0;
-                if (by)
+                if (!ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509449)) && !ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509441))) markerFound = 0; else markerFound = 1;
+                ok = markerFound != 0;
+                if (ok)
                 {
                     WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-                    bool @is = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
-                    by = @is;
-                    if (by) @if = KeyText; else
+                    bool found = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
+                    ok = found;
+                    if (ok) key = KeyText; else
                     {
                         MessageBox.Show(ResourceStrings.GetString(-1686509230), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         GetDecryptButton().Checked = false;
-                        @in.Close();
+                        form.Close();
                         return;
                     }
                 }
-                by = GetFormatComboBox().SelectedIndex == 0;
+                ok = GetFormatComboBox().SelectedIndex == 0;
                 // With mode 0 the key is tried as Base64 first and falls back to hex only if
                 // Base64 parsing throws. Other modes try hex first and use Base64 only when the
                 // hex parse returns null.
-                if (by)
+                if (ok)
                 {
                     try
                     {
-                        @in.KeyBytes = Convert.FromBase64String(@if.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        form.KeyBytes = Convert.FromBase64String(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
                     }
-                    catch (Exception @or)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(@or);
-                        @in.KeyBytes = Utilities.HexStringToBytes(@if.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        ProjectData.SetProjectError(ex);
+                        form.KeyBytes = Utilities.HexStringToBytes(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -167,33 +167,33 @@ namespace iotp {
                 {
                     try
                     {
-                        @in.KeyBytes = Utilities.HexStringToBytes(@if.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
-                        by = @in.KeyBytes == null;
-                        if (by) @in.KeyBytes = Convert.FromBase64String(@if.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        form.KeyBytes = Utilities.HexStringToBytes(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        ok = form.KeyBytes == null;
+                        if (ok) form.KeyBytes = Convert.FromBase64String(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
                     }
-                    catch (Exception @add)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(@add);
+                        ProjectData.SetProjectError(ex);
                         ProjectData.ClearProjectError();
                     }
                 }
-                by = @in.KeyBytes == null;
-                if (by)
+                ok = form.KeyBytes == null;
+                if (ok)
                 {
                     MessageBox.Show(ResourceStrings.GetString(-1686509230), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     GetDecryptButton().Checked = false;
-                    @in.Close();
+                    form.Close();
                 }
                 else
                 {
-                    ActiveTextBox.Text = @if;
-                    // This only clears the alias. The dialog is still shown through @do, which
+                    ActiveTextBox.Text = key;
+                    // This only clears the alias. The dialog is still shown through keyForm, which
                     // refers to the same object.
-                    @in = null;
-                    @do.ShowDialog();
+                    form = null;
+                    keyForm.ShowDialog();
                     GetDecryptButton().Checked = false;
-                    by = @do.DialogResult == DialogResult.OK;
-                    if (by)
+                    ok = keyForm.DialogResult == DialogResult.OK;
+                    if (ok)
                     {
                         GetStatusLabel().Text = ResourceStrings.GetString(-1686509236);
                         Application.DoEvents();
@@ -209,32 +209,32 @@ namespace iotp {
                 }
             }
         }
-        void HandleHashCodeButtonClick(object e, EventArgs @as)
+        void HandleHashCodeButtonClick(object sender, EventArgs e)
         {
             // This forwards to another menu item's click handler so both entries share one action.
             GetHashCodeMenuItem().PerformClick();
         }
-        void DeleteSelectionClick(object e, EventArgs @as)
+        void DeleteSelectionClick(object sender, EventArgs e)
         {
             ActiveTextBox.SelectedText = string.Empty;
         }
-        void SelectAllClick(object e, EventArgs @as)
+        void SelectAllClick(object sender, EventArgs e)
         {
             ActiveTextBox.SelectAll();
         }
-        void UndoClick(object e, EventArgs @as)
+        void UndoClick(object sender, EventArgs e)
         { // undo
             ActiveTextBox.Undo();
         }
-        void CutClick(object e, EventArgs @as)
+        void CutClick(object sender, EventArgs e)
         { // cut
             ActiveTextBox.Cut();
         }
-        void CopyClick(object e, EventArgs @as)
+        void CopyClick(object sender, EventArgs e)
         { // copy
             ActiveTextBox.Copy();
         }
-        void CopyAllClick(object e, EventArgs @as)
+        void CopyAllClick(object sender, EventArgs e)
         {
             ActiveTextBox.SelectAll();
             // The text is selected before copying, so Copy takes the whole text rather than just
@@ -242,171 +242,171 @@ namespace iotp {
             Focus();
             ActiveTextBox.Copy();
         }
-        void PasteClick(object e, EventArgs @as)
+        void PasteClick(object sender, EventArgs e)
         { // paste
             ActiveTextBox.Paste();
         }
-        void DeleteClick(object e, EventArgs @as)
+        void DeleteClick(object sender, EventArgs e)
         { // delete
             ActiveTextBox.SelectedText = string.Empty;
         }
-        void ClearTextClick(object e, EventArgs @as)
+        void ClearTextClick(object sender, EventArgs e)
         {
             ActiveTextBox.Clear();
         }
-        void ShowFindDialogClick(object e, EventArgs @as)
+        void ShowFindDialogClick(object sender, EventArgs e)
         {
-            Find by = new Find();
-            CurrentSearch = by;
-            Find @do = by;
+            Find search = new Find();
+            CurrentSearch = search;
+            Find window = search;
             // The Find window is modeless and owned by this form, so it stays above the editor
             // while the user keeps typing.
-            @do.CollapseForm();
-            @do.editor = ActiveTextBox;
-            @do.Owner = this;
-            @do.Show();
-            @do = null;
+            window.CollapseForm();
+            window.editor = ActiveTextBox;
+            window.Owner = this;
+            window.Show();
+            window = null;
         }
-        void HandleVerifyButtonClick(object e, EventArgs @as)
+        void HandleVerifyButtonClick(object sender, EventArgs e)
         {
             GetVerifyHashMenuItem().PerformClick();
         }
-        void StripDocumentClick(object e, EventArgs @as)
+        void StripDocumentClick(object sender, EventArgs e)
         {
             WrapSelectionInTag(ResourceStrings.GetString(-1686509498));
-            bool by = TryReplaceBetweenTags(ActiveTextBox.Text, CipherKeyPath, CipherKeyTag, false, false);
-            bool @do = !by;
-            if (@do)
+            bool found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherKeyPath, CipherKeyTag, false, false);
+            bool notFound = !found;
+            if (notFound)
             {
                 WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-                by = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, false, false);
-                @do = !by;
-                if (@do) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                found = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, false, false);
+                notFound = !found;
+                if (notFound) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
-        void HandleStripButtonClick(object e, EventArgs @as)
+        void HandleStripButtonClick(object sender, EventArgs e)
         {
             GetStripDocumentMenuItem().PerformClick();
         }
-        void HashTextClick(object e, EventArgs @as)
+        void HashTextClick(object sender, EventArgs e)
         { // hash code
-            string by = string.Empty;
+            string hash = string.Empty;
             // The text is lowered only to test for the markers case-insensitively; the hash below
             // is computed on the unchanged text.
-            string @do = ActiveTextBox.Text.ToLower();
-            int @is;
-            if (!@do.Contains(ResourceStrings.GetString(-1686509174)) && !@do.Contains(ResourceStrings.GetString(-1686509059))) @is = 0; else @is = 1;
-            bool @if = @is != 0;
-            if (@if) by = GetKeyText(ResourceStrings.GetString(-1686509498)); else
+            string lowered = ActiveTextBox.Text.ToLower();
+            int markerFound;
+            if (!lowered.Contains(ResourceStrings.GetString(-1686509174)) && !lowered.Contains(ResourceStrings.GetString(-1686509059))) markerFound = 0; else markerFound = 1;
+            bool ok = markerFound != 0;
+            if (ok) hash = GetKeyText(ResourceStrings.GetString(-1686509498)); else
             {
-                by = CryptoUtils.ComputeSha256Hash(ActiveTextBox.Text);
+                hash = CryptoUtils.ComputeSha256Hash(ActiveTextBox.Text);
             }
             // An empty hash means nothing is shown here. GetKeyText has already reported the
             // problem in that case.
-            @if = Operators.CompareString(by, string.Empty, false) == 0;
-            if (@if)
+            ok = Operators.CompareString(hash, string.Empty, false) == 0;
+            if (ok)
             {
             }
             else
             {
-                dlgHashCode @in = new dlgHashCode();
-                @in.GetHashTextBox().Text = by.ToLower();
-                @in.ShowDialog();
+                dlgHashCode dialog = new dlgHashCode();
+                dialog.GetHashTextBox().Text = hash.ToLower();
+                dialog.ShowDialog();
             }
         }
-        string GetKeyText(string e)
+        string GetKeyText(string kind)
         {
-            string @as = string.Empty;
-            WrapSelectionInTag(e);
-            // When e matches the cipher key resource string, the cipher key tags are read; any
+            string result = string.Empty;
+            WrapSelectionInTag(kind);
+            // When kind matches the cipher key resource string, the cipher key tags are read; any
             // other value reads the key file tags.
-            bool by = Operators.CompareString(e, ResourceStrings.GetString(-1686509498), false) == 0;
-            bool @do;
-            if (by) {
-                @do = TryReplaceBetweenTags(ActiveTextBox.Text, CipherKeyPath, CipherKeyTag, true, false);
-                by = @do;
-                if (by) return CryptoUtils.ComputeSha256Hash(KeyText).ToLower();
+            bool ok = Operators.CompareString(kind, ResourceStrings.GetString(-1686509498), false) == 0;
+            bool found;
+            if (ok) {
+                found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherKeyPath, CipherKeyTag, true, false);
+                ok = found;
+                if (ok) return CryptoUtils.ComputeSha256Hash(KeyText).ToLower();
             } else {
-                @do = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
-                by = @do;
+                found = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
+                ok = found;
                 // The two resource strings are removed and the text is trimmed before hashing, so
                 // separators and surrounding whitespace do not change the hash.
-                if (by) return CryptoUtils.ComputeSha256Hash(KeyText.Replace(ResourceStrings.GetString(-1686517577), string.Empty).Replace(ResourceStrings.GetString(-1686509401), string.Empty).Trim()).ToLower();
+                if (ok) return CryptoUtils.ComputeSha256Hash(KeyText.Replace(ResourceStrings.GetString(-1686517577), string.Empty).Replace(ResourceStrings.GetString(-1686509401), string.Empty).Trim()).ToLower();
             }
-            by = !@do;
+            ok = !found;
             // This is reached only when the tag lookup failed. The empty return tells callers that
             // the message has already been shown.
-            if (by) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return string.Empty;
         }
-        void VerifyHashClick(object e, EventArgs @as)
+        void VerifyHashClick(object sender, EventArgs e)
         {
-            string by = ActiveTextBox.Text.ToLower();
-            string @do = string.Empty;
-            if (by.Contains(ResourceStrings.GetString(-1686509073))) {
-                bool @in = by.Contains(ResourceStrings.GetString(-1686509092));
-                if (@in) {
+            string text = ActiveTextBox.Text.ToLower();
+            string givenHash = string.Empty;
+            if (text.Contains(ResourceStrings.GetString(-1686509073))) {
+                bool ok = text.Contains(ResourceStrings.GetString(-1686509092));
+                if (ok) {
                     // InStr returns a 1-based position, so adding 19 gives the start index for
                     // Substring, and 64 characters are taken from there, the length of a SHA-256
                     // hash in hex, or fewer where the text ends first. For example, a marker found
                     // at position 10 gives Substring(29, 64).
-                    int @is = checked(Strings.InStr(by, ResourceStrings.GetString(-1686509092), CompareMethod.Binary) + 19);
-                    int on = Math.Min(checked(@is + 64), by.Length);
-                    @do = by.Substring(@is, unchecked(on - @is)).Trim();
-                    @in = by.Contains(ResourceStrings.GetString(-1686509174)) ? true : (ActiveTextBox.Text.ToLower().Contains(ResourceStrings.GetString(-1686509059)) ? true : false);
-                    string @or;
-                    if (@in) @or = ResourceStrings.GetString(-1686509498); else {
+                    int start = checked(Strings.InStr(text, ResourceStrings.GetString(-1686509092), CompareMethod.Binary) + 19);
+                    int end = Math.Min(checked(start + 64), text.Length);
+                    givenHash = text.Substring(start, unchecked(end - start)).Trim();
+                    ok = text.Contains(ResourceStrings.GetString(-1686509174)) ? true : (ActiveTextBox.Text.ToLower().Contains(ResourceStrings.GetString(-1686509059)) ? true : false);
+                    string kind;
+                    if (ok) kind = ResourceStrings.GetString(-1686509498); else {
                         MessageBox.Show(ResourceStrings.GetString(-1686509002), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                     // An empty result means GetKeyText has already shown its own error, so this
                     // method returns without a second message.
-                    string @add = GetKeyText(@or);
-                    @in = Operators.CompareString(@add, string.Empty, false) == 0;
-                    if (@in) {
+                    string keyHash = GetKeyText(kind);
+                    ok = Operators.CompareString(keyHash, string.Empty, false) == 0;
+                    if (ok) {
                         return;
                     }
                     // Both sides are lower case here (the text was lowered above and GetKeyText
                     // lowers its hash), so a plain binary comparison is enough.
-                    @in = Operators.CompareString(@do, @add, false) == 0;
-                    if (@in) MessageBox.Show(ResourceStrings.GetString(-1686509030), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); else {
+                    ok = Operators.CompareString(givenHash, keyHash, false) == 0;
+                    if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509030), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); else {
                         MessageBox.Show(ResourceStrings.GetString(-1686508946), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
             } else {
-                string @and = ResourceStrings.GetString(-1686508865);
-                MessageBox.Show(@and, MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                string message = ResourceStrings.GetString(-1686508865);
+                MessageBox.Show(message, MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
-        void ShowFindNextClick(object e, EventArgs @as)
+        void ShowFindNextClick(object sender, EventArgs e)
         {
             // An existing Find window is reused so that the next search continues from its current
             // state.
-            bool by = !(CurrentSearch == null);
-            if (by) CurrentSearch.FindNext(); else
+            bool ok = !(CurrentSearch == null);
+            if (ok) CurrentSearch.FindNext(); else
             {
-                Find @do = new Find();
-                CurrentSearch = @do;
-                Find @if = @do;
-                @if.CollapseForm();
-                @if.editor = ActiveTextBox;
-                @if.Owner = this;
-                by = !(Utilities.controlList.Count == 0);
+                Find search = new Find();
+                CurrentSearch = search;
+                Find window = search;
+                window.CollapseForm();
+                window.editor = ActiveTextBox;
+                window.Owner = this;
+                ok = !(Utilities.controlList.Count == 0);
                 // The newest entry in controlList, the last item, seeds the search text.
-                if (by) @if.GetFindCombo().Text = Conversions.ToString(Utilities.controlList[checked(Utilities.controlList.Count - 1)]);
+                if (ok) window.GetFindCombo().Text = Conversions.ToString(Utilities.controlList[checked(Utilities.controlList.Count - 1)]);
                 // Shown first: its Load puts the caret at the start, which would undo the match.
-                @if.Show();
-                @if.FindNext();
+                window.Show();
+                window.FindNext();
                 // Focus returns to the editor so the match found by FindNext is shown selected.
                 ActiveTextBox.Focus();
-                @if = null;
+                window = null;
             }
         }
-        void ShowAboutClick(object e, EventArgs @as) {
-            AboutBox1 by = new AboutBox1();
-            by.ShowDialog();
+        void ShowAboutClick(object sender, EventArgs e) {
+            AboutBox1 aboutBox = new AboutBox1();
+            aboutBox.ShowDialog();
         }
-        void ToggleWordWrapClick(object e, EventArgs @as)
+        void ToggleWordWrapClick(object sender, EventArgs e)
         { // word wrap
             // The menu item's check mark mirrors word wrap. The value is also stored on the tab's
             // panel so each tab keeps its own setting.
@@ -420,16 +420,16 @@ namespace iotp {
                 ((TabEditorPanel)GetMainTabs().SelectedTab.Tag).WordWrap = true;
             }
         }
-        void ShowOptionsClick(object e, EventArgs @as)
+        void ShowOptionsClick(object sender, EventArgs e)
         { // options dialog
-            dlgOptions by = new dlgOptions();
-            by.ShowDialog();
+            dlgOptions options = new dlgOptions();
+            options.ShowDialog();
         }
-        void HandleCopyEncryptedButtonClick(object e, EventArgs @as)
+        void HandleCopyEncryptedButtonClick(object sender, EventArgs e)
         {
             GetCopyEncryptedMenuItem().PerformClick();
         }
-        void CopyEncryptedClick(object e, EventArgs @as)
+        void CopyEncryptedClick(object sender, EventArgs e)
         {
             WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
             try {
@@ -446,57 +446,57 @@ namespace iotp {
                     ((TabEditorPanel)GetMainTabs().SelectedTab.Tag).EnableSelectCopyAll();
                     // A throwaway TextBox copies KeyText to the clipboard without changing the
                     // editor's selection; it is disposed right after.
-                    TextBox @do = new TextBox();
-                    @do.Text = KeyText;
-                    @do.SelectAll();
-                    @do.Copy();
-                    @do.Dispose();
+                    TextBox copyBox = new TextBox();
+                    copyBox.Text = KeyText;
+                    copyBox.SelectAll();
+                    copyBox.Copy();
+                    copyBox.Dispose();
                 }
                 else
                 {
                     MessageBox.Show(ResourceStrings.GetString(-1686508900), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            catch (Exception @in)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(@in);
-                Exception @if = @in;
+                ProjectData.SetProjectError(ex);
+                Exception error = ex;
                 MessageBox.Show(ResourceStrings.GetString(-1686508900), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ProjectData.ClearProjectError();
             }
         }
-        void EncodeSelectionClick(object e, EventArgs @as)
+        void EncodeSelectionClick(object sender, EventArgs e)
         {
             WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
             try
             {
-                bool by = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
-                if (by)
+                bool ok = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
+                if (ok)
                 {
                     ActiveTextBox.SelectionStart = checked(Strings.InStr(ActiveTextBox.Text, KeyText.Substring(0, 7), CompareMethod.Binary) - 1);
                     // This uses the same anchor as CopyEncryptedClick, but the length stops three
                     // characters before the last marker instead of one.
                     ActiveTextBox.SelectionLength = checked(Strings.InStrRev(ActiveTextBox.Text, ResourceStrings.GetString(-1686509449), -1, CompareMethod.Binary) - ActiveTextBox.SelectionStart - 3);
-                    by = GetFormatComboBox().SelectedIndex == 0;
+                    ok = GetFormatComboBox().SelectedIndex == 0;
                     // Index 0 of the key mode combo turns the selected hex key into Base64; any
                     // other index turns Base64 into hex. Both results are re-split by
                     // InsertSeparators.
-                    if (by)
+                    if (ok)
                     {
-                        string @do = Convert.ToBase64String(Utilities.HexStringToBytes(ActiveTextBox.SelectedText.Replace(ResourceStrings.GetString(-1686517577), string.Empty)));
-                        ActiveTextBox.SelectedText = CryptoUtils.InsertSeparators(@do);
+                        string base64 = Convert.ToBase64String(Utilities.HexStringToBytes(ActiveTextBox.SelectedText.Replace(ResourceStrings.GetString(-1686517577), string.Empty)));
+                        ActiveTextBox.SelectedText = CryptoUtils.InsertSeparators(base64);
                     }
                     else
                     {
-                        string @if = Conversions.ToString(Utilities.BytesToHexString(Convert.FromBase64String(ActiveTextBox.SelectedText)));
-                        ActiveTextBox.SelectedText = CryptoUtils.InsertSeparators(@if);
+                        string hex = Conversions.ToString(Utilities.BytesToHexString(Convert.FromBase64String(ActiveTextBox.SelectedText)));
+                        ActiveTextBox.SelectedText = CryptoUtils.InsertSeparators(hex);
                     }
                 }
             }
-            catch (Exception @is)
+            catch (Exception ex)
             {
-                ProjectData.SetProjectError(@is);
-                Exception @in = @is;
+                ProjectData.SetProjectError(ex);
+                Exception error = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -504,40 +504,40 @@ namespace iotp {
             // the current key mode.
             GetOutputStatusLabel().Text = GetFormatComboBox().Text;
         }
-        void ShowTutorialClick(object e, EventArgs @as)
+        void ShowTutorialClick(object sender, EventArgs e)
         { // tutorial
-            Tutorial by = new Tutorial();
-            by.Owner = this;
-            by.Show();
+            Tutorial tutorial = new Tutorial();
+            tutorial.Owner = this;
+            tutorial.Show();
         }
-        void ShowLicenseClick(object e, EventArgs @as)
+        void ShowLicenseClick(object sender, EventArgs e)
         {
             Refresh();
-            ActivationForm by = new ActivationForm();
-            LicenseChecker @do = new LicenseChecker();
-            LicenseChecker @is = @do;
+            ActivationForm activationForm = new ActivationForm();
+            LicenseChecker licenseChecker = new LicenseChecker();
+            LicenseChecker checker = licenseChecker;
             // The licence key passed to IsValid is the MD5 of the hardware id, the reversed GUID,
             // the GUID and a fixed resource string, in that order.
-            string on = CryptoUtils.ComputeMd5Hash(HardwareLicense.HardwareId + Strings.StrReverse(((QlmBaseControl)by.GetActivationControl()).QlmGUID) + ((QlmBaseControl)by.GetActivationControl()).QlmGUID + ResourceStrings.GetString(-1686517699));
-            string @if = ResourceStrings.GetString(-1686509839);
+            string licenseKey = CryptoUtils.ComputeMd5Hash(HardwareLicense.HardwareId + Strings.StrReverse(((QlmBaseControl)activationForm.GetActivationControl()).QlmGUID) + ((QlmBaseControl)activationForm.GetActivationControl()).QlmGUID + ResourceStrings.GetString(-1686517699));
+            string message = ResourceStrings.GetString(-1686509839);
             // hasDetails tells the activation form whether a valid licence was found.
-            if (!@is.IsValid(on, ref @if)) by.hasDetails = false; else by.hasDetails = true;
-            by.ShowDialog();
+            if (!checker.IsValid(licenseKey, ref message)) activationForm.hasDetails = false; else activationForm.hasDetails = true;
+            activationForm.ShowDialog();
         }
-        void OpenSupportPageClick(object e, EventArgs @as)
+        void OpenSupportPageClick(object sender, EventArgs e)
         {
-            WebBrowser by = new WebBrowser();
-            by.Navigate(ResourceStrings.GetString(-1686508832), true);
+            WebBrowser browser = new WebBrowser();
+            browser.Navigate(ResourceStrings.GetString(-1686508832), true);
         }
-        void OpenHomePageClick(object e, EventArgs @as)
+        void OpenHomePageClick(object sender, EventArgs e)
         {
-            WebBrowser by = new WebBrowser();
-            by.Navigate(ResourceStrings.GetString(-1686508748), true);
+            WebBrowser browser = new WebBrowser();
+            browser.Navigate(ResourceStrings.GetString(-1686508748), true);
         }
-        void OpenBuyPageClick(object e, EventArgs @as)
+        void OpenBuyPageClick(object sender, EventArgs e)
         {
-            WebBrowser by = new WebBrowser();
-            by.Navigate(HardwareLicense.DecryptString(RowLookup.FindRowById(2)[1].ToString(), ResourceStrings.GetString(-1686509622), true), true);
+            WebBrowser browser = new WebBrowser();
+            browser.Navigate(HardwareLicense.DecryptString(RowLookup.FindRowById(2)[1].ToString(), ResourceStrings.GetString(-1686509622), true), true);
         }
 
     }
