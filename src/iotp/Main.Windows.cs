@@ -62,8 +62,7 @@ namespace iotp {
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception error = ex;
-                    MessageBox.Show(error.Message, MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message, MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -123,11 +122,10 @@ namespace iotp {
                 GetDecryptButton().Checked = true;
                 OneTimePadKey keyForm = new OneTimePadKey();
                 string key = ActiveTextBox.Text;
-                OneTimePadKey form = keyForm;
-                form.IsCreateMode = false;
+                keyForm.IsCreateMode = false;
                 // KeyBytes starts as null so that the check after parsing can tell whether any
                 // format succeeded.
-                form.KeyBytes = null;
+                keyForm.KeyBytes = null;
                 int markerFound;
                 // markerFound is 1 when either marker string is in the text. In that case the key is taken
                 // from between the key file tags instead of from the whole text.
@@ -142,7 +140,7 @@ namespace iotp {
                     {
                         MessageBox.Show(ResourceStrings.GetString(-1686509230), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         GetDecryptButton().Checked = false;
-                        form.Close();
+                        keyForm.Close();
                         return;
                     }
                 }
@@ -154,12 +152,12 @@ namespace iotp {
                 {
                     try
                     {
-                        form.KeyBytes = Convert.FromBase64String(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        keyForm.KeyBytes = Convert.FromBase64String(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
                     }
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        form.KeyBytes = Utilities.HexStringToBytes(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        keyForm.KeyBytes = Utilities.HexStringToBytes(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -167,9 +165,9 @@ namespace iotp {
                 {
                     try
                     {
-                        form.KeyBytes = Utilities.HexStringToBytes(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
-                        ok = form.KeyBytes == null;
-                        if (ok) form.KeyBytes = Convert.FromBase64String(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        keyForm.KeyBytes = Utilities.HexStringToBytes(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        ok = keyForm.KeyBytes == null;
+                        if (ok) keyForm.KeyBytes = Convert.FromBase64String(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
                     }
                     catch (Exception ex)
                     {
@@ -177,19 +175,16 @@ namespace iotp {
                         ProjectData.ClearProjectError();
                     }
                 }
-                ok = form.KeyBytes == null;
+                ok = keyForm.KeyBytes == null;
                 if (ok)
                 {
                     MessageBox.Show(ResourceStrings.GetString(-1686509230), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     GetDecryptButton().Checked = false;
-                    form.Close();
+                    keyForm.Close();
                 }
                 else
                 {
                     ActiveTextBox.Text = key;
-                    // This only clears the alias. The dialog is still shown through keyForm, which
-                    // refers to the same object.
-                    form = null;
                     keyForm.ShowDialog();
                     GetDecryptButton().Checked = false;
                     ok = keyForm.DialogResult == DialogResult.OK;
@@ -258,14 +253,12 @@ namespace iotp {
         {
             Find search = new Find();
             CurrentSearch = search;
-            Find window = search;
             // The Find window is modeless and owned by this form, so it stays above the editor
             // while the user keeps typing.
-            window.CollapseForm();
-            window.editor = ActiveTextBox;
-            window.Owner = this;
-            window.Show();
-            window = null;
+            search.CollapseForm();
+            search.editor = ActiveTextBox;
+            search.Owner = this;
+            search.Show();
         }
         void HandleVerifyButtonClick(object sender, EventArgs e)
         {
@@ -387,19 +380,17 @@ namespace iotp {
             {
                 Find search = new Find();
                 CurrentSearch = search;
-                Find window = search;
-                window.CollapseForm();
-                window.editor = ActiveTextBox;
-                window.Owner = this;
+                search.CollapseForm();
+                search.editor = ActiveTextBox;
+                search.Owner = this;
                 ok = !(Utilities.controlList.Count == 0);
                 // The newest entry in controlList, the last item, seeds the search text.
-                if (ok) window.GetFindCombo().Text = Conversions.ToString(Utilities.controlList[checked(Utilities.controlList.Count - 1)]);
+                if (ok) search.GetFindCombo().Text = Conversions.ToString(Utilities.controlList[checked(Utilities.controlList.Count - 1)]);
                 // Shown first: its Load puts the caret at the start, which would undo the match.
-                window.Show();
-                window.FindNext();
+                search.Show();
+                search.FindNext();
                 // Focus returns to the editor so the match found by FindNext is shown selected.
                 ActiveTextBox.Focus();
-                window = null;
             }
         }
         void ShowAboutClick(object sender, EventArgs e) {
@@ -460,7 +451,6 @@ namespace iotp {
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception error = ex;
                 MessageBox.Show(ResourceStrings.GetString(-1686508900), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ProjectData.ClearProjectError();
             }
@@ -496,7 +486,6 @@ namespace iotp {
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception error = ex;
                 ProjectData.ClearProjectError();
             }
 
@@ -510,19 +499,19 @@ namespace iotp {
             tutorial.Owner = this;
             tutorial.Show();
         }
-        void ShowLicenseClick(object sender, EventArgs e)
+        void ShowLicenseClick(object e, EventArgs @as)
         {
             Refresh();
-            ActivationForm activationForm = new ActivationForm();
-            LicenseChecker licenseChecker = new LicenseChecker();
-            LicenseChecker checker = licenseChecker;
+            ActivationForm by = new ActivationForm();
+            LicenseChecker @do = new LicenseChecker();
+            LicenseChecker @is = @do;
             // The licence key passed to IsValid is the MD5 of the hardware id, the reversed GUID,
             // the GUID and a fixed resource string, in that order.
-            string licenseKey = CryptoUtils.ComputeMd5Hash(HardwareLicense.HardwareId + Strings.StrReverse(((QlmBaseControl)activationForm.GetActivationControl()).QlmGUID) + ((QlmBaseControl)activationForm.GetActivationControl()).QlmGUID + ResourceStrings.GetString(-1686517699));
-            string message = ResourceStrings.GetString(-1686509839);
+            string on = CryptoUtils.ComputeMd5Hash(HardwareLicense.HardwareId + Strings.StrReverse(((QlmBaseControl)by.GetActivationControl()).QlmGUID) + ((QlmBaseControl)by.GetActivationControl()).QlmGUID + ResourceStrings.GetString(-1686517699));
+            string @if = ResourceStrings.GetString(-1686509839);
             // hasDetails tells the activation form whether a valid licence was found.
-            if (!checker.IsValid(licenseKey, ref message)) activationForm.hasDetails = false; else activationForm.hasDetails = true;
-            activationForm.ShowDialog();
+            if (!@is.IsValid(on, ref @if)) by.hasDetails = false; else by.hasDetails = true;
+            by.ShowDialog();
         }
         void OpenSupportPageClick(object sender, EventArgs e)
         {
