@@ -41,12 +41,12 @@ namespace iotp
             {
                 PasswordTextBox().Text = mark;
             }
-            bool B = IncludeCheckBox().Checked;
-            DateCheckBox().Enabled = B;
-            CodeHashCheckBox().Enabled = B;
-            BisCheckBox().Enabled = B;
-            UserCheckBox().Enabled = B;
-            IpCheckBox().Enabled = B;
+            bool authenticate = IncludeCheckBox().Checked;
+            DateCheckBox().Enabled = authenticate;
+            CodeHashCheckBox().Enabled = authenticate;
+            BisCheckBox().Enabled = authenticate;
+            UserCheckBox().Enabled = authenticate;
+            IpCheckBox().Enabled = authenticate;
             IncludeCheckBox().Checked = ConfigValues.IsDecryptionAuthenticated();
             DateCheckBox().Checked = ConfigValues.IsDateInKey();
             CodeHashCheckBox().Checked = ConfigValues.IsCodeHashInKey();
@@ -97,26 +97,22 @@ namespace iotp
                 return;
             }
 
-            var sNewFrom = new dlgSecretCode();
+            var newForm = new dlgSecretCode();
+            newForm.ShowDialog();
+            if (newForm.DialogResult == DialogResult.OK)
             {
-                var withBlock = sNewFrom;
-                withBlock.ShowDialog();
-                if (withBlock.DialogResult == DialogResult.OK)
+                string code = HardwareLicense.PrepareCode(newForm.CodeTextBox().Text.Trim(), true, ConfigValues.GetPasswordHash());
+                bool inserted = AccessDatabase.InsertWithNextId(newForm.NameTextBox().Text.Trim(), code);
+                if (inserted)
                 {
-                    string SC = HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetPasswordHash());
-                    bool bExists = AccessDatabase.InsertWithNextId(withBlock.NameTextBox().Text.Trim(), SC);
-                    if (bExists)
-                    {
-                        RecordWriter.AddRecord(withBlock.NameTextBox().Text.Trim(), SC);
-                        NameComboBox().Items.Add(withBlock.NameTextBox().Text.Trim());
-                        NameComboBox().Sorted = true;
-                        NameComboBox().SelectedIndex = NameComboBox().FindStringExact(withBlock.NameTextBox().Text.Trim());
-                    }
+                    RecordWriter.AddRecord(newForm.NameTextBox().Text.Trim(), code);
+                    NameComboBox().Items.Add(newForm.NameTextBox().Text.Trim());
+                    NameComboBox().Sorted = true;
+                    NameComboBox().SelectedIndex = NameComboBox().FindStringExact(newForm.NameTextBox().Text.Trim());
                 }
-
-                withBlock.Close();
             }
-            sNewFrom = null;
+
+            newForm.Close();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -136,34 +132,30 @@ namespace iotp
                 return;
             }
 
-            var sEditForm = new dlgSecretCode();
+            var editForm = new dlgSecretCode();
+            editForm.CodeLabel().Text = "Your Name:";
+            editForm.CautionLabel().Visible = false;
+            editForm.Height = 192;
+            editForm.NameTextBox().Text = NameComboBox().Text;
+            editForm.CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetStoredCode(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
+            editForm.NameTextBox().Tag = editForm.NameTextBox().Text;
+            editForm.CodeTextBox().Tag = editForm.CodeTextBox().Text;
+            editForm.ShowDialog();
+            if (editForm.DialogResult == DialogResult.OK)
             {
-                var withBlock = sEditForm;
-                withBlock.CodeLabel().Text = "Your Name:";
-                withBlock.CautionLabel().Visible = false;
-                withBlock.Height = 192;
-                withBlock.NameTextBox().Text = NameComboBox().Text;
-                withBlock.CodeTextBox().Text = HardwareLicense.PrepareCode(ValueStore.GetStoredCode(NameComboBox().Text), false, ConfigValues.GetPasswordHash());
-                withBlock.NameTextBox().Tag = withBlock.NameTextBox().Text;
-                withBlock.CodeTextBox().Tag = withBlock.CodeTextBox().Text;
-                withBlock.ShowDialog();
-                if (withBlock.DialogResult == DialogResult.OK)
+                if ((editForm.NameTextBox().Text.Trim() != Conversions.ToString(editForm.NameTextBox().Tag)))
                 {
-                    if ((withBlock.NameTextBox().Text.Trim() != Conversions.ToString(withBlock.NameTextBox().Tag)))
-                    {
-                        ConfigWriter.SetSelectedCodeName(withBlock.NameTextBox().Text.Trim());
-                        RecordWriter.TrySetName(Conversions.ToString(withBlock.NameTextBox().Tag), withBlock.NameTextBox().Text.Trim());
-                        NameComboBox().Items.Remove(NameComboBox().Items[NameComboBox().SelectedIndex]);
-                        NameComboBox().Items.Add(withBlock.NameTextBox().Text.Trim());
-                        NameComboBox().Sorted = true;
-                        NameComboBox().SelectedIndex = NameComboBox().FindString(withBlock.NameTextBox().Text.Trim());
-                    }
-
-                    if ((withBlock.CodeTextBox().Text.Trim() != Conversions.ToString(withBlock.CodeTextBox().Tag)))
-                        RecordWriter.TrySetCode(withBlock.NameTextBox().Text.Trim(), HardwareLicense.PrepareCode(withBlock.CodeTextBox().Text.Trim(), true, ConfigValues.GetPasswordHash()));
+                    ConfigWriter.SetSelectedCodeName(editForm.NameTextBox().Text.Trim());
+                    RecordWriter.TrySetName(Conversions.ToString(editForm.NameTextBox().Tag), editForm.NameTextBox().Text.Trim());
+                    NameComboBox().Items.Remove(NameComboBox().Items[NameComboBox().SelectedIndex]);
+                    NameComboBox().Items.Add(editForm.NameTextBox().Text.Trim());
+                    NameComboBox().Sorted = true;
+                    NameComboBox().SelectedIndex = NameComboBox().FindString(editForm.NameTextBox().Text.Trim());
                 }
+
+                if ((editForm.CodeTextBox().Text.Trim() != Conversions.ToString(editForm.CodeTextBox().Tag)))
+                    RecordWriter.TrySetCode(editForm.NameTextBox().Text.Trim(), HardwareLicense.PrepareCode(editForm.CodeTextBox().Text.Trim(), true, ConfigValues.GetPasswordHash()));
             }
-            sEditForm = null;
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -201,8 +193,8 @@ namespace iotp
             frmPass.ShowDialog();
             if (frmPass.DialogResult == DialogResult.OK)
             {
-                string actPASS = ConfigValues.GetPasswordHash();
-                if ((CryptoUtils.ComputeMd5Hash(frmPass.GetOldTextBox().Text.Trim()) == actPASS))
+                string oldHash = ConfigValues.GetPasswordHash();
+                if ((CryptoUtils.ComputeMd5Hash(frmPass.GetOldTextBox().Text.Trim()) == oldHash))
                 {
                     var NewPassw = new dlgChange();
                     NewPassw.expectedText = frmPass.GetNewTextBox().Text.Trim();
@@ -214,11 +206,11 @@ namespace iotp
                         PasswordTextBox().Text = mark;
                     }
 
-                    foreach (DataRow rwe in Utilities.PadSet.Tables["List1"].Rows)
+                    foreach (DataRow row in Utilities.PadSet.Tables["List1"].Rows)
                     {
-                        string TD = HardwareLicense.PrepareCode(rwe[2].ToString(), false, actPASS);
-                        string Tp = HardwareLicense.PrepareCode(TD, true, ConfigValues.GetPasswordHash());
-                        RecordWriter.TrySetCode(rwe[1].ToString(), Tp);
+                        string code = HardwareLicense.PrepareCode(row[2].ToString(), false, oldHash);
+                        string recoded = HardwareLicense.PrepareCode(code, true, ConfigValues.GetPasswordHash());
+                        RecordWriter.TrySetCode(row[1].ToString(), recoded);
                     }
                 }
                 else
@@ -304,12 +296,12 @@ namespace iotp
 
         private void chkInclude_CheckedChanged(object sender, EventArgs e)
         {
-            bool B = IncludeCheckBox().Checked;
-            DateCheckBox().Enabled = B;
-            CodeHashCheckBox().Enabled = B;
-            BisCheckBox().Enabled = B;
-            UserCheckBox().Enabled = B;
-            IpCheckBox().Enabled = B;
+            bool authenticate = IncludeCheckBox().Checked;
+            DateCheckBox().Enabled = authenticate;
+            CodeHashCheckBox().Enabled = authenticate;
+            BisCheckBox().Enabled = authenticate;
+            UserCheckBox().Enabled = authenticate;
+            IpCheckBox().Enabled = authenticate;
         }
 
         private void TabControl1_Click(object sender, EventArgs e)
