@@ -19,57 +19,56 @@ internal sealed class RoundedPathFactory
         float Y = rct.Y;
         float W = rct.Width;
         float H = rct.Height;
-        int _round = round;
 
         ret.StartFigure();
 
         // Arc angles follow GDI+, with 0 at three o'clock and increasing clockwise, so 180 to 270
         // is the top-left quarter.
         if ((mode & BorderStyle2.TopLeft) != 0)
-            ret.AddArc(new System.Drawing.RectangleF(X, Y, 2 * _round, 2 * _round), 180, 90);
+            ret.AddArc(new System.Drawing.RectangleF(X, Y, 2 * round, 2 * round), 180, 90);
         else
         {
             // Square corner: come up to the corner and then turn right, so the path reaches the
             // same point (X + round, Y) that the arc would reach.
-            ret.AddLine(new System.Drawing.PointF(X, Y + _round), new System.Drawing.PointF(X, Y));
-            ret.AddLine(new System.Drawing.PointF(X, Y), new System.Drawing.PointF(X + _round, Y));
+            ret.AddLine(new System.Drawing.PointF(X, Y + round), new System.Drawing.PointF(X, Y));
+            ret.AddLine(new System.Drawing.PointF(X, Y), new System.Drawing.PointF(X + round, Y));
         }
 
         // When round is more than half of W, X + W - round falls left of X + round and this edge
         // runs backwards. Callers should keep round at or below half of the width and of the
         // height.
-        ret.AddLine(new System.Drawing.PointF(X + _round, Y), new System.Drawing.PointF(X + W - _round, Y));
+        ret.AddLine(new System.Drawing.PointF(X + round, Y), new System.Drawing.PointF(X + W - round, Y));
 
         if ((mode & BorderStyle2.TopRight) != 0)
-            ret.AddArc(new System.Drawing.RectangleF(X + W - 2 * _round, Y, 2 * _round, 2 * _round), 270, 90);
+            ret.AddArc(new System.Drawing.RectangleF(X + W - 2 * round, Y, 2 * round, 2 * round), 270, 90);
         else
         {
-            ret.AddLine(new System.Drawing.PointF(X + W - _round, Y), new System.Drawing.PointF(X + W, Y));
-            ret.AddLine(new System.Drawing.PointF(X + W, Y), new System.Drawing.PointF(X + W, Y + _round));
+            ret.AddLine(new System.Drawing.PointF(X + W - round, Y), new System.Drawing.PointF(X + W, Y));
+            ret.AddLine(new System.Drawing.PointF(X + W, Y), new System.Drawing.PointF(X + W, Y + round));
         }
 
-        ret.AddLine(new System.Drawing.PointF(X + W, Y + _round), new System.Drawing.PointF(X + W, Y + H - _round));
+        ret.AddLine(new System.Drawing.PointF(X + W, Y + round), new System.Drawing.PointF(X + W, Y + H - round));
 
         if ((mode & BorderStyle2.BottomRight) != 0)
-            ret.AddArc(new System.Drawing.RectangleF(X + W - 2 * _round, Y + H - 2 * _round, 2 * _round, 2 * _round), 0, 90);
+            ret.AddArc(new System.Drawing.RectangleF(X + W - 2 * round, Y + H - 2 * round, 2 * round, 2 * round), 0, 90);
         else
         {
-            ret.AddLine(new System.Drawing.PointF(X + W, Y + H - _round), new System.Drawing.PointF(X + W, Y + H));
-            ret.AddLine(new System.Drawing.PointF(X + W, Y + H), new System.Drawing.PointF(X + W - _round, Y + H));
+            ret.AddLine(new System.Drawing.PointF(X + W, Y + H - round), new System.Drawing.PointF(X + W, Y + H));
+            ret.AddLine(new System.Drawing.PointF(X + W, Y + H), new System.Drawing.PointF(X + W - round, Y + H));
         }
 
-        ret.AddLine(new System.Drawing.PointF(X + W - _round, Y + H), new System.Drawing.PointF(X + _round, Y + H));
+        ret.AddLine(new System.Drawing.PointF(X + W - round, Y + H), new System.Drawing.PointF(X + round, Y + H));
 
         if ((mode & BorderStyle2.BottomLeft) != 0)
-            ret.AddArc(new System.Drawing.RectangleF(X, Y + H - 2 * _round, 2 * _round, 2 * _round), 90, 90);
+            ret.AddArc(new System.Drawing.RectangleF(X, Y + H - 2 * round, 2 * round, 2 * round), 90, 90);
         else
         {
-            ret.AddLine(new System.Drawing.PointF(X + _round, Y + H), new System.Drawing.PointF(X, Y + H));
-            ret.AddLine(new System.Drawing.PointF(X, Y + H), new System.Drawing.PointF(X, Y + H - _round));
+            ret.AddLine(new System.Drawing.PointF(X + round, Y + H), new System.Drawing.PointF(X, Y + H));
+            ret.AddLine(new System.Drawing.PointF(X, Y + H), new System.Drawing.PointF(X, Y + H - round));
         }
 
         // The left edge closes the loop back at (X, Y + round), where the first corner began.
-        ret.AddLine(new System.Drawing.PointF(X, Y + H - _round), new System.Drawing.PointF(X, Y + _round));
+        ret.AddLine(new System.Drawing.PointF(X, Y + H - round), new System.Drawing.PointF(X, Y + round));
         ret.CloseFigure();
         return ret;
     }

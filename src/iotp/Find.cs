@@ -733,23 +733,23 @@ namespace iotp
 
                     // The checked cast throws OverflowException if the search term is longer than
                     // 32767 characters.
-                    var @select = checked((short)GetFindCombo().Text.Length);
-                    int ifpo;
+                    var matchLength = checked((short)GetFindCombo().Text.Length);
+                    int matchStart;
                     if (GetSearchDownRadio().Checked)
-                        ifpo = checked(stpFind + iFPos - 1);
+                        matchStart = checked(stpFind + iFPos - 1);
                     else
                     {
-                        ifpo = checked(iFPos - 1);
+                        matchStart = checked(iFPos - 1);
                     }
 
-                    editor.Select(ifpo, @select);
+                    editor.Select(matchStart, matchLength);
                     editor.ScrollToCaret();
                     editor.Focus();
                     if (GetSearchDownRadio().Checked)
-                        stpFind = checked(ifpo + @select);
+                        stpFind = checked(matchStart + matchLength);
                     else
                     {
-                        stpFind = ifpo;
+                        stpFind = matchStart;
                     }
 
                     GetFindButton().Text = "Find Next";
@@ -766,13 +766,13 @@ namespace iotp
                             if (Operators.CompareString(editor.SelectedText.Trim(), GetFindCombo().Text.Trim(), false) == 0)
                             {
                                 editor.SelectedText = GetReplaceCombo().Text.Trim();
-                                if (GetSearchDownRadio().Checked) stpFind = checked(ifpo + GetReplaceCombo().Text.Trim().Length);
+                                if (GetSearchDownRadio().Checked) stpFind = checked(matchStart + GetReplaceCombo().Text.Trim().Length);
                             }
                         }
                         else if (Operators.CompareString(editor.SelectedText.Trim().ToLower(), GetFindCombo().Text.Trim().ToLower(), false) == 0)
                         {
                             editor.SelectedText = GetReplaceCombo().Text.Trim();
-                            if (GetSearchDownRadio().Checked) stpFind = checked(ifpo + GetReplaceCombo().Text.Trim().Length);
+                            if (GetSearchDownRadio().Checked) stpFind = checked(matchStart + GetReplaceCombo().Text.Trim().Length);
                         }
 
                         nCountReplaced = checked(nCountReplaced + 1);
@@ -918,15 +918,13 @@ namespace iotp
             // the dialog.
             if (Utilities.controlList.Count > 0)
             {
-                var loopTo = (short)(Utilities.controlList.Count - 1);
-                for (short i = 0, loopTo1 = (short)loopTo; i <= loopTo1; i++)
+                for (short i = 0, loopTo = (short)(Utilities.controlList.Count - 1); i <= loopTo; i++)
                     GetFindCombo().Items.Add(Utilities.controlList[i]);
             }
 
             if (Utilities.savedList.Count > 0)
             {
-                var loopTo2 = (short)(Utilities.savedList.Count - 1);
-                for (short k = 0, loopTo3 = (short)loopTo2; k <= loopTo3; k++)
+                for (short k = 0, loopTo = (short)(Utilities.savedList.Count - 1); k <= loopTo; k++)
                     GetReplaceCombo().Items.Add(Utilities.savedList[k]);
             }
 
