@@ -21,8 +21,8 @@ public class CryptoTests
     {
         Main main = ProgramStart.MainWindow();
         main.ActiveTextBox.Text = text;
-        main.WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-        main.WrapSelectionInTag(ResourceStrings.GetString(-1686509498));
+        main.SetTags(ResourceStrings.GetString(-1686509482));
+        main.SetTags(ResourceStrings.GetString(-1686509498));
         return main;
     }
 
@@ -41,8 +41,8 @@ public class CryptoTests
     static string Decrypt(Main main, string code)
     {
         main.SavedText = main.ActiveTextBox.Text;
-        main.WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-        Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.FilePath, main.KeyFileTag, true, true));
+        main.SetTags(ResourceStrings.GetString(-1686509482));
+        Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.CipherBeginTag, main.CipherEndTag, true, true));
         string data = main.KeyText.Replace("\r\n", string.Empty);
         OneTimePadKey pad = new OneTimePadKey { IsCreateMode = false, KeyBytes = Utilities.HexStringToBytes(data) ?? Convert.FromBase64String(data) };
         pad.WriteDocument(code);
@@ -70,7 +70,7 @@ public class CryptoTests
         string encrypted = Encrypt(main);
         Assert.DoesNotContain("ligne", encrypted);
         string decrypted = Decrypt(main, Utilities.OptionsStore.GetDefaultCode());
-        Assert.StartsWith(main.CipherKeyPath + "\r\n" + Message + "\r\n" + main.CipherKeyTag + "\r\n", decrypted);
+        Assert.StartsWith(main.PlainBeginTag + "\r\n" + Message + "\r\n" + main.PlainEndTag + "\r\n", decrypted);
     }
 
     [Fact]
@@ -141,8 +141,8 @@ public class CryptoTests
     {
         Main main = Start(Message);
         string encrypted = Encrypt(main);
-        int start = encrypted.IndexOf(main.FilePath) + main.FilePath.Length;
-        string data = encrypted.Substring(start, encrypted.IndexOf(main.KeyFileTag) - start).Trim();
+        int start = encrypted.IndexOf(main.CipherBeginTag) + main.CipherBeginTag.Length;
+        string data = encrypted.Substring(start, encrypted.IndexOf(main.CipherEndTag) - start).Trim();
         Clipboard.Clear();
 
         main.GetCopyEncryptedMenuItem().PerformClick();
@@ -154,10 +154,10 @@ public class CryptoTests
     public void TagsFindExtractAndStripABlock()
     {
         Main main = Start(string.Empty);
-        main.ActiveTextBox.Text = "x\r\n" + main.FilePath + "\r\n AB12 \r\n" + main.KeyFileTag + "\r\n" + main.KeyFileTag;
-        Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.FilePath, main.KeyFileTag, true, true));
+        main.ActiveTextBox.Text = "x\r\n" + main.CipherBeginTag + "\r\n AB12 \r\n" + main.CipherEndTag + "\r\n" + main.CipherEndTag;
+        Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.CipherBeginTag, main.CipherEndTag, true, true));
         Assert.Equal("AB12", main.KeyText);
-        Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.FilePath, main.KeyFileTag, false, false));
+        Assert.True((bool)Call(main, "TryReplaceBetweenTags", main.ActiveTextBox.Text, main.CipherBeginTag, main.CipherEndTag, false, false));
         Assert.Equal(" AB12 ", main.ActiveTextBox.Text);
     }
 
@@ -165,9 +165,9 @@ public class CryptoTests
     public void TagsAnswerFalseWithoutABlock()
     {
         Main main = Start(string.Empty);
-        main.ActiveTextBox.Text = main.CipherKeyTag + " text " + main.CipherKeyPath + main.FilePath;
+        main.ActiveTextBox.Text = main.PlainEndTag + " text " + main.PlainBeginTag + main.CipherBeginTag;
         string text = main.ActiveTextBox.Text;
-        Assert.False((bool)Call(main, "TryReplaceBetweenTags", text, main.CipherKeyPath, main.CipherKeyTag, false, false));
+        Assert.False((bool)Call(main, "TryReplaceBetweenTags", text, main.PlainBeginTag, main.PlainEndTag, false, false));
         Assert.Equal(text, main.ActiveTextBox.Text);
     }
 
@@ -184,11 +184,11 @@ public class CryptoTests
         byte[] data = new byte[100];
         new Random(7).NextBytes(data);
         Main main = Start(string.Empty);
-        main.ActiveTextBox.Text = main.FilePath + "\r\n" + CryptoUtils.InsertSeparators(Convert.ToBase64String(data)) + "\r\n" + main.KeyFileTag;
+        main.ActiveTextBox.Text = main.CipherBeginTag + "\r\n" + CryptoUtils.InsertSeparators(Convert.ToBase64String(data)) + "\r\n" + main.CipherEndTag;
         string document = main.ActiveTextBox.Text;
         ToolStripComboBox format = main.GetFormatComboBox();
         format.SelectedIndex = 1;
-        Assert.Equal(main.FilePath + "\r\n" + CryptoUtils.InsertSeparators(Utilities.BytesToHexString(data)) + "\r\n" + main.KeyFileTag, main.ActiveTextBox.Text);
+        Assert.Equal(main.CipherBeginTag + "\r\n" + CryptoUtils.InsertSeparators(Utilities.BytesToHexString(data)) + "\r\n" + main.CipherEndTag, main.ActiveTextBox.Text);
         format.SelectedIndex = 0;
         Assert.Equal(document, main.ActiveTextBox.Text);
     }

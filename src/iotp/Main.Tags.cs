@@ -8,20 +8,20 @@ namespace iotp
     public partial class Main : Form
     {
         /// <summary>
-        /// Sets the begin and end tags of a kind: the plain kind's go to CipherKeyPath and
-        /// CipherKeyTag, any other kind's to FilePath and KeyFileTag.
+        /// Sets the begin and end tags of a kind: the plain kind's go to PlainBeginTag and
+        /// PlainEndTag, any other kind's to CipherBeginTag and CipherEndTag.
         /// </summary>
-        internal void WrapSelectionInTag(string kind)
+        internal void SetTags(string kind)
         {
             if (Operators.CompareString(kind, ResourceStrings.GetString(-1686509498), false) == 0)
             {
-                CipherKeyPath = "<" + kind + ">";
-                CipherKeyTag = ResourceStrings.GetString(-1686509449) + kind + ">";
+                PlainBeginTag = "<" + kind + ">";
+                PlainEndTag = ResourceStrings.GetString(-1686509449) + kind + ">";
             }
             else
             {
-                FilePath = "<" + kind + ">";
-                KeyFileTag = ResourceStrings.GetString(-1686509449) + kind + ">";
+                CipherBeginTag = "<" + kind + ">";
+                CipherEndTag = ResourceStrings.GetString(-1686509449) + kind + ">";
             }
         }
 

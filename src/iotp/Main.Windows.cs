@@ -133,8 +133,8 @@ namespace iotp {
                 ok = markerFound != 0;
                 if (ok)
                 {
-                    WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-                    bool found = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
+                    SetTags(ResourceStrings.GetString(-1686509482));
+                    bool found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, true, true);
                     ok = found;
                     if (ok) key = KeyText; else
                     {
@@ -266,13 +266,13 @@ namespace iotp {
         }
         void StripDocumentClick(object sender, EventArgs e)
         {
-            WrapSelectionInTag(ResourceStrings.GetString(-1686509498));
-            bool found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherKeyPath, CipherKeyTag, false, false);
+            SetTags(ResourceStrings.GetString(-1686509498));
+            bool found = TryReplaceBetweenTags(ActiveTextBox.Text, PlainBeginTag, PlainEndTag, false, false);
             bool notFound = !found;
             if (notFound)
             {
-                WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-                found = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, false, false);
+                SetTags(ResourceStrings.GetString(-1686509482));
+                found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, false, false);
                 notFound = !found;
                 if (notFound) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -310,17 +310,17 @@ namespace iotp {
         string GetKeyText(string kind)
         {
             string result = string.Empty;
-            WrapSelectionInTag(kind);
+            SetTags(kind);
             // When kind matches the cipher key resource string, the cipher key tags are read; any
             // other value reads the key file tags.
             bool ok = Operators.CompareString(kind, ResourceStrings.GetString(-1686509498), false) == 0;
             bool found;
             if (ok) {
-                found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherKeyPath, CipherKeyTag, true, false);
+                found = TryReplaceBetweenTags(ActiveTextBox.Text, PlainBeginTag, PlainEndTag, true, false);
                 ok = found;
                 if (ok) return CryptoUtils.ComputeSha256Hash(KeyText).ToLower();
             } else {
-                found = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
+                found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, true, true);
                 ok = found;
                 // The two resource strings are removed and the text is trimmed before hashing, so
                 // separators and surrounding whitespace do not change the hash.
@@ -422,9 +422,9 @@ namespace iotp {
         }
         void CopyEncryptedClick(object sender, EventArgs e)
         {
-            WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
+            SetTags(ResourceStrings.GetString(-1686509482));
             try {
-                if (TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true)) {
+                if (TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, true, true)) {
                     // InStr is 1-based, so subtracting 1 turns the match into a 0-based
                     // SelectionStart. The selection starts where the first seven characters of
                     // KeyText appear. If KeyText is shorter than seven characters, Substring
@@ -457,10 +457,10 @@ namespace iotp {
         }
         void EncodeSelectionClick(object sender, EventArgs e)
         {
-            WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
+            SetTags(ResourceStrings.GetString(-1686509482));
             try
             {
-                bool ok = TryReplaceBetweenTags(ActiveTextBox.Text, FilePath, KeyFileTag, true, true);
+                bool ok = TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, true, true);
                 if (ok)
                 {
                     ActiveTextBox.SelectionStart = checked(Strings.InStr(ActiveTextBox.Text, KeyText.Substring(0, 7), CompareMethod.Binary) - 1);

@@ -148,10 +148,10 @@ namespace iotp
 		internal TextBox ActiveTextBox;
 		private List<string> RecentFiles;
 		private List<string> ExcludedFileNames;
-		internal string FilePath;
-		internal string KeyFileTag;
-		internal string CipherKeyPath;
-		internal string CipherKeyTag;
+		internal string CipherBeginTag;
+		internal string CipherEndTag;
+		internal string PlainBeginTag;
+		internal string PlainEndTag;
 		internal string KeyText;
 		/// <summary>
 		/// Set when the text changes after the last open or save; it drives prompts before closing
@@ -201,10 +201,10 @@ namespace iotp
 			CipherKey = "";
 			RecentFiles = new List<string>();
 			ExcludedFileNames = new List<string>();
-			FilePath = "";
-			KeyFileTag = "";
-			CipherKeyPath = "";
-			CipherKeyTag = "";
+			CipherBeginTag = "";
+			CipherEndTag = "";
+			PlainBeginTag = "";
+			PlainEndTag = "";
 			KeyText = "";
 			// The resize flag starts cleared so that Resize events raised during startup are
 			// handled as ordinary layout changes, not as part of a user drag.

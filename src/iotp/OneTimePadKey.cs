@@ -305,16 +305,16 @@ namespace iotp
                 byte[] salt = new byte[16];
                 new RNGCryptoServiceProvider().GetBytes(salt);
                 byte[] data = salt.Concat(ApplyPad(Encoding.UTF8.GetBytes(main.SavedText), code, salt)).ToArray();
-                main.WrapSelectionInTag(ResourceStrings.GetString(-1686509482));
-                main.ActiveTextBox.Text = label + CryptoUtils.ComputeSha256Hash(newLine + main.SavedText + newLine) + newLine + main.FilePath + newLine + CryptoUtils.InsertSeparators(main.GetFormatComboBox().SelectedIndex == 0 ? Convert.ToBase64String(data) : Utilities.BytesToHexString(data)) + newLine + main.KeyFileTag;
+                main.SetTags(ResourceStrings.GetString(-1686509482));
+                main.ActiveTextBox.Text = label + CryptoUtils.ComputeSha256Hash(newLine + main.SavedText + newLine) + newLine + main.CipherBeginTag + newLine + CryptoUtils.InsertSeparators(main.GetFormatComboBox().SelectedIndex == 0 ? Convert.ToBase64String(data) : Utilities.BytesToHexString(data)) + newLine + main.CipherEndTag;
             }
             else
             {
                 // A text box ends its text at a NUL, which only a wrong pad gives.
                 string message = Encoding.UTF8.GetString(ApplyPad(KeyBytes.Skip(16).ToArray(), code, KeyBytes.Take(16).ToArray())).Replace("\0", string.Empty);
                 int at = main.SavedText.ToLower().IndexOf(label, StringComparison.Ordinal);
-                main.WrapSelectionInTag(ResourceStrings.GetString(-1686509498));
-                main.ActiveTextBox.Text = main.CipherKeyPath + newLine + message + newLine + main.CipherKeyTag + (at < 0 ? string.Empty : newLine + main.SavedText.Substring(at, label.Length + 64));
+                main.SetTags(ResourceStrings.GetString(-1686509498));
+                main.ActiveTextBox.Text = main.PlainBeginTag + newLine + message + newLine + main.PlainEndTag + (at < 0 ? string.Empty : newLine + main.SavedText.Substring(at, label.Length + 64));
             }
         }
 
