@@ -128,7 +128,7 @@ namespace iotp {
                 keyForm.KeyBytes = null;
                 int markerFound;
                 // markerFound is 1 when either marker string is in the text. In that case the key is taken
-                // from between the key file tags instead of from the whole text.
+                // from between the cipher block's tags instead of from the whole text.
                 if (!ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509449)) && !ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509441))) markerFound = 0; else markerFound = 1;
                 ok = markerFound != 0;
                 if (ok)
@@ -311,8 +311,8 @@ namespace iotp {
         {
             string result = string.Empty;
             SetTags(kind);
-            // When kind matches the cipher key resource string, the cipher key tags are read; any
-            // other value reads the key file tags.
+            // When kind matches the plain kind's resource string, the plain block's tags are read; any
+            // other value reads the cipher block's tags.
             bool ok = Operators.CompareString(kind, ResourceStrings.GetString(-1686509498), false) == 0;
             bool found;
             if (ok) {
