@@ -60,7 +60,7 @@ public class CryptoTests
     // What Verify hash compares: the hash line's hash, and the hash of the plain block.
     static bool HashMatches(Main main)
     {
-        return WrittenHash(main) == (string)Call(main, "GetKeyText", ResourceStrings.GetString(-1686509498));
+        return WrittenHash(main) == (string)Call(main, "GetBlockHash", ResourceStrings.GetString(-1686509498));
     }
 
     [Fact]

@@ -290,11 +290,11 @@ namespace iotp {
             int markerFound;
             if (!lowered.Contains(ResourceStrings.GetString(-1686509174)) && !lowered.Contains(ResourceStrings.GetString(-1686509059))) markerFound = 0; else markerFound = 1;
             bool ok = markerFound != 0;
-            if (ok) hash = GetKeyText(ResourceStrings.GetString(-1686509498)); else
+            if (ok) hash = GetBlockHash(ResourceStrings.GetString(-1686509498)); else
             {
                 hash = CryptoUtils.ComputeSha256Hash(ActiveTextBox.Text);
             }
-            // An empty hash means nothing is shown here. GetKeyText has already reported the
+            // An empty hash means nothing is shown here. GetBlockHash has already reported the
             // problem in that case.
             ok = Operators.CompareString(hash, string.Empty, false) == 0;
             if (ok)
@@ -307,7 +307,7 @@ namespace iotp {
                 dialog.ShowDialog();
             }
         }
-        string GetKeyText(string kind)
+        string GetBlockHash(string kind)
         {
             string result = string.Empty;
             SetTags(kind);
@@ -352,14 +352,14 @@ namespace iotp {
                         MessageBox.Show(ResourceStrings.GetString(-1686509002), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
-                    // An empty result means GetKeyText has already shown its own error, so this
+                    // An empty result means GetBlockHash has already shown its own error, so this
                     // method returns without a second message.
-                    string keyHash = GetKeyText(kind);
+                    string keyHash = GetBlockHash(kind);
                     ok = Operators.CompareString(keyHash, string.Empty, false) == 0;
                     if (ok) {
                         return;
                     }
-                    // Both sides are lower case here (the text was lowered above and GetKeyText
+                    // Both sides are lower case here (the text was lowered above and GetBlockHash
                     // lowers its hash), so a plain binary comparison is enough.
                     ok = Operators.CompareString(givenHash, keyHash, false) == 0;
                     if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509030), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); else {
