@@ -45,7 +45,7 @@ internal sealed class ImageResources
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage02()
+    internal static Bitmap GetCloseImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508694), culture));
         return (Bitmap)image;
@@ -63,55 +63,55 @@ internal sealed class ImageResources
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage05()
+    internal static Bitmap GetCopyEncryptedImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508613), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage06()
+    internal static Bitmap GetDeleteImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508625), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage07()
+    internal static Bitmap GetUndoImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508644), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage08()
+    internal static Bitmap GetFindImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508658), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage09()
+    internal static Bitmap GetFontImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508547), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage10()
+    internal static Bitmap GetHashCodeImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508562), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage11()
+    internal static Bitmap GetHelpImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508577), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage12()
+    internal static Bitmap GetLogoImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508600), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage13()
+    internal static Bitmap GetEncryptImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508487), culture));
         return (Bitmap)image;
@@ -123,49 +123,49 @@ internal sealed class ImageResources
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage15()
+    internal static Bitmap GetNewImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508514), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage16()
+    internal static Bitmap GetNoteImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508529), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage17()
+    internal static Bitmap GetOpenImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508424), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage18()
+    internal static Bitmap GetPrintImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508442), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage19()
+    internal static Bitmap GetPreviewImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508460), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage20()
+    internal static Bitmap GetPrintSetupImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508469), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage21()
+    internal static Bitmap GetExpandImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508356), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage22()
+    internal static Bitmap GetStripImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508374), culture));
         return (Bitmap)image;
@@ -177,13 +177,13 @@ internal sealed class ImageResources
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage24()
+    internal static Bitmap GetDecryptImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508300), culture));
         return (Bitmap)image;
     }
 
-    internal static Bitmap GetImage25()
+    internal static Bitmap GetVerifyImage()
     {
         object image = RuntimeHelpers.GetObjectValue(GetResourceManager().GetObject(ResourceStrings.GetString(-1686508309), culture));
         return (Bitmap)image;

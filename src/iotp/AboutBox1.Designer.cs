@@ -262,7 +262,7 @@ namespace iotp
 			GetDescriptionTextBox().TabIndex = 0;
 			GetDescriptionTextBox().TabStop = false;
 			GetDescriptionTextBox().Text = resources.GetString("TextBoxDescription.Text");
-			GetLogoPictureBox().Image = global::ImageResources.GetImage12();
+			GetLogoPictureBox().Image = global::ImageResources.GetLogoImage();
 			GetLogoPictureBox().Location = new global::System.Drawing.Point(3, 3);
 			GetLogoPictureBox().Name = "LogoPictureBox";
 			GetTableLayoutPanel().SetRowSpan(GetLogoPictureBox(), 6);

@@ -186,7 +186,7 @@ namespace iotp
             // 
             // tstFind
             // 
-            GetCollapseButton().Image = ImageResources.GetImage08();
+            GetCollapseButton().Image = ImageResources.GetFindImage();
             GetCollapseButton().ImageTransparentColor = Color.Magenta;
             GetCollapseButton().Margin = new Padding(5, 1, 0, 2);
             GetCollapseButton().Name = "tstFind";
@@ -195,7 +195,7 @@ namespace iotp
             // 
             // tstReplace
             // 
-            GetExpandButton().Image = ImageResources.GetImage21();
+            GetExpandButton().Image = ImageResources.GetExpandImage();
             GetExpandButton().ImageTransparentColor = Color.Magenta;
             GetExpandButton().Name = "tstReplace";
             GetExpandButton().Size = new Size(65, 22);

@@ -316,7 +316,7 @@ namespace iotp
             _ColorWithAlpha2.SetAlpha(255);
             _ColorWithAlpha2.SetColor(SystemColors.GradientInactiveCaption);
             _ColorWithAlpha2.SetParent(_AlphaGradientPanel1);
-            _lblnote.Image = ImageResources.GetImage16();
+            _lblnote.Image = ImageResources.GetNoteImage();
             _lblnote.ImageAlign = ContentAlignment.TopLeft;
             _lblnote.Location = new Point(10, 300);
             _lblnote.Name = "_lblnote";
