@@ -645,15 +645,10 @@ namespace iotp
         // Reused routine to find the text in the control.
         internal void FindNext()
         {
-            int org;
             // Continue from the previous match only while the caret still sits where the last
             // match left it. If lastFind is -1 (first search after load) or the user moved the
             // caret, restart at the caret through FindStart.
-            if (lastFind != -1 && primaryLocation == editor.SelectionStart)
-                org = 0;
-            else
-                org = 1;
-            if (org != 0)
+            if (!(lastFind != -1 && primaryLocation == editor.SelectionStart))
             {
                 this.FindStart();
             }

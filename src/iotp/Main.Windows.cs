@@ -126,11 +126,9 @@ namespace iotp {
                 // KeyBytes starts as null so that the check after parsing can tell whether any
                 // format succeeded.
                 keyForm.KeyBytes = null;
-                int markerFound;
-                // markerFound is 1 when either marker string is in the text. In that case the key is taken
-                // from between the cipher block's tags instead of from the whole text.
-                if (!ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509449)) && !ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509441))) markerFound = 0; else markerFound = 1;
-                ok = markerFound != 0;
+                // When either marker string is in the text, the key is taken from between the
+                // cipher block's tags instead of from the whole text.
+                ok = ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509449)) || ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509441));
                 if (ok)
                 {
                     SetTags(ResourceStrings.GetString(-1686509482));
@@ -287,9 +285,7 @@ namespace iotp {
             // The text is lowered only to test for the markers case-insensitively; the hash below
             // is computed on the unchanged text.
             string lowered = ActiveTextBox.Text.ToLower();
-            int markerFound;
-            if (!lowered.Contains(ResourceStrings.GetString(-1686509174)) && !lowered.Contains(ResourceStrings.GetString(-1686509059))) markerFound = 0; else markerFound = 1;
-            bool ok = markerFound != 0;
+            bool ok = lowered.Contains(ResourceStrings.GetString(-1686509174)) || lowered.Contains(ResourceStrings.GetString(-1686509059));
             if (ok) hash = GetBlockHash(ResourceStrings.GetString(-1686509498)); else
             {
                 hash = CryptoUtils.ComputeSha256Hash(ActiveTextBox.Text);
@@ -478,7 +474,7 @@ namespace iotp {
                     }
                     else
                     {
-                        string hex = Conversions.ToString(Utilities.BytesToHexString(Convert.FromBase64String(ActiveTextBox.SelectedText)));
+                        string hex = Utilities.BytesToHexString(Convert.FromBase64String(ActiveTextBox.SelectedText));
                         ActiveTextBox.SelectedText = CryptoUtils.InsertSeparators(hex);
                     }
                 }
