@@ -20,16 +20,13 @@ namespace iotp {
             string lastPath = ConfigValues.GetLastFilePath();
             // The last opened path is reused only if it differs from the resource string and the
             // file still exists.
-            bool ok = !(Operators.CompareString(lastPath, ResourceStrings.GetString(-1686518231), false) == 0);
-            if (ok)
+            if (!(Operators.CompareString(lastPath, ResourceStrings.GetString(-1686518231), false) == 0))
             {
-                ok = File.Exists(lastPath);
-                if (ok)
+                if (File.Exists(lastPath))
                 {
                     GetOpenFileBox().InitialDirectory = Path.GetDirectoryName(lastPath);
                     // Excluded file names keep the folder but clear the suggested file name.
-                    ok = !ExcludedFileNames.Contains(Path.GetFileName(lastPath));
-                    if (ok) GetOpenFileBox().FileName = lastPath; else
+                    if (!ExcludedFileNames.Contains(Path.GetFileName(lastPath))) GetOpenFileBox().FileName = lastPath; else
                     {
                         GetOpenFileBox().FileName = string.Empty;
                     }
@@ -37,13 +34,11 @@ namespace iotp {
             }
             GetOpenFileBox().Filter = ResourceStrings.GetString(-1686509393);
             DialogResult result = GetOpenFileBox().ShowDialog();
-            ok = result == DialogResult.OK;
-            if (ok)
+            if (result == DialogResult.OK)
             {
                 try
                 {
-                    ok = File.Exists(GetOpenFileBox().FileName);
-                    if (ok)
+                    if (File.Exists(GetOpenFileBox().FileName))
                     {
                         StreamReader reader = File.OpenText(GetOpenFileBox().FileName);
                         AddTab(Path.GetFileName(GetOpenFileBox().FileName), GetOpenFileBox().FileName);
@@ -86,8 +81,7 @@ namespace iotp {
         }
         void EncryptTextClick(object sender, EventArgs e)
         { // key create
-            bool ok = ActiveTextBox.Text.Trim().Length == 0;
-            if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509348), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else {
+            if (ActiveTextBox.Text.Trim().Length == 0) MessageBox.Show(ResourceStrings.GetString(-1686509348), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else {
                 SavedText = ActiveTextBox.Text;
                 GetEncryptButton().Checked = true;
                 GetStatusLabel().Text = ResourceStrings.GetString(-1686509279);
@@ -95,8 +89,7 @@ namespace iotp {
                 keyForm.IsCreateMode = true;
                 keyForm.ShowDialog();
                 GetEncryptButton().Checked = false;
-                ok = keyForm.DialogResult == DialogResult.OK;
-                if (ok)
+                if (keyForm.DialogResult == DialogResult.OK)
                 {
                     GetStatusLabel().Text = ResourceStrings.GetString(-1686509289);
                     // DoEvents lets the status label repaint before Sleep blocks the UI thread for
@@ -115,8 +108,7 @@ namespace iotp {
         }
         void DecryptTextClick(object sender, EventArgs e)
         { // key import
-            bool ok = ActiveTextBox.Text.Trim().Length == 0;
-            if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509199), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else
+            if (ActiveTextBox.Text.Trim().Length == 0) MessageBox.Show(ResourceStrings.GetString(-1686509199), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation); else
             {
                 SavedText = ActiveTextBox.Text;
                 GetDecryptButton().Checked = true;
@@ -128,13 +120,11 @@ namespace iotp {
                 keyForm.KeyBytes = null;
                 // When either marker string is in the text, the key is taken from between the
                 // cipher block's tags instead of from the whole text.
-                ok = ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509449)) || ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509441));
-                if (ok)
+                if (ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509449)) || ActiveTextBox.Text.Contains(ResourceStrings.GetString(-1686509441)))
                 {
                     SetTags(ResourceStrings.GetString(-1686509482));
                     bool found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, true, true);
-                    ok = found;
-                    if (ok) key = KeyText; else
+                    if (found) key = KeyText; else
                     {
                         MessageBox.Show(ResourceStrings.GetString(-1686509230), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         GetDecryptButton().Checked = false;
@@ -142,11 +132,10 @@ namespace iotp {
                         return;
                     }
                 }
-                ok = GetFormatComboBox().SelectedIndex == 0;
                 // With mode 0 the key is tried as Base64 first and falls back to hex only if
                 // Base64 parsing throws. Other modes try hex first and use Base64 only when the
                 // hex parse returns null.
-                if (ok)
+                if (GetFormatComboBox().SelectedIndex == 0)
                 {
                     try
                     {
@@ -164,8 +153,7 @@ namespace iotp {
                     try
                     {
                         keyForm.KeyBytes = Utilities.HexStringToBytes(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
-                        ok = keyForm.KeyBytes == null;
-                        if (ok) keyForm.KeyBytes = Convert.FromBase64String(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
+                        if (keyForm.KeyBytes == null) keyForm.KeyBytes = Convert.FromBase64String(key.Replace(ResourceStrings.GetString(-1686517577), string.Empty));
                     }
                     catch (Exception ex)
                     {
@@ -173,8 +161,7 @@ namespace iotp {
                         ProjectData.ClearProjectError();
                     }
                 }
-                ok = keyForm.KeyBytes == null;
-                if (ok)
+                if (keyForm.KeyBytes == null)
                 {
                     MessageBox.Show(ResourceStrings.GetString(-1686509230), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     GetDecryptButton().Checked = false;
@@ -185,8 +172,7 @@ namespace iotp {
                     ActiveTextBox.Text = key;
                     keyForm.ShowDialog();
                     GetDecryptButton().Checked = false;
-                    ok = keyForm.DialogResult == DialogResult.OK;
-                    if (ok)
+                    if (keyForm.DialogResult == DialogResult.OK)
                     {
                         GetStatusLabel().Text = ResourceStrings.GetString(-1686509236);
                         Application.DoEvents();
@@ -285,15 +271,13 @@ namespace iotp {
             // The text is lowered only to test for the markers case-insensitively; the hash below
             // is computed on the unchanged text.
             string lowered = ActiveTextBox.Text.ToLower();
-            bool ok = lowered.Contains(ResourceStrings.GetString(-1686509174)) || lowered.Contains(ResourceStrings.GetString(-1686509059));
-            if (ok) hash = GetBlockHash(ResourceStrings.GetString(-1686509498)); else
+            if (lowered.Contains(ResourceStrings.GetString(-1686509174)) || lowered.Contains(ResourceStrings.GetString(-1686509059))) hash = GetBlockHash(ResourceStrings.GetString(-1686509498)); else
             {
                 hash = CryptoUtils.ComputeSha256Hash(ActiveTextBox.Text);
             }
             // An empty hash means nothing is shown here. GetBlockHash has already reported the
             // problem in that case.
-            ok = Operators.CompareString(hash, string.Empty, false) == 0;
-            if (ok)
+            if (Operators.CompareString(hash, string.Empty, false) == 0)
             {
             }
             else
@@ -305,27 +289,22 @@ namespace iotp {
         }
         string GetBlockHash(string kind)
         {
-            string result = string.Empty;
             SetTags(kind);
             // When kind matches the plain kind's resource string, the plain block's tags are read; any
             // other value reads the cipher block's tags.
-            bool ok = Operators.CompareString(kind, ResourceStrings.GetString(-1686509498), false) == 0;
             bool found;
-            if (ok) {
+            if (Operators.CompareString(kind, ResourceStrings.GetString(-1686509498), false) == 0) {
                 found = TryReplaceBetweenTags(ActiveTextBox.Text, PlainBeginTag, PlainEndTag, true, false);
-                ok = found;
-                if (ok) return CryptoUtils.ComputeSha256Hash(KeyText).ToLower();
+                if (found) return CryptoUtils.ComputeSha256Hash(KeyText).ToLower();
             } else {
                 found = TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, true, true);
-                ok = found;
                 // The two resource strings are removed and the text is trimmed before hashing, so
                 // separators and surrounding whitespace do not change the hash.
-                if (ok) return CryptoUtils.ComputeSha256Hash(KeyText.Replace(ResourceStrings.GetString(-1686517577), string.Empty).Replace(ResourceStrings.GetString(-1686509401), string.Empty).Trim()).ToLower();
+                if (found) return CryptoUtils.ComputeSha256Hash(KeyText.Replace(ResourceStrings.GetString(-1686517577), string.Empty).Replace(ResourceStrings.GetString(-1686509401), string.Empty).Trim()).ToLower();
             }
-            ok = !found;
             // This is reached only when the tag lookup failed. The empty return tells callers that
             // the message has already been shown.
-            if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            if (!found) MessageBox.Show(ResourceStrings.GetString(-1686509146), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return string.Empty;
         }
         void VerifyHashClick(object sender, EventArgs e)
@@ -333,8 +312,7 @@ namespace iotp {
             string text = ActiveTextBox.Text.ToLower();
             string givenHash = string.Empty;
             if (text.Contains(ResourceStrings.GetString(-1686509073))) {
-                bool ok = text.Contains(ResourceStrings.GetString(-1686509092));
-                if (ok) {
+                if (text.Contains(ResourceStrings.GetString(-1686509092))) {
                     // InStr returns a 1-based position, so adding 19 gives the start index for
                     // Substring, and 64 characters are taken from there, the length of a SHA-256
                     // hash in hex, or fewer where the text ends first. For example, a marker found
@@ -342,46 +320,40 @@ namespace iotp {
                     int start = checked(Strings.InStr(text, ResourceStrings.GetString(-1686509092), CompareMethod.Binary) + 19);
                     int end = Math.Min(checked(start + 64), text.Length);
                     givenHash = text.Substring(start, unchecked(end - start)).Trim();
-                    ok = text.Contains(ResourceStrings.GetString(-1686509174)) ? true : (ActiveTextBox.Text.ToLower().Contains(ResourceStrings.GetString(-1686509059)) ? true : false);
                     string kind;
-                    if (ok) kind = ResourceStrings.GetString(-1686509498); else {
+                    if (text.Contains(ResourceStrings.GetString(-1686509174)) || ActiveTextBox.Text.ToLower().Contains(ResourceStrings.GetString(-1686509059))) kind = ResourceStrings.GetString(-1686509498); else {
                         MessageBox.Show(ResourceStrings.GetString(-1686509002), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                     // An empty result means GetBlockHash has already shown its own error, so this
                     // method returns without a second message.
                     string keyHash = GetBlockHash(kind);
-                    ok = Operators.CompareString(keyHash, string.Empty, false) == 0;
-                    if (ok) {
+                    if (Operators.CompareString(keyHash, string.Empty, false) == 0) {
                         return;
                     }
                     // Both sides are lower case here (the text was lowered above and GetBlockHash
                     // lowers its hash), so a plain binary comparison is enough.
-                    ok = Operators.CompareString(givenHash, keyHash, false) == 0;
-                    if (ok) MessageBox.Show(ResourceStrings.GetString(-1686509030), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); else {
+                    if (Operators.CompareString(givenHash, keyHash, false) == 0) MessageBox.Show(ResourceStrings.GetString(-1686509030), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); else {
                         MessageBox.Show(ResourceStrings.GetString(-1686508946), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
             } else {
-                string message = ResourceStrings.GetString(-1686508865);
-                MessageBox.Show(message, MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(ResourceStrings.GetString(-1686508865), MyProjectHelper.GetComputer().Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         void ShowFindNextClick(object sender, EventArgs e)
         {
             // An existing Find window is reused so that the next search continues from its current
             // state.
-            bool ok = !(CurrentSearch == null);
-            if (ok) CurrentSearch.FindNext(); else
+            if (!(CurrentSearch == null)) CurrentSearch.FindNext(); else
             {
                 Find search = new Find();
                 CurrentSearch = search;
                 search.CollapseForm();
                 search.editor = ActiveTextBox;
                 search.Owner = this;
-                ok = !(Utilities.controlList.Count == 0);
                 // The newest entry in controlList, the last item, seeds the search text.
-                if (ok) search.GetFindCombo().Text = Conversions.ToString(Utilities.controlList[checked(Utilities.controlList.Count - 1)]);
+                if (!(Utilities.controlList.Count == 0)) search.GetFindCombo().Text = Conversions.ToString(Utilities.controlList[checked(Utilities.controlList.Count - 1)]);
                 // Shown first: its Load puts the caret at the start, which would undo the match.
                 search.Show();
                 search.FindNext();
@@ -456,18 +428,16 @@ namespace iotp {
             SetTags(ResourceStrings.GetString(-1686509482));
             try
             {
-                bool ok = TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, true, true);
-                if (ok)
+                if (TryReplaceBetweenTags(ActiveTextBox.Text, CipherBeginTag, CipherEndTag, true, true))
                 {
                     ActiveTextBox.SelectionStart = checked(Strings.InStr(ActiveTextBox.Text, KeyText.Substring(0, 7), CompareMethod.Binary) - 1);
                     // This uses the same anchor as CopyEncryptedClick, but the length stops three
                     // characters before the last marker instead of one.
                     ActiveTextBox.SelectionLength = checked(Strings.InStrRev(ActiveTextBox.Text, ResourceStrings.GetString(-1686509449), -1, CompareMethod.Binary) - ActiveTextBox.SelectionStart - 3);
-                    ok = GetFormatComboBox().SelectedIndex == 0;
                     // Index 0 of the key mode combo turns the selected hex key into Base64; any
                     // other index turns Base64 into hex. Both results are re-split by
                     // InsertSeparators.
-                    if (ok)
+                    if (GetFormatComboBox().SelectedIndex == 0)
                     {
                         string base64 = Convert.ToBase64String(Utilities.HexStringToBytes(ActiveTextBox.SelectedText.Replace(ResourceStrings.GetString(-1686517577), string.Empty)));
                         ActiveTextBox.SelectedText = CryptoUtils.InsertSeparators(base64);
