@@ -616,8 +616,8 @@ namespace iotp
         }
 
         /// <summary>
-        /// Writes EncryptButton and binds HandleEncryptButtonClick to its Click event. That handler performs
-        /// the Encrypt menu item's click, so both run EncryptTextClick.
+        /// Writes EncryptButton and binds HandleEncryptButtonClick to its Click event. That handler
+        /// performs the Encrypt menu item's click, so both run EncryptTextClick.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode]
         internal virtual void SetEncryptButton(ToolStripButton e)

@@ -290,8 +290,8 @@ namespace iotp {
         string GetBlockHash(string kind)
         {
             SetTags(kind);
-            // When kind matches the plain kind's resource string, the plain block's tags are read; any
-            // other value reads the cipher block's tags.
+            // When kind matches the plain kind's resource string, the plain block's tags are read;
+            // any other value reads the cipher block's tags.
             bool found;
             if (Operators.CompareString(kind, ResourceStrings.GetString(-1686509498), false) == 0) {
                 found = TryReplaceBetweenTags(ActiveTextBox.Text, PlainBeginTag, PlainEndTag, true, false);
